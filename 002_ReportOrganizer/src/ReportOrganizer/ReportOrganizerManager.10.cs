@@ -1,0 +1,8 @@
+using System;
+
+namespace ReportOrganizer
+{
+    public partial class ReportOrganizerManager: IDisposable
+    {
+    }
+}

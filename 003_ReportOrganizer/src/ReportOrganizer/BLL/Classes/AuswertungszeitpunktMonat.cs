@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ReportOrganizer.BLL.Classes
+{
+    /// <summary>
+    /// Computes the next monthly run after a start time, from a day, an hour and a minute and a
+    /// flag for each month from January to December.
+    /// </summary>
+    public static class AuswertungszeitpunktMonat
+    {
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+public static DateTime? Rechnen(DateTime dtAusgang, int iTag, int iStunde, int iMinute, bool b01, bool b02, bool b03, bool b04, bool b05, bool b06,
+            bool b07, bool b08, bool b09, bool b10, bool b11, bool b12, bool bLastDayOfMonth)
+        {
+
+            // Holds one candidate per selected month in the start year. Each value passed to the
+            // DateTime constructor must be valid, so a day that a selected month lacks (for
+            // example 31 in April) throws ArgumentOutOfRangeException.
+            List<DateTime> lDates = new List<DateTime>();
+
+            if (b01) lDates.Add(new DateTime(dtAusgang.Year, 1, iTag, iStunde, iMinute, 0));
+            if (b02) lDates.Add(new DateTime(dtAusgang.Year, 2, iTag, iStunde, iMinute, 0));
+            if (b03) lDates.Add(new DateTime(dtAusgang.Year, 3, iTag, iStunde, iMinute, 0));
+            if (b04) lDates.Add(new DateTime(dtAusgang.Year, 4, iTag, iStunde, iMinute, 0));
+            if (b05) lDates.Add(new DateTime(dtAusgang.Year, 5, iTag, iStunde, iMinute, 0));
+            if (b06) lDates.Add(new DateTime(dtAusgang.Year, 6, iTag, iStunde, iMinute, 0));
+            if (b07) lDates.Add(new DateTime(dtAusgang.Year, 7, iTag, iStunde, iMinute, 0));
+            if (b08) lDates.Add(new DateTime(dtAusgang.Year, 8, iTag, iStunde, iMinute, 0));
+            if (b09) lDates.Add(new DateTime(dtAusgang.Year, 9, iTag, iStunde, iMinute, 0));
+            if (b10) lDates.Add(new DateTime(dtAusgang.Year, 10, iTag, iStunde, iMinute, 0));
+            if (b11) lDates.Add(new DateTime(dtAusgang.Year, 11, iTag, iStunde, iMinute, 0));
+            if (b12) lDates.Add(new DateTime(dtAusgang.Year, 12, iTag, iStunde, iMinute, 0));
+
+            // create 2 list of days
+
+            foreach (DateTime dt in lDates.ToList())
+                lDates.Add(dt.AddYears(1));
+
+            // Moves each candidate to the last day of its own month: back to day 1, forward one
+            // month, back one day. For example, 31.01.2019 with iTag 31 becomes 01.01.2019, then
+            // 01.02.2019, then 31.01.2019.
+            if (bLastDayOfMonth)
+            {
+                // sample 31.01.2019 -> take day 31 as iTag
+                for (int i = 0; i < lDates.Count; i++)
+                {
+                    lDates[i] = lDates[i].AddDays(-iTag + 1);
+                    lDates[i] = lDates[i].AddMonths(1);
+                    lDates[i] = lDates[i].AddDays(-1);
+                }
+
+            }
+
+                // Only candidates strictly later than dtAusgang count, so a run time equal to the
+                // start time is skipped.
+                DateTime dtOut = lDates.OrderBy(p => p).Where(p => p > dtAusgang).FirstOrDefault();
+
+            // With no months selected the list is empty, FirstOrDefault yields DateTime.MinValue,
+            // and null is returned.
+            if (dtOut != DateTime.MinValue)
+                return dtOut;
+            else
+                return null;
+
+        }
+
+    }
+
+}

@@ -1,0 +1,627 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using ReportOrganizer.Model;
+using ReportOrganizer.Model.Models;
+using CrystalDecisions.CrystalReports.Engine;
+using System.IO;
+using System.Data.SqlClient;
+using SqlDatabase;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Shared;
+using System.Data.Entity;
+using Sro;
+using System.Linq;
+using Newtonsoft.Json;
+using ReportAutomation.Core;
+
+namespace ReportOrganizer.WinFrm
+{
+    public partial class frmJobMod : frm, IBenachrichtigbar
+    {
+        /// <summary>
+        /// Shows only the value editors that fit the active parameter's Type and
+        /// DiscreteOrRangeKind. Everything is hidden and disabled first, then the switch turns on
+        /// one set, so no editor from the previous parameter stays visible. A Type not listed in
+        /// the switch leaves every editor hidden and every button disabled.
+        /// </summary>
+        private void JobParameterFilter()
+        {
+            if (fPAkHed6IX.ActiveRow == null)
+                return;
+
+            // Reads the current item of the binding source, not the grid's ActiveRow, so the two
+            // are expected to point at the same parameter.
+            var recordOut = (JobParameter) DQaxDCYVuv.Current;
+
+            uvkxzkdQ8C.Visible = false;
+            chQNFmXlBl.Visible = false;
+            PnuNCdhXxh.Visible = false;
+            bIgNWIUUro.Visible = false;
+            ExXNL8nQBw.Visible = false;
+            XYJNgWWHYU.Visible = false;
+            PaaNdsNnvw.Visible = false;
+            sgaNabuFVd.Visible = false;
+            ksjN27PA97.Visible = false;
+            BC5NuJXKaQ.Visible = false;
+            rDYNthHISF.Visible = false;
+            EWuNBRQXjl.Visible = false;
+            Jl9NcsCqJA.Visible = false;
+            VSPNPnfft1.Visible = false;
+            mlFN6Wkkq0.Visible = false;
+
+            mAjx1L5d1q.Enabled = false;
+            uE7x3HhMey.Enabled = false;
+            xNlNhYCXYo.Enabled = false;
+
+            rctNKvyus8.Visible = false;
+            iHuNOgs8Ne.Visible = false;
+
+            // The type names are compared as exact, case-sensitive strings.
+            switch (recordOut.Type)
+            {
+                case "Boolean":
+                    uvkxzkdQ8C.Visible = true;
+                    mAjx1L5d1q.Enabled = true;
+                    break;
+                case "Currency":
+                    chQNFmXlBl.Visible = true;
+                    mAjx1L5d1q.Enabled = true;
+                    break;
+                case "DateTime":
+                    mAjx1L5d1q.Enabled = true;
+                    // Range parameters get two pairs of from/to editors. Discrete ones get a
+                    // single editor, and uE7x3HhMey is enabled only then.
+                    if (recordOut.DiscreteOrRangeKind == "Range")
+                    {
+                        BC5NuJXKaQ.Visible = true;
+                        rDYNthHISF.Visible = true;
+                        VSPNPnfft1.Visible = true;
+                        mlFN6Wkkq0.Visible = true;
+                    }
+                    else
+                    {
+                        uE7x3HhMey.Enabled = true;
+                        PnuNCdhXxh.Visible = true;
+                    }
+                    break;
+                case "Date":
+                    mAjx1L5d1q.Enabled = true;
+                    if (recordOut.DiscreteOrRangeKind == "Range")
+                    {
+                        sgaNabuFVd.Visible = true;
+                        ksjN27PA97.Visible = true;
+                        EWuNBRQXjl.Visible = true;
+                        Jl9NcsCqJA.Visible = true;
+                    }
+                    else
+                    {
+                        bIgNWIUUro.Visible = true;
+                        uE7x3HhMey.Enabled = true;
+                    }
+                    break;
+                case "Int":
+                    ExXNL8nQBw.Visible = true;
+                    // Multi-value parameters enable the list controls (xNlNhYCXYo and the input
+                    // box) in place of mAjx1L5d1q.
+                    if(recordOut.EnableAllowMultipleValue)
+                    {
+                        xNlNhYCXYo.Enabled = true;
+                        iHuNOgs8Ne.Visible = true;
+                    }
+                    else
+                    {
+                        mAjx1L5d1q.Enabled = true;
+                    }
+                    break;
+                case "String":
+                    XYJNgWWHYU.Visible = true;
+                    if(recordOut.EnableAllowMultipleValue)
+                    {
+                        rctNKvyus8.Visible = true;
+                        xNlNhYCXYo.Enabled = true;
+                    }
+                    else
+                    {
+                        mAjx1L5d1q.Enabled = true;
+                    }
+                    break;
+                case "Time":
+                    PaaNdsNnvw.Visible = true;
+                    mAjx1L5d1q.Enabled = true;
+                    break;
+            }
+
+            // For optional parameters, the checkbox and the number and time editors may also hold
+            // "no value". These flags are only ever switched on here, never back off, so they stay
+            // on after an optional parameter has been shown.
+            if (recordOut.Optional == true)
+            {
+
+                uvkxzkdQ8C.ThreeState = true;
+
+                ExXNL8nQBw.Nullable = true;
+                PaaNdsNnvw.Nullable = true;
+            }
+        }
+
+        private void MultipleValuesGrid_KeyDown(object sender, KeyEventArgs e)
+        {
+           
+        }
+
+        /// <summary>
+        /// When the tab is opened, the first parameter row is selected and the bindings are
+        /// refreshed, so the value editors match a real row. The tab's highlighted fore color is
+        /// reset as well.
+        /// </summary>
+        private void tabSteuerung_SelectedTabChanged(object sender, SelectedTabChangedEventArgs e)
+        {
+            if(e.Tab.Key == "Execution")
+            {
+                if (fPAkHed6IX.Rows.Count > 0)
+                {
+                    fPAkHed6IX.Selected.Rows.Clear();
+                    fPAkHed6IX.Rows[0].Selected = true;
+
+                    DQaxDCYVuv.ResetBindings(false);
+                }
+
+                Bqdx8Bd7M9.Tabs["Execution"].Appearance.ResetForeColor();           
+            }
+
+            if(e.Tab.Key == "ExportFormat")
+            {
+                Bqdx8Bd7M9.Tabs["ExportFormat"].Appearance.ResetForeColor();   
+            }
+        }
+
+        /// <summary>
+        /// Setting a new report file fills in the job name, the mail subject and the mail text from
+        /// the file name only while they are still null. An empty string counts as already set. For
+        /// example, a file "Sales.rpt" gives "Sales".
+        /// </summary>
+        private void btnNach_Click(object sender, EventArgs e)
+        {
+            tlEk5BZ69P.FileName = "";
+            if (tlEk5BZ69P.ShowDialog() == DialogResult.OK)
+            {
+                if (File.Exists(tlEk5BZ69P.FileName))
+                {
+
+                    Job.SourceFile = tlEk5BZ69P.FileName;
+
+
+                    if(Job.Name == null)
+                        Job.Name = Path.GetFileNameWithoutExtension(tlEk5BZ69P.FileName);
+
+                    if(Job.MailSubject == null)
+                        Job.MailSubject = Path.GetFileNameWithoutExtension(tlEk5BZ69P.FileName);
+
+                    if(Job.MailTextHml == null)
+                        Job.MailTextHml = Path.GetFileNameWithoutExtension(tlEk5BZ69P.FileName);
+                    
+                    JobAktualisieren();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Deletes every selected row of the multiple-value grid through PY9k2ZkfkQ. It returns
+        /// early when that grid has no active row. The parameter's ActiveRow is read on each pass
+        /// but not used.
+        /// </summary>
+        private void fugeParameterHinzu_Click(object sender, EventArgs e)
+        {
+            if (X4gNQlIAt5.ActiveRow == null)
+                return;
+
+            foreach(UltraGridRow row in X4gNQlIAt5.Selected.Rows)
+            {
+                var recordOut = (JobParameter)fPAkHed6IX.ActiveRow.ListObject;
+                var selectObj = (JobParameterMultipleValue)row.ListObject;
+
+                PY9k2ZkfkQ.DeleteJobParameterMultipleValue(selectObj);
+            }
+
+            DQaxDCYVuv.ResetBindings(false);
+
+            SpeicherBtn_NF_ermitteln();
+
+        }
+
+        /// <summary>
+        /// Appends one value to the active parameter's list. It assumes fPAkHed6IX.ActiveRow is not
+        /// null. Duplicate values are not checked and are added again.
+        /// </summary>
+        private void AddSoloValue(string value)
+        {
+
+            var recordOut = (JobParameter)fPAkHed6IX.ActiveRow.ListObject;
+
+            JobParameterMultipleValue recordInn = new JobParameterMultipleValue();
+
+            recordInn.Value = value;
+
+            recordOut.JobParameterMultipleValue.Add(recordInn);
+            DQaxDCYVuv.ResetBindings(false);
+
+        }
+
+
+        /// <summary>
+        /// Adds the typed text (String) or the number (Int) as a list entry, then selects the input
+        /// again so the next value can be typed straight away. Other types add nothing, but the
+        /// save-button state is still rechecked.
+        /// </summary>
+        private void MultipleValuesGrid_DoubleClick(object sender, EventArgs e)
+        {
+            if (fPAkHed6IX.ActiveRow == null)
+                return;
+
+            var recordOut = (JobParameter)fPAkHed6IX.ActiveRow.ListObject;
+
+            if (recordOut.Type == "String")
+            {
+                AddSoloValue(rctNKvyus8.Text);
+                rctNKvyus8.Select();
+                rctNKvyus8.SelectAll();
+            }
+
+
+            if (recordOut.Type == "Int")
+            {
+                // If the number editor holds no value, Value is null and ToString throws here.
+                AddSoloValue(iHuNOgs8Ne.Value.ToString());
+                iHuNOgs8Ne.Select();
+                iHuNOgs8Ne.SelectAll();
+            }
+ 
+            SpeicherBtn_NF_ermitteln();
+        }
+
+        private void MultipleValueText_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                // The Enter key reuses the double-click path. Sender and args are null, and the
+                // handler does not read them.
+                MultipleValuesGrid_DoubleClick(null, null);
+                e.Handled = true;
+            }
+        }
+
+        private void MultipleValueNumber_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                MultipleValuesGrid_DoubleClick(null, null);
+                e.Handled = true;
+            }
+        }
+
+        private void FeldWurdGeaendert(object sender, EventArgs e)
+        {
+            SpeicherBtn_NF_ermitteln();
+        }
+
+        private void btnHilfeDynamicText_Click(object sender, System.EventArgs e)
+        {
+            frmDynamicText frmDynamicText = new frmDynamicText();
+            frmDynamicText.Show();
+        }
+
+        private void uitbDateipfad_DoubleClick(object sender, EventArgs e)
+        {
+            // Opens the report's folder in the shell. It does nothing when no file is set or the
+            // folder no longer exists.
+            if (Job.SourceFile != null && Job.SourceFile != "")
+            {
+                var dir = Path.GetDirectoryName(Job.SourceFile);
+
+                if(Directory.Exists(dir))
+                    System.Diagnostics.Process.Start(dir);
+            }
+        }
+
+        private void chkAnAus_CheckedChanged(object sender, EventArgs e)
+        {
+            YTRkyiKyrW.Enabled = !gPCNwvZ45o.Checked;
+        }
+
+        /// <summary>
+        /// Enter in the minutes field clears all three interval fields together, so that no stale
+        /// hours or days value is left behind.
+        /// </summary>
+        private void MinutesClear_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                if(ShqNjigq56.Value != null && ShqNjigq56.Value.GetType() != typeof(DBNull))
+                {
+                    ShqNjigq56.Value = DBNull.Value;
+                    VBnNbEUR2Z.Value = DBNull.Value;
+                    b27NTHWSx1.Value = DBNull.Value;
+                }
+
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// The interval is stored as seconds in Sec_Sec. Minutes are the base unit: for example, 90
+        /// minutes gives 5400. Hours and days are cleared because they would no longer match.
+        /// </summary>
+        private void Minutes_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                if (ShqNjigq56.Value != null && ShqNjigq56.Value.GetType() != typeof(DBNull))
+                {
+                    // The cast expects the editor to hold a boxed int. Any other boxed numeric
+                    // type throws.
+                    Job.Sec_Sec = (int)ShqNjigq56.Value * 60;
+
+                    VBnNbEUR2Z.Value = DBNull.Value;
+                    b27NTHWSx1.Value = DBNull.Value;
+                }
+
+                IeJk0O68gT.ResetBindings(false);
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// For example, 2 hours gives Sec_Sec = 7200 and fills the minutes field with 120. Days are
+        /// cleared.
+        /// </summary>
+        private void Hours_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                if (VBnNbEUR2Z.Value != null && VBnNbEUR2Z.Value.GetType() != typeof(DBNull))
+                {
+                    Job.Sec_Sec = ((int)VBnNbEUR2Z.Value * 60) * 60;
+
+                    ShqNjigq56.Value = (int)VBnNbEUR2Z.Value * 60;
+                    b27NTHWSx1.Value = DBNull.Value;
+                }
+
+                IeJk0O68gT.ResetBindings(false);
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// For example, 3 days gives Sec_Sec = 259200, minutes 4320 and hours 72. Int arithmetic
+        /// overflows past about 24855 days.
+        /// </summary>
+        private void Days_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                if (b27NTHWSx1.Value != null && b27NTHWSx1.Value.GetType() != typeof(DBNull))
+                {
+                    Job.Sec_Sec = ((((int)b27NTHWSx1.Value * 24) * 60) * 60);
+
+                    ShqNjigq56.Value = (int)b27NTHWSx1.Value * 24 * 60;
+                    VBnNbEUR2Z.Value = (int)b27NTHWSx1.Value * 24;
+                }
+
+                IeJk0O68gT.ResetBindings(false);
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// The weekday and quarter checkboxes set their flags to the opposite of their own Checked
+        /// state. The flags are written to Job directly, so the binding is refreshed afterwards to
+        /// update the controls.
+        /// </summary>
+        private void Weekdays_CheckedChanged(object sender, EventArgs e)
+        {
+            bool x = !XXoKa0UPJF.Checked;
+            Job.Sec_Mo = x;
+            Job.Sec_Tu = x;
+            Job.Sec_We = x;
+            Job.Sec_Th = x;
+            Job.Sec_Fr = x;
+            Job.Sec_Sa = x;
+            Job.Sec_Su = x;
+
+            IeJk0O68gT.ResetBindings(false);
+        }
+
+        private void FirstQuarter_CheckedChanged(object sender, EventArgs e)
+        {
+            bool x = !s9PKOXDUu9.Checked;
+            Job.Sec_Jan = x;
+            Job.Sec_Feb = x;
+            Job.Sec_Mar = x;
+
+            IeJk0O68gT.ResetBindings(false);
+        }
+
+        private void SecondQuarter_CheckedChanged(object sender, EventArgs e)
+        {
+            bool x = !YYcKhNNgUg.Checked;
+            Job.Sec_Apr = x;
+            Job.Sec_May = x;
+            Job.Sec_Jun = x;
+
+            IeJk0O68gT.ResetBindings(false);
+        }
+
+        private void ThirdQuarter_CheckedChanged(object sender, EventArgs e)
+        {
+            bool x = !AC7KExtljR.Checked;
+            Job.Sec_Jul = x;
+            Job.Sec_Aug = x;
+            Job.Sec_Sep = x;
+
+            IeJk0O68gT.ResetBindings(false);
+        }
+
+        private void FourthQuarter_CheckedChanged(object sender, EventArgs e)
+        {
+            bool x = !C5sKLVXFYF.Checked;
+            Job.Sec_Oct = x;
+            Job.Sec_Nov = x;
+            Job.Sec_Dec = x;
+
+            IeJk0O68gT.ResetBindings(false);
+        }
+
+        /// <summary>
+        /// The state of every month is taken from the first-quarter checkbox s9PKOXDUu9, not from a
+        /// checkbox of its own.
+        /// </summary>
+        private void Months_CheckedChanged(object sender, EventArgs e)
+        {
+            bool x = !s9PKOXDUu9.Checked;
+            Job.Sec_Jan = x;
+            Job.Sec_Feb = x;
+            Job.Sec_Mar = x;
+            Job.Sec_Apr = x;
+            Job.Sec_May = x;
+            Job.Sec_Jun = x;
+            Job.Sec_Jul = x;
+            Job.Sec_Aug = x;
+            Job.Sec_Sep = x;
+            Job.Sec_Oct = x;
+            Job.Sec_Nov = x;
+            Job.Sec_Dec = x;
+
+            IeJk0O68gT.ResetBindings(false);
+        }
+
+        /// <summary>
+        /// When the box is checked, the excluded day of month is dropped and its editor is locked.
+        /// Unchecking it does not bring the old value back.
+        /// </summary>
+        private void ExcludeDayOfMonth_CheckedChanged(object sender, EventArgs e)
+        {
+            if (kqINVFxFrj.Checked)
+            {
+                Job.Sec_EXDOM = null;
+            }
+                
+            euRNpTZg3v.Enabled = !kqINVFxFrj.Checked;
+
+        }
+
+        /// <summary>
+        /// Loads the report with the job's credentials and parameters so that bursting can be
+        /// checked. The data is refreshed only for reports that have saved data, after the logon
+        /// has been overridden. The ReportDocument is not disposed here.
+        /// </summary>
+        private void btnAuswaehlen_Click(object sender, EventArgs e)
+        {
+            ReportDocument cryRpt = new ReportDocument();
+            cryRpt.Load(Job.SourceFile);
+
+            using(var reportOrganizer = new ReportOrganizerManager(Singleton.Instance.Einstellung.ConnectionString, Singleton.Instance.SroLicenseManager.License.Password))
+            {
+                reportOrganizer.AnmeldeinformationenÜberschreiben(Job, cryRpt);
+                if (cryRpt.HasSavedData)
+                    cryRpt.Refresh();
+
+                reportOrganizer.ParameterÜberschreiben(Job, cryRpt);
+
+                BurstingManagerV3 = new milelix.CrystalReportsBurtingManager.CrystalReportsBurstingManagerV3();
+                BurstingManagerV3.ReportDocument = cryRpt;
+                BurstingManagerV3.CheckBursting();
+
+                // On success, the recipient data and field names are shown, and each field name
+                // becomes a context-menu entry on the six text editors so it can be inserted into
+                // mail and file-name texts.
+                if (BurstingManagerV3.IsBurstingReady)
+                {
+                    BurstingManagerV3.LadeParameter();
+                    BurstingManagerV3.LadeDataTable();
+
+                    l8rKeUJvIK.DataSource = BurstingManagerV3.DataTable;
+                    l8rKeUJvIK.DataBind();
+
+                    cQLK8nM2sa.DataSource = BurstingManagerV3.Parameters;
+                    cQLK8nM2sa.DataBind();
+
+                    cQLK8nM2sa.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
+
+                    if (BurstingManagerV3.Parameters.Count > 0)
+                    {
+                        CrmKJMWXs7.Items.Clear();
+
+                        foreach (string paramName in BurstingManagerV3.Parameters)
+                            CrmKJMWXs7.Items.Add(paramName, Properties.Resources.Bursting, cmsBurstingClick);
+
+                        SS2kYP5EBi.ContextMenuStrip = CrmKJMWXs7;
+                        t3tkrejD4r.ContextMenuStrip = CrmKJMWXs7;
+                        kVnks9YAoL.ContextMenuStrip = CrmKJMWXs7;
+                        ainkAS8pJf.ContextMenuStrip = CrmKJMWXs7;
+                        gGCkmSBtyJ.ContextMenuStrip = CrmKJMWXs7;
+                        uIrkRdjVc9.ContextMenuStrip = CrmKJMWXs7;
+                    }
+
+
+                    bkwKrGZD4a.Visible = true;
+                    l8rKeUJvIK.Visible = true;
+                    cQLK8nM2sa.Visible = true;
+                    RT5KHJsFmu.Text = "Update";
+                }
+                else
+                {
+                    RT5KHJsFmu.Text = "Suchen";
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// Inserts the clicked field name at the caret of the editor that opened the menu. The
+        /// source control may be the inner edit box, so its parent is checked as well. If neither
+        /// is an UltraTextEditor, the text goes into a new editor that is never shown.
+        /// </summary>
+        public void cmsBurstingClick(object sender, System.EventArgs e)
+        {
+            
+            ToolStripItem tsb = (ToolStripItem)sender;
+            string val = tsb.Text;
+
+            ContextMenuStrip cms = (ContextMenuStrip)tsb.Owner;
+
+            Control sourceControl = cms.SourceControl;
+
+            UltraTextEditor ute = new UltraTextEditor();
+            if (sourceControl.GetType() == typeof(UltraTextEditor))
+                ute = (UltraTextEditor)sourceControl;
+            else if (sourceControl.Parent.GetType() == typeof(UltraTextEditor))
+                ute = (UltraTextEditor)sourceControl.Parent;
+
+            ute.AlwaysInEditMode = true;
+            int pos = ute.Editor.SelectionStart;
+
+            // The selection is deleted first, so the inserted name replaces any selected text. The
+            // caret is then put just after the inserted name.
+            ute.Editor.SelectedText = "";
+
+            ute.Text = ute.Text.Insert(pos, val) ;
+
+            ute.Editor.SelectionStart = pos + val.Length;
+
+
+        }
+
+        private void Wert_ValueChanged(object sender, EventArgs e)
+        {
+            SpeicherBtn_NF_ermitteln();
+        }
+    }
+
+}

@@ -1,0 +1,32 @@
+namespace ReportOrganizer.Mig.Migrations
+{
+    using System.Data.Entity.Migrations;
+    
+    public partial class Start58 : DbMigration
+    {
+        public override void Up()
+        {
+            // From here on, the detail row points at the contact, so each detail row links one
+            // list to one contact.
+            DropForeignKey("dbo.Contact", "DistributionListDetail_ID", "dbo.DistributionListDetail");
+            DropIndex("dbo.Contact", new[] { "DistributionListDetail_ID" });
+            // ContactID is not nullable.
+            AddColumn("dbo.DistributionListDetail", "ContactID", c => c.Int(nullable: false));
+            CreateIndex("dbo.DistributionListDetail", "ContactID");
+            AddForeignKey("dbo.DistributionListDetail", "ContactID", "dbo.Contact", "ID");
+            // Existing DistributionListDetail_ID links are not copied into ContactID.
+            DropColumn("dbo.Contact", "DistributionListDetail_ID");
+        }
+        
+        public override void Down()
+        {
+            // On rollback, contacts get the column back as null.
+            AddColumn("dbo.Contact", "DistributionListDetail_ID", c => c.Int());
+            DropForeignKey("dbo.DistributionListDetail", "ContactID", "dbo.Contact");
+            DropIndex("dbo.DistributionListDetail", new[] { "ContactID" });
+            DropColumn("dbo.DistributionListDetail", "ContactID");
+            CreateIndex("dbo.Contact", "DistributionListDetail_ID");
+            AddForeignKey("dbo.Contact", "DistributionListDetail_ID", "dbo.DistributionListDetail", "ID");
+        }
+    }
+}
