@@ -19,7 +19,7 @@ namespace ReportOrganizer.SetupCustomActionPelbeBexUninstall
     public LogService logService;
     public ServiceProcessInstaller serviceProcessInstaller;
     public ServiceInstaller serviceInstaller;
-    public string szServiceName = "pelbebex";
+    public string szServiceName = "pelbeBex";
     public string szServiceDisplayName = "Smart Report Organizer - Service";
     public string szServiceDescription = "Smart Report Organizer scheduling engine.";
     public string szEventLogName = "sro32_log";
