@@ -1,8 +1,5 @@
-using Mig;
 using ReportOrganizer.Model.Models;
 using ReportOrganizer.Model.ViewModels;
-using Sro;
-using Sro.Undone;
 using System;
 using System.ComponentModel;
 using System.Data.Entity;
@@ -337,7 +334,7 @@ namespace ReportOrganizer
                 {
                     // Dur is averaged over the detail rows. A null average, as when there are no
                     // rows or no durations, leaves StatisticsDurAvg unset.
-                    var avg = statistic.JobStatisticsDetail.Select(u => u).Average(u => u.Dur);
+                    var avg = statistic.JobStatisticsDetail.Select(u => u).Average(u => u.Duration);
                     if (avg != null)
                     {
                         // Math.Round on a decimal rounds halves to even. For example, 12.345

@@ -7,7 +7,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading.Tasks;
-using ReportOrganizer.EncryptDecryptService;
+using milelix.EncryptDecryptService;
 
 namespace ReportOrganizer
 {
@@ -388,6 +388,7 @@ namespace ReportOrganizer
             bll._SaveChanges();
         }
 
+#if DELIVERY1_EXPORTER // Left out of the build: document.Exporter and Fehlerbehandlung exist nowhere; the export runs in ErstelleReport (.8).
         /// <summary>
         /// Export Job (embed to try and Exception)
         /// </summary>
@@ -446,6 +447,7 @@ namespace ReportOrganizer
                     });
             }
         }
+#endif
 
         /// <summary>
         /// Setzt den Status eines Jobs auf Ausgeführt
@@ -484,10 +486,10 @@ namespace ReportOrganizer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public async Task Delivery123_ExportJob_SetJobDelivered_SetJobNext(int jobID)
         {
-            await Delivery1_ExportJob(jobID);
+            await ErstelleReport(jobID);
 
-            // Both steps run even after a failed export, and each reads DateTime.Now separately,
-            // so the two times can differ slightly.
+            // A failed export throws before these steps. Each reads DateTime.Now separately, so
+            // the two times can differ slightly.
             Delivery2_SetJobDelivered(jobID, DateTime.Now);
             Delivery3_SetJobNext(jobID, DateTime.Now);
         }

@@ -12,7 +12,6 @@ using milelix.CrystalReportsBurtingManager;
 using milelix.CrystalReportsDataDriven;
 using ReportOrganizer.BLL.Classes;
 
-using ReportOrganizer.Model.Classes;
 using ReportOrganizer.Model.Models;
 
 using ExportDestinationType = CrystalDecisions.Shared.ExportDestinationType;
@@ -461,6 +460,7 @@ namespace ReportOrganizer
 
         #region Exportzielabarbeitung
 
+#if BURSTING_DESTINATIONS // Left out of the build: job.CrystalReportsBurstingManagerV3JobDestination, BurstingParameters, BurstPdfPages, … exist nowhere; ErstelleReport (.8) runs Go2 (.9) instead.
         /// <summary>
         /// For each job destination, this crosses every bursting destination of the job. It bursts
         /// the current row's report into per-recipient files, then exports, password-protects and
@@ -656,6 +656,7 @@ namespace ReportOrganizer
                 }
             }
         }
+#endif
 
         #endregion
 

@@ -42,7 +42,7 @@ namespace ReportOrganizer
                  // caller decides whether the job goes on. The returned path is only reached after
                  // a successful export.
                  document.Export();
-                 Log("ExportWord", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "", Value, 1, BLL.Classes.LoggerMode.Success);
+                 Log("ExportWord", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "", "Finished", 1, BLL.Classes.LoggerMode.Success);
             }
             catch (Exception ex)
             {
@@ -74,7 +74,7 @@ namespace ReportOrganizer
             try
             {
                  document.Export();
-                 Log("ExportXml", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "", Value, 1, BLL.Classes.LoggerMode.Success);
+                 Log("ExportXml", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "", "Finished", 1, BLL.Classes.LoggerMode.Success);
             }
             catch (Exception ex)
             {
@@ -142,7 +142,7 @@ namespace ReportOrganizer
             try
             {
                 document.Export();
-                Log("ExportCsv", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "", Value, 1, BLL.Classes.LoggerMode.Success);
+                Log("ExportCsv", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "", "Finished", 1, BLL.Classes.LoggerMode.Success);
             }
             catch (Exception ex)
             {
@@ -176,7 +176,7 @@ namespace ReportOrganizer
             try
             {
                  document.Export();
-                 Log("ExportText", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "", Value, 1, BLL.Classes.LoggerMode.Success);
+                 Log("ExportText", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "", "Finished", 1, BLL.Classes.LoggerMode.Success);
             }
             catch (Exception ex)
             {
@@ -208,7 +208,7 @@ namespace ReportOrganizer
             try
             {
                 document.Export();
-                Log("ExportRtf", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "", Value, 1, BLL.Classes.LoggerMode.Success);
+                Log("ExportRtf", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "", "Finished", 1, BLL.Classes.LoggerMode.Success);
             }
             catch (Exception ex)
             {
@@ -249,7 +249,7 @@ namespace ReportOrganizer
             try
             {
                  document.Export();
-                 Log("ExportHtml", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "", Value, 1, BLL.Classes.LoggerMode.Success);
+                 Log("ExportHtml", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "", "Finished", 1, BLL.Classes.LoggerMode.Success);
             }
             catch (Exception ex)
             {
@@ -281,7 +281,7 @@ namespace ReportOrganizer
             try
             {
                  document.Export();
-                 Log("ExportRpt", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "", Value, 1, BLL.Classes.LoggerMode.Success);
+                 Log("ExportRpt", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "", "Finished", 1, BLL.Classes.LoggerMode.Success);
             }
             catch (Exception ex)
             {
@@ -312,7 +312,7 @@ namespace ReportOrganizer
             try
             {
                 document.Export();
-                Log("ExportTabSeparatedText", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "", Value, 1, BLL.Classes.LoggerMode.Success);
+                Log("ExportTabSeparatedText", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "", "Finished", 1, BLL.Classes.LoggerMode.Success);
             }
             catch (Exception ex)
             {
@@ -351,7 +351,7 @@ namespace ReportOrganizer
                 document.PrintToPrinter(1, false, 0, 0);
                 // The success entry is logged under "ExportToPrinter", but a failure is logged
                 // under "PrintReport".
-                Log("ExportToPrinter", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "Printer Name: "+jobDestination.PrinterName, Value, 1, BLL.Classes.LoggerMode.Success);
+                Log("ExportToPrinter", jobDestination.Job.Name, jobDestination.JobID, szP1, szP2, szP3, szP4, szP5, "Printer Name: "+jobDestination.PrinterName, "Finished", 1, BLL.Classes.LoggerMode.Success);
             }
             catch (Exception ex)
             {

@@ -36,11 +36,11 @@ namespace ReportOrganizer
       {
         // With the DeliverWithoutAttachment option, a report that has data connections but no
         // records is not sent, yet the success entry below is still logged.
-        bool report_contains_no_records = job.EmptyReportHandlingOption == (int)JobEmptyReportHandlingOption.DeliverWithoutAttachment && document.DataSourceConnections.Count != 0 && !bHasRecords;
+        bool report_contains_no_records = job.EmptyReportHandlingOption == 2 && document.DataSourceConnections.Count != 0 && !bHasRecords;
         if (!report_contains_no_records)
           smtpClient.Send(mailMessage);
 
-        Log("D", job.Name, job.ID, szP1, szP2, szP3, szP4, szP5, "", Constants.LogMessages.SUCCESS_SEND_MAIL, 1, LoggerMode.Success);
+        Log("D", job.Name, job.ID, szP1, szP2, szP3, szP4, szP5, "", "Finished", 1, LoggerMode.Success);
 
         return false;
       }

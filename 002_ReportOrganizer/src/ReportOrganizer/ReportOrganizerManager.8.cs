@@ -4,11 +4,7 @@ using milelix.CrystalReportsBurtingManager;
 using milelix.CrystalReportsDataDriven;
 using Ionic.Zip;
 using ReportOrganizer.BLL.Classes;
-using ReportOrganizer.Model.Classes;
-using ReportOrganizer.Model.Interfaces;
 using ReportOrganizer.Model.Models;
-using Rensaren.Graph.dz.GraphManager;
-using Rensaren.Mig;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -17,7 +13,6 @@ using System.Net.Mail;
 using System.Security.AccessControl;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using S = Rensaren.Model.Classes.S;
 
 namespace ReportOrganizer
 {
@@ -144,7 +139,7 @@ namespace ReportOrganizer
                 // precedence over data-driven when both are set.
                 if (job.IsBursting == false && job.IsDataDriven == false)
                 {
-                    await JedesExportzielAbarbeiten(job, null, null, reportDocument, null);
+                    await Go2(job, reportDocument, null, null, null);
                 }
                 else if (job.IsBursting == true)
                 {
@@ -168,12 +163,12 @@ namespace ReportOrganizer
                             string mandantenName = burstingManagerV3.GetDictionaryFromRow(row).Where(x => x.Key.Contains("Mandantname")).FirstOrDefault().Value.ToString();
                             Log($"{i} von {rows}: Mandant {mandantenName}", job.Name, job.ID, "", "", "", "", "", "", "ReportOrganizer", 1, LoggerMode.Success);
 
-                            // The row's "Description" column is the filter for this client, and it
+                            // The row's "BURSTING" column is the filter for this client, and it
                             // is applied to the shared document before every target is exported.
-                            string filterString = row["Description"].ToString();
+                            string filterString = row["BURSTING"].ToString();
                             burstingManagerV3.FilterAnwenden(filterString);
 
-                            await JedesExportzielAbarbeiten(job, burstingManagerV3, row, reportDocument, null);
+                            await Go2(job, reportDocument, row, burstingManagerV3, null);
                             i++;
                         }
                     }
@@ -185,7 +180,7 @@ namespace ReportOrganizer
                     CrystalReportsDataDrivenV3 dataDrivenV3 = new CrystalReportsDataDrivenV3();
                     dataDrivenV3.ReportDocument = reportDocument;
                     dataDrivenV3.LoadParamater();
-                    await JedesExportzielAbarbeiten(job, null, null, reportDocument, dataDrivenV3);
+                    await Go2(job, reportDocument, null, null, dataDrivenV3);
                 }
 
                 // Reached only when no exception escaped the steps above; the status is cleared

@@ -14,9 +14,10 @@ using CrystalDecisions.Shared;
 using DynamicText;
 using Ionic.Zip;
 using Microsoft.Win32;
+using milelix.CrystalReportsBurtingManager;
+using milelix.CrystalReportsDataDriven;
 using ReportOrganizer.BLL;
 using ReportOrganizer.BLL.Classes;
-using ReportOrganizer.BLL.Dynamics;
 using ReportOrganizer.DAL;
 using ReportOrganizer.Model.Models;
 using Sro.Graph.dz.GraphManager;
@@ -30,7 +31,7 @@ namespace ReportOrganizer
 /// name, exports the chosen formats, can zip them, then mails, uploads by FTP and prints. The row
 /// and the two resolvers supply per-recipient values when the job is bursting or data-driven.
 /// </summary>
-public async Task Go2(Job job, ReportDocument document, DataRow row, BurstingManagerV3 burstingManagerV3, DataDrivenV3 dataDrivenV3)
+public async Task Go2(Job job, ReportDocument document, DataRow row, CrystalReportsBurstingManagerV3 burstingManagerV3, CrystalReportsDataDrivenV3 dataDrivenV3)
 {
       // The first five job parameters are taken in ID order. Each one is null when the job has
       // fewer parameters. Parameter 1 is the only one used for naming. All five are passed through
@@ -472,16 +473,16 @@ public async Task Go2(Job job, ReportDocument document, DataRow row, BurstingMan
                   {
                       try
                       {
-                          milelix.GraphManager.GraphManager.Initialize(
+                          GraphManager.Initialize(
                               this.settings.GraphTenantID,
                               this.settings.GraphClientID,
                               this.settings.GraphSecret);
 
 
                           // The token is requested here but not passed on to SendMailAsync.
-                          TokenViewModel token = await milelix.GraphManager.GraphManager.GetToken();
+                          TokenViewModel token = await GraphManager.GetToken();
 
-                          await milelix.GraphManager.GraphManager.SendMailAsync(SMTP_From, SMTP_To, SMTP_CC,
+                          await GraphManager.SendMailAsync(SMTP_From, SMTP_To, SMTP_CC,
                        SMTP_BCC, mailSubject, mailText, attachmentList, isBodyHtml);
 
                           Log("Gesendet", job.Name, job.ID, string_DynamicPara1,
