@@ -19,5 +19,7 @@ namespace ReportOrganizer.WinFrm
         public Benachrichtiger FensterBenachrichtiger { get; set; }
 
         public SyreMexManagerPublic<EasyReportLicense> SroLicenseManager { get; set; }
+
+        public Lokalisierung Lokalisierung { get; } = new Lokalisierung();
     }
 }

@@ -86,8 +86,13 @@ namespace ReportOrganizer.WinFrm
 
             // Both connection strings must be set before the AufgabenManager and Bll instances
             // below are created.
-            Singleton.Instance.Einstellung.ConnectionString = milelix.ConnectionStringService.ConnectionStringService.GetConnectionStringLocalDB();
-            Singleton.Instance.Einstellung.ConnectionStringWindowsService = milelix.ConnectionStringService.ConnectionStringService.GetUrlEntryPoint("ConnectionStringWindowsService");
+            Singleton.Instance.Einstellung.ConnectionString = milelix.ConnectionStringService.ConnectionStringService.GetConnectionString();
+            Singleton.Instance.Einstellung.ConnectionStringWindowsService = ConfigurationManager.AppSettings["UrlEntryPoint"];
+
+            // The database is brought to the latest schema before its settings are read and before
+            // anything below opens it.
+            MigrateDatabase();
+            LoadDbSettings();
 
 
 
@@ -276,9 +281,11 @@ namespace ReportOrganizer.WinFrm
                 case "Close":
                     Close();
                     break;
+                case "menu_2_2_Login":
                 case "Start":
                     StartProcessing();
                     break;
+                case "menu_2_3_Logout":
                 case "Stop":
                     StopProcessing();
                     break;
@@ -355,6 +362,7 @@ namespace ReportOrganizer.WinFrm
                     Update05_AnwendungsberechtigungenSingletonLicense();
                     Update06_TimerberechtigungenSingletonLicense();
                     break;
+                case "toolbar_ribbon_tool_1":
                 case "LogDeleteAll":
                     // Logs are deleted only after the user confirms. Open windows are then told to
                     // reload their data.
@@ -380,6 +388,7 @@ namespace ReportOrganizer.WinFrm
                     break;
 
 
+                case "toolbar_ribbon_tool_2":
                 case "ExportXmlLogs":
                     Form frmJobExportXmlLogs = GetMdiChild(typeof(frmLog), false);
                     if (frmJobExportXmlLogs != null) ((frmLog)frmJobExportXmlLogs).ultraButtonExportExcel_Click(null, null);
@@ -397,6 +406,19 @@ namespace ReportOrganizer.WinFrm
                 case "AdminReportSamples":
                     frmReportSamples frmReportSamples = new frmReportSamples();
                     frmReportSamples.ShowDialog();
+                    break;
+
+                case "cmdSro32Start":
+                    StartService();
+                    break;
+                case "cmdSro32Stop":
+                    StopService();
+                    break;
+                case "cmdSro32Restart":
+                    RestartService_Click(null, null);
+                    break;
+                case "cmdSro32Check":
+                    CheckService_Click(null, null);
                     break;
 
                 default:

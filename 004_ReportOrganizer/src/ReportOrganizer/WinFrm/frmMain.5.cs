@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ReportOrganizer.BLL.Classes;
-using ReportOrganizer.Model.HelperClasses;
 using ReportOrganizer.Model;
 using ReportOrganizer.WinFrm.Properties;
 using Infragistics.Win.UltraWinStatusBar;

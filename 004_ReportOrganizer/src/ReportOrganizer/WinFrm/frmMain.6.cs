@@ -10,17 +10,10 @@ using System.Threading.Tasks;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Documents.Excel;
 using System.Threading;
-using ReportOrganizer.Model.IdManagementModels;
-using ReportOrganizer.WinFrm.Classes.Models;
 using System.Net.Http;
-using Sro.Model;
-using ReportOrganizer.Model.DataAccessModels;
-using ReportOrganizer.WinFrm.Classes.Sro.Api.Services;
-using ReportOrganizer.Model.Attributes;
 using ReportOrganizer.WinFrm.Properties;
 using ReportOrganizer.Model.JsonModels;
 using Newtonsoft.Json;
-using ReportOrganizer.Model.EntityClasses;
 
 using CrystalDecisions.CrystalReports.Engine;
 

@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinToolbars;
 using ReportOrganizer.Model.Models;
 using ReportOrganizer.Model.ViewModels;
-using ReportOrganizer.WinFrm.Winforms.AppSettings;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -17,24 +16,14 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Drawing;
-using ReportOrganizer.WinFrm.Winforms.JobFolder;
 using Newtonsoft.Json;
-using ReportOrganizer.Model.Helper;
 using Infragistics.Win.UltraWinStatusBar;
-using ReportOrganizer.WinFrm.Winforms.GenDb;
-using GenDB_Schaden;
 using ReportOrganizer.WinFrm.Classes;
-using ReportOrganizer.WinFrm.AppSettings;
 
 namespace ReportOrganizer.WinFrm
 {
     public partial class frmMain : frm, IBenachrichtigbar
     {
-        public frmMain()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Holds ids of running jobs; it is public, so other code may change its contents.
         /// </summary>

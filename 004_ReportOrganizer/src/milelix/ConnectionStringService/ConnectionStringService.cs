@@ -21,10 +21,15 @@ namespace milelix.ConnectionStringService
             return szUrlEntryPoint;
         }
 
-        public static string xxxxxxxxxxxxxxGetConnectionString()
+        public static string GetConnectionString()
         {
             string szConnectionString = "";
             szConnectionString = @"Data Source = (Localdb)\MSSQLLocalDB;Integrated Security = true;";
+            // As 003's milelix.ConnectionStringService.GetConnectionString: App.config's
+            // ConnectionString takes the place of the default.
+            string tmp = System.Configuration.ConfigurationManager.AppSettings["ConnectionString"];
+            if (!string.IsNullOrEmpty(tmp))
+                szConnectionString = tmp;
             return szConnectionString;
         }
     }

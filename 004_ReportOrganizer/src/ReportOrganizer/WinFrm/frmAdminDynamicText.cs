@@ -1,0 +1,9 @@
+namespace ReportOrganizer.WinFrm
+{
+    /// <summary>
+    /// The dynamic-text assistant as a window of the main form (explorer item "AdminDynamicText").
+    /// </summary>
+    public class frmAdminDynamicText : frmDynamicText
+    {
+    }
+}
