@@ -4,6 +4,11 @@ namespace ReportOrganizer.Model.Models
 {
     public class JobDestination
 	{
+		/// <summary>
+		/// The values of EfoExcelAreaType and EfoExportPageHeadersAndFooters, stored by name.
+		/// </summary>
+		public enum eEfoExcelAreaType { ReportOnly }
+		public enum eEfoExportPageHeadersAndFooters { No }
 		public int ID { get; set; }
 		public int JobID { get; set; }
 		/// <summary>

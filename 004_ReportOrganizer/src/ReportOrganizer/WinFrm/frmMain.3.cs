@@ -35,7 +35,7 @@ namespace ReportOrganizer.WinFrm
             {
                 // Only jobs with no next execution or with one already in the past are selected.
                 // Future-scheduled jobs keep their own empty-report settings.
-                jobs = blmig.GetAllJob().Where(x => x.NextExecution == null || x.NextExecution < DateTime.Now).ToList();
+                jobs = blmig.GetAllJob().Where(x => x.DatumNextExportAfter == null || x.DatumNextExportAfter < DateTime.Now).ToList();
                 if (jobs.Count > 0)
                 {
                     Setting setting = blmig.GetSetting();

@@ -16,10 +16,10 @@ namespace milelix.LicenseService
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static GetLicenseDto GetFreeLicenseFromWebApi()
 		{
-			string szLicenseUID = WinFrm.Singleton.Instance.SroLicenseManager.GenerateUID();
+			string szLicenseUID = ReportOrganizer.WinFrm.Singleton.Instance.SroLicenseManager.GenerateUID();
 
 			// The same DTO type carries both the request (UID and app version) and the response.
-			GetLicenseDto model = new GetLicenseDto() { LicenseUID = szLicenseUID, Sro32WinformVersion = WinFrm.Singleton.Instance.Einstellung.ApplicationProductVersion };
+			GetLicenseDto model = new GetLicenseDto() { LicenseUID = szLicenseUID, Sro32WinformVersion = ReportOrganizer.WinFrm.Singleton.Instance.Einstellung.ApplicationProductVersion };
 			var json = JsonConvert.SerializeObject(model);
 
 			GetLicenseDto dto = new GetLicenseDto();
