@@ -10,10 +10,10 @@ namespace ReportOrganizer.Model.Models
     public class ReportOrganizerContext : DbContext
     {
         /// <summary>
-        /// Needed by MigrateDatabaseToLatestVersion and the migration tools; the connection then
-        /// comes from the migrations Configuration.
+        /// Needed by MigrateDatabaseToLatestVersion and the migration tools, which mostly set the
+        /// connection from the migrations Configuration; else the programs' App.config setting.
         /// </summary>
-        public ReportOrganizerContext() : base("name=ConnectionString")
+        public ReportOrganizerContext() : base(System.Configuration.ConfigurationManager.AppSettings["ConnectionString"] ?? "ReportOrganizer")
         {
         }
 

@@ -1,0 +1,148 @@
+using System;
+using System.Data.Entity.Migrations;
+using System.Linq;
+using ReportOrganizer.Model.Models;
+using Xunit;
+
+namespace ReportOrganizer.Tests
+{
+    public class DatabaseTests
+    {
+        [DbFact]
+        public void NeueDatenbankWirdMigriertUndZweiterStartFindetNichtsOffen()
+        {
+            string cs = TestDatabase.Create();
+
+            var migrator = new DbMigrator(TestDatabase.Configuration(cs));
+            Assert.Empty(migrator.GetPendingMigrations());
+            Assert.Equal("202308030000000_Start59", migrator.GetDatabaseMigrations().First());
+            // The model of the code matches the last migration's Target: no AutomaticMigrationsDisabledException.
+            migrator.Update();
+        }
+
+        [DbFact]
+        public void BestehendeDatenbankBehaeltIhreJobsBeimUpdate()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ReportOrganizer.Tests", Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            string cs = "Data Source=" + System.IO.Path.Combine(dir, "ReportOrganizer.db") + ";Foreign Keys=True";
+            new DbMigrator(TestDatabase.Configuration(cs)).Update("Start58");
+            using (var connection = new System.Data.SQLite.SQLiteConnection(cs))
+            {
+                connection.Open();
+                var cmd = connection.CreateCommand();
+                cmd.CommandText = "insert into Job (Name, Active, EmptyReportHandlingOption, Sec_Sec, Sec_EXDOM, IsBursting, IsDataDriven) values ('Alt', 1, 0, 60, 0, 0, 0);" +
+                                  "insert into JobDestination (JobID, szFileName, EfoExcelAreaGroupNumber, EfoExcelConstantColumnWidth, EfoFirstPageNumber, EfoLastPageNumber) values (1, 'alt.pdf', 1, 36, 1, 1)";
+                cmd.ExecuteNonQuery();
+            }
+
+            new DbMigrator(TestDatabase.Configuration(cs)).Update();
+
+            using (var bll = new Bll(cs))
+            {
+                var job = bll.GetAllJob().Single();
+                Assert.Equal("Alt", job.Name);
+                Assert.Equal("alt.pdf", job.JobDestination.Single().szFileName);
+                // Start59 made Sec_EXDOM nullable, as Bll.NewDefaultJob needs.
+                job.Sec_EXDOM = null;
+                bll._SaveChanges();
+            }
+        }
+
+        [DbFact]
+        public void BllSpeichertJobMitParameternVerbindungUndZielLiestIhnUndLoeschtIhn()
+        {
+            string cs = TestDatabase.Create();
+            int id;
+            using (var bll = new Bll(cs))
+            {
+                Job job = bll.NewDefaultJob();
+                job.Name = "Umsatz";
+                job.SourceFile = "/reports/umsatz.rpt";
+                var von = new JobParameter { Name = "Von", Type = "DateParameter", Date = new DateTime(2024, 1, 1) };
+                var filialen = new JobParameter { Name = "Filialen", Type = "StringParameter", EnableAllowMultipleValue = true };
+                filialen.JobParameterMultipleValue.Add(new JobParameterMultipleValue { Type = "String", Value = "Nord" });
+                filialen.JobParameterMultipleValue.Add(new JobParameterMultipleValue { Type = "String", Value = "Süd" });
+                job.JobParameter.Add(von);
+                job.JobParameter.Add(filialen);
+                job.JobConnection.Add(new JobConnection { ServerName = "db01", DatabaseName = "Verkauf", UserID = "report", IntegratedSecurity = false });
+                job.JobDestination.Add(bll.NewDefaultJobDestination(job));
+                bll.AddJob(job);
+                Assert.Equal(7, bll._SaveChanges());
+                id = job.ID;
+            }
+
+            using (var bll = new Bll(cs))
+            {
+                Job job = bll.GetJobByID(id);
+                Assert.Equal("Umsatz", job.Name);
+                Assert.Null(job.Sec_EXDOM);
+                Assert.Equal(new[] { "Filialen", "Von" }, bll.GetAllJobParameterQueryable(p => p.JobID == id).OrderBy(p => p.Name).Select(p => p.Name).ToArray());
+                Assert.Equal(new[] { "Nord", "Süd" }, job.JobParameter.Single(p => p.Name == "Filialen").JobParameterMultipleValue.Select(v => v.Value).OrderBy(v => v).ToArray());
+                var connection = bll.GetAllJobConnectionViewModel(c => c.JobID == id).Single();
+                Assert.Equal("db01", connection.ServerName);
+                Assert.Equal("Umsatz", connection.JobName);
+                JobDestination destination = bll.GetAllJobDestinationQueryable(d => d.JobID == id).Single();
+                Assert.Equal("Umsatz", destination.szFileName);
+                Assert.Equal(16, destination.ZipPw.Length);
+
+                // Children first, as frmJob's delete button does: no relationship deletes in cascade.
+                foreach (var parameter in job.JobParameter.ToList())
+                {
+                    foreach (var value in parameter.JobParameterMultipleValue.ToList())
+                        bll.DeleteJobParameterMultipleValue(value);
+                    bll.DeleteJobParameter(parameter);
+                }
+                bll.DeleteJobDestination(destination);
+                bll.DeleteJobConnection(job.JobConnection.Single());
+                bll.DeleteJob(job);
+                bll._SaveChanges();
+            }
+
+            using (var bll = new Bll(cs))
+            {
+                Assert.Null(bll.GetJobByID(id));
+                Assert.Empty(bll.GetAllJobParameterMultipleValue());
+                Assert.Empty(bll.GetAllJobDestination());
+            }
+        }
+
+        [DbFact]
+        public void GetSettingLegtAufLeererDatenbankDieStandardEinstellungAn()
+        {
+            string cs = TestDatabase.Create();
+            int id;
+            using (var bll = new Bll(cs))
+            {
+                Assert.Empty(bll.GetAllSettingQueryable());
+                id = bll.GetSetting().ID;
+            }
+            using (var bll = new Bll(cs))
+            {
+                Setting setting = bll.GetAllSettingQueryable().Single();
+                Assert.Equal(id, setting.ID);
+                Assert.Equal(1, setting.DeliveryTasks);
+                Assert.Equal("SingleLogPerDay", setting.LoggingMode);
+                Assert.Equal("Tls12", setting.SmtpTLS);
+                Assert.Equal(id, bll.GetSetting().ID);
+            }
+        }
+
+        [DbFact]
+        public void DeleteAllLogLeertDasProtokoll()
+        {
+            string cs = TestDatabase.Create();
+            using (var bll = new Bll(cs))
+            {
+                bll.AddLog(new Log { Date = DateTime.Now, AssemblyCreationTime = DateTime.Now, Name = "Start", Level = 1 });
+                bll.AddLog(new Log { Date = DateTime.Now, AssemblyCreationTime = DateTime.Now, Name = "Ende", Level = 1 });
+                bll._SaveChanges();
+                Assert.Equal(2, bll.GetAllLogQueryable().Count());
+
+                bll.DeleteAllLog();
+
+                Assert.Equal(0, bll.GetAllLogQueryable().Count());
+            }
+        }
+    }
+}

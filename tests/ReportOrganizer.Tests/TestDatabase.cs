@@ -1,0 +1,41 @@
+// Test helper (issue 3): a fresh SQLite database file in a temp folder, migrated to the latest migration
+// through the project's own migrations Configuration; [DbFact] skips database tests where no SQLite native exists.
+using System;
+using System.Data.Entity.Infrastructure;
+using System.Data.Entity.Migrations;
+using System.IO;
+using System.Runtime.InteropServices;
+using Xunit;
+
+namespace ReportOrganizer.Tests
+{
+    public static class TestDatabase
+    {
+        /// <summary>
+        /// Returns the connection string of a new, migrated database.
+        /// </summary>
+        public static string Create()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ReportOrganizer.Tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string cs = "Data Source=" + Path.Combine(dir, "ReportOrganizer.db") + ";Foreign Keys=True";
+            new DbMigrator(Configuration(cs)).Update();
+            return cs;
+        }
+
+        /// <summary>
+        /// The migrations Configuration aimed at cs, as ReportOrganizerManager.f01MigrateDatabaseToLatestVersion does.
+        /// </summary>
+        public static Mig.Migrations.Configuration Configuration(string cs) =>
+            new Mig.Migrations.Configuration { TargetDatabase = new DbConnectionInfo(cs, "System.Data.SqlClient") };
+    }
+
+    public sealed class DbFactAttribute : FactAttribute
+    {
+        public DbFactAttribute()
+        {
+            if (RuntimeInformation.ProcessArchitecture == Architecture.Arm64)
+                Skip = "No served System.Data.SQLite package has an arm64 Linux native library (SQLite.Interop.dll).";
+        }
+    }
+}
