@@ -23,9 +23,7 @@ namespace ReportOrganizer.Tests
         [DbFact]
         public void BestehendeDatenbankBehaeltIhreJobsBeimUpdate()
         {
-            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ReportOrganizer.Tests", Guid.NewGuid().ToString("N"));
-            System.IO.Directory.CreateDirectory(dir);
-            string cs = "Data Source=" + System.IO.Path.Combine(dir, "ReportOrganizer.db") + ";Foreign Keys=True";
+            string cs = TestDatabase.ConnectionString(TestDatabase.NewFile());
             new DbMigrator(TestDatabase.Configuration(cs)).Update("Start58");
             using (var connection = new System.Data.SQLite.SQLiteConnection(cs))
             {

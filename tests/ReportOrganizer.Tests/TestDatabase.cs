@@ -12,16 +12,34 @@ namespace ReportOrganizer.Tests
     public static class TestDatabase
     {
         /// <summary>
-        /// Returns the connection string of a new, migrated database.
+        /// Returns the connection string of a new, migrated database: a copy of one database that the
+        /// migrations built once per test run.
         /// </summary>
         public static string Create()
         {
+            string file = NewFile();
+            File.Copy(s_Migriert.Value, file);
+            return ConnectionString(file);
+        }
+
+        /// <summary>
+        /// A path for a database file in a new temp folder (the file does not exist yet).
+        /// </summary>
+        public static string NewFile()
+        {
             string dir = Path.Combine(Path.GetTempPath(), "ReportOrganizer.Tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            string cs = "Data Source=" + Path.Combine(dir, "ReportOrganizer.db") + ";Foreign Keys=True";
-            new DbMigrator(Configuration(cs)).Update();
-            return cs;
+            return Path.Combine(dir, "ReportOrganizer.db");
         }
+
+        public static string ConnectionString(string file) => "Data Source=" + file + ";Foreign Keys=True";
+
+        private static readonly Lazy<string> s_Migriert = new Lazy<string>(() =>
+        {
+            string file = NewFile();
+            new DbMigrator(Configuration(ConnectionString(file))).Update();
+            return file;
+        });
 
         /// <summary>
         /// The migrations Configuration aimed at cs, as ReportOrganizerManager.f01MigrateDatabaseToLatestVersion does.
