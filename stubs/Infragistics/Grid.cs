@@ -96,7 +96,7 @@ namespace Infragistics.Win.UltraWinGrid
         public ExcludeFromColumnChooser ExcludeFromColumnChooser { get; set; }
         public bool Hidden { get => m_bHidden; set { m_bHidden = value; Changed(); } }
         public string Format { get => m_szFormat; set { m_szFormat = value; Changed(); } }
-        public int Width { get => m_View?.Width ?? m_iWidth; set { m_iWidth = value; Changed(); } }
+        public int Width { get => m_View?.Width ?? m_iWidth; set { m_iWidth = value; if (m_View != null && value > 0) m_View.Width = value; } }
         public int MinWidth { get => m_iMinWidth; set { m_iMinWidth = value; Changed(); } }
         public int MaxWidth { get => m_iMaxWidth; set { m_iMaxWidth = value; Changed(); } }
         public Activation CellActivation { get => m_Activation; set { m_Activation = value; Changed(); } }
@@ -341,7 +341,7 @@ namespace Infragistics.Win.UltraWinGrid
             m_Grid = grid;
             Override = new UltraGridOverride { m_Changed = () => m_Grid?.ApplyColumns() };
             BandsSerializer = new BandsSerializer(this);
-            AddBand(new UltraGridBand("Band 0", -1) { m_bDefault = true });
+            Bands.m_List.Add(new UltraGridBand("Band 0", -1) { m_bDefault = true, m_Layout = this });
         }
 
         internal void AddBand(UltraGridBand band)

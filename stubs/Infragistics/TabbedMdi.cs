@@ -77,8 +77,10 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                 form.FormBorderStyle = FormBorderStyle.None;
                 form.WindowState = FormWindowState.Maximized;
             }
+            // Docked after every other control but before the client area, so the strip sits right above it.
             var client = m_Parent.Controls.OfType<MdiClient>().FirstOrDefault();
-            if (client != null) m_Parent.Controls.SetChildIndex(m_Strip, m_Parent.Controls.GetChildIndex(client) + 1);
+            m_Parent.Controls.SetChildIndex(m_Strip, 0);
+            if (client != null && m_Parent.Controls.GetChildIndex(client) == 1) m_Parent.Controls.SetChildIndex(client, 0);
             m_Strip.Visible = true;
             foreach (var t in m_Tabs) t.m_Button.Checked = t == tab;
             TabActivated?.Invoke(this, new MdiTabEventArgs());

@@ -176,7 +176,7 @@ namespace Infragistics.Win.UltraWinToolbars
             var old = area.Controls.OfType<TabControl>().FirstOrDefault();
             if (old?.SelectedTab != null) m_szSelectedTab = (string)old.SelectedTab.Tag;
             area.Controls.Clear(); old?.Dispose(); m_Buttons.Clear();
-            area.Height = Ribbon.Visible ? 112 : 0;
+            area.Height = Ribbon.Visible ? 130 : 0;
             if (!Ribbon.Visible) return;
             var tabs = new TabControl { Dock = DockStyle.Fill };
             var menu = Ribbon.ApplicationMenu2010.NavigationMenu.NonInheritedTools;
@@ -203,7 +203,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         Control Group(string caption, IEnumerable<ToolBase> tools)
         {
-            var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoSize = true };
+            var flow = new FlowLayoutPanel { WrapContents = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Location = new Point(3, 18) };
             foreach (var tool in tools.Where(t => t.SharedProps.Visible))
             {
                 var props = tool.SharedProps;
