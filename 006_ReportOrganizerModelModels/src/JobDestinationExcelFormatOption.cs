@@ -6,6 +6,14 @@ namespace ReportOrganizer.Model.Models
     /// </summary>
     public class JobDestinationExcelFormatOption
     {
+        /// <summary>
+        /// Values of JobDestination.CsvReportSectionsOption/CsvGroupSectionsOption as the CSV export
+        /// reads them: "AsSection" = sections not exported, "AsTable" = isolated, "AsLine" = exported.
+        /// </summary>
+        public const string OptionNone = "AsSection";
+        public const string OptionSeparateSheets = "AsTable";
+        public const string OptionSingleSheet = "AsLine";
+
         public int ID { get; set; }
         public bool ExportObjectFormatting { get; set; }
         public bool ExcelUseConstantColumnWidth { get; set; }
