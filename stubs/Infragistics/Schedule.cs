@@ -93,6 +93,13 @@ namespace Infragistics.Win.UltraWinSchedule
             m_Info.SelectedDateRanges.Add(new DateRange(e.Start, e.End));
         }
 
+        /// <summary>The calendar itself raises no DoubleClick: a second click in a row does.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (e.Clicks == 2) OnDoubleClick(EventArgs.Empty);
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }
