@@ -190,16 +190,7 @@ namespace Infragistics.Win.UltraWinEditors
         public string MaskInput
         {
             get => m_szMask;
-            set
-            {
-                m_szMask = value;
-                if (string.IsNullOrEmpty(value)) return;
-                var parts = value.Split(new[] { ' ' }, 2);
-                bool bTimeOnly = parts.Length == 1 && value.Contains(":");
-                string date = bTimeOnly ? "" : parts[0].Replace("mm", "MM");
-                string time = bTimeOnly ? value : parts.Length > 1 ? parts[1] : "";
-                FormatString = (date + " " + time.Replace("hh", "HH").Replace("tt", "tt")).Trim();
-            }
+            set { m_szMask = value; if (!string.IsNullOrEmpty(value)) FormatString = Masks.DateFormat(value); }
         }
         public bool ReadOnly { get => !Enabled; set => Enabled = !value; }
         public ButtonDisplayStyle DropDownButtonDisplayStyle { get => m_DropDown; set { m_DropDown = value; ShowUpDown = m_Spin == ButtonDisplayStyle.Always && m_DropDown == ButtonDisplayStyle.Never; } }

@@ -56,7 +56,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal int m_iPos; string m_szCaption;
         public int VisiblePosition { get => m_iPos; set { m_iPos = value; m_Changed?.Invoke(); } }
         public string Caption { get => m_szCaption; set { m_szCaption = value; m_Changed?.Invoke(); } }
-        public Appearance Appearance { get; set; } = new Appearance();
+        public Appearance Appearance { get; } = new Appearance();
     }
     public class ColumnHeader : HeaderBase { }
     public class GroupHeader : HeaderBase { }
@@ -72,10 +72,14 @@ namespace Infragistics.Win.UltraWinGrid
         internal PropertyDescriptor m_Property;
         internal bool m_bChaptered;
         internal DataGridViewColumn m_View;
-        bool m_bHidden; string m_szFormat; int m_iWidth, m_iMinWidth, m_iMaxWidth;
+        bool m_bHidden; string m_szFormat, m_szMask; int m_iWidth, m_iMinWidth, m_iMaxWidth;
         Activation m_Activation; Appearance m_CellAppearance = new Appearance();
 
-        public UltraGridColumn(string key) { Key = key; Header = new ColumnHeader { m_Changed = Changed }; DataType = typeof(object); }
+        public UltraGridColumn(string key)
+        {
+            Key = key; Header = new ColumnHeader { m_Changed = Changed }; DataType = typeof(object);
+            Header.Appearance.Changed += Changed; m_CellAppearance.Changed += Changed;
+        }
         /// <summary>A designer column: key, group id and its origin in the group.</summary>
         public UltraGridColumn(string key, int bandIndex, object valueList, int groupId, int originX, int originY) : this(key)
         {
@@ -91,7 +95,8 @@ namespace Infragistics.Win.UltraWinGrid
         public ColumnHeader Header { get; }
         public Type DataType { get; internal set; }
         public object ValueList { get; set; }
-        public string MaskInput { get; set; }
+        /// <summary>Date/time mask; shown as the cell format when no Format is set.</summary>
+        public string MaskInput { get => m_szMask; set { m_szMask = value; Changed(); } }
         public string ForceApplyResources { get; set; }
         public ExcludeFromColumnChooser ExcludeFromColumnChooser { get; set; }
         public bool Hidden { get => m_bHidden; set { m_bHidden = value; Changed(); } }
@@ -100,7 +105,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int MinWidth { get => m_iMinWidth; set { m_iMinWidth = value; Changed(); } }
         public int MaxWidth { get => m_iMaxWidth; set { m_iMaxWidth = value; Changed(); } }
         public Activation CellActivation { get => m_Activation; set { m_Activation = value; Changed(); } }
-        public Appearance CellAppearance { get => m_CellAppearance; set { m_CellAppearance = value ?? new Appearance(); Changed(); } }
+        public Appearance CellAppearance { get => m_CellAppearance; set { m_CellAppearance = value ?? new Appearance(); m_CellAppearance.Changed += Changed; Changed(); } }
 
         internal UltraGridGroup Group => m_Band?.Groups.FirstOrDefault(g => g.m_iId == m_iGroupId && m_iGroupId != -1);
         internal bool Shown => !m_bHidden && !m_bChaptered && m_Getter != null && Group?.Hidden != true;
@@ -671,7 +676,7 @@ namespace Infragistics.Win.UltraWinGrid
                 v.MinimumWidth = Math.Max(2, c.MinWidth);
                 if (c.MaxWidth > 0 && v.Width > c.MaxWidth) v.Width = c.MaxWidth;
                 v.ReadOnly = c.CellActivation != Activation.AllowEdit || o.CellClickAction == CellClickAction.RowSelect || c.m_Getter == null;
-                v.DefaultCellStyle.Format = c.Format;
+                v.DefaultCellStyle.Format = c.Format ?? Masks.DateFormat(c.MaskInput);
                 var align = c.CellAppearance.Alignment(ContentAlignment.MiddleLeft);
                 v.DefaultCellStyle.Alignment = (DataGridViewContentAlignment)(int)align;
                 v.HeaderCell.Style.Alignment = (DataGridViewContentAlignment)(int)c.Header.Appearance.Alignment(ContentAlignment.MiddleLeft);

@@ -115,6 +115,20 @@ namespace Infragistics.Win
         }
     }
 
+    static class Masks
+    {
+        /// <summary>A date/time input mask such as "dd.mm.yyyy hh:mm" as a .NET format: mm is the month before the blank, minutes after it.</summary>
+        internal static string DateFormat(string mask)
+        {
+            if (string.IsNullOrEmpty(mask)) return null;
+            var parts = mask.Split(new[] { ' ' }, 2);
+            bool bTimeOnly = parts.Length == 1 && mask.Contains(":");
+            string date = bTimeOnly ? "" : parts[0].Replace("mm", "MM");
+            string time = bTimeOnly ? mask : parts.Length > 1 ? parts[1] : "";
+            return (date + " " + time.Replace("hh", "HH")).Trim();
+        }
+    }
+
     /// <summary>An entry of a value list: the value stored and the text shown.</summary>
     public class ValueListItem
     {
