@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Services;
-using Services.RensarenService;
+using milelix;
+using milelix.SroService;
 
 namespace ReportOrganizer.WinFrm
 {
@@ -33,7 +33,7 @@ namespace ReportOrganizer.WinFrm
             // The result is materialized into an object array because AddRange takes object[];
             // each item's ToString() is what the list box shows. The list was cleared first, so
             // reloading never duplicates entries.
-            object[] licenses = RensarenService.GetLicenseDescriptions().ToArray();
+            object[] licenses = SroService.GetLicenseDescriptions().ToArray();
             listBox1.Items.AddRange(licenses);
         }
 

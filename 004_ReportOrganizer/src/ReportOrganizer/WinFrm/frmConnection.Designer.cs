@@ -4,8 +4,6 @@ namespace ReportOrganizer.WinFrm {
     using System.Drawing;
     using System.Windows.Forms;
 
-    using UltraControls;
-
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
     using Infragistics.Win.Misc;

@@ -1,7 +1,6 @@
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using ReportOrganizer.Model.Models;
-using SROMODUL;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -25,7 +24,7 @@ namespace ReportOrganizer.WinFrm
             milelix.StyleService.StyleService.Standards(this.Controls);
         }
 
-        public DialogResult Neu()
+        public override DialogResult Neu()
         {
             myDistributionList = new DistributionList();
             // The new entity is added to the context before the dialog opens, so the Add happens

@@ -7,19 +7,15 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Sro.Model;
-using ReportOrganizer.Einfach;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using milelix.GridService;
-using Sro.Mig.Service;
 using Infragistics.Win.UltraWinTabbedMdi;
 using ReportOrganizer.Model.Models;
 using Sro.Mig.Extension;
 using ReportOrganizer.Model.ViewModels;
 using AutoMapper;
 using System.Data.SqlClient;
-using Sro.Graph;
 
 namespace ReportOrganizer.WinFrm
 {

@@ -30,7 +30,7 @@ namespace ReportOrganizer.WinFrm
 
             using (ReportOrganizerManager manager = new ReportOrganizerManager(Singleton.Instance.Einstellung.ConnectionString))
             {
-                using (ReportOrganizer.BLL.Bll bll = new ReportOrganizer.BLL.Bll(Singleton.Instance.Einstellung.ConnectionString))
+                using (ReportOrganizer.Bll bll = new ReportOrganizer.Bll(Singleton.Instance.Einstellung.ConnectionString))
                 {
                     Job j = bll.NewDefaultJob();
                     // The sample path is relative, so it is resolved against the current working

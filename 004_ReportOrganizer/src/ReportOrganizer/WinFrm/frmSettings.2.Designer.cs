@@ -108,6 +108,7 @@ namespace ReportOrganizer.WinFrm
             Infragistics.Win.UltraWinTabControl.UltraTab ultraTab9 = new Infragistics.Win.UltraWinTabControl.UltraTab();
             Infragistics.Win.UltraWinTabControl.UltraTab ultraTab10 = new Infragistics.Win.UltraWinTabControl.UltraTab();
             Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup ultraExplorerBarGroup1 = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup();
+            Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup ultraExplorerBarGroup2 = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup();
             Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem ultraExplorerBarItem1 = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem();
             Infragistics.Win.Appearance appearance16 = new Infragistics.Win.Appearance();
             Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem ultraExplorerBarItem2 = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem();
@@ -219,6 +220,8 @@ namespace ReportOrganizer.WinFrm
             this.ultraTabControl2 = new Infragistics.Win.UltraWinTabControl.UltraTabControl();
             this.ultraTabSharedControlsPage1 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
             this.ultraExplorerBar1 = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar();
+            this.ComboColorAssign = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+            this.optFeatureOptions = new Infragistics.Win.UltraWinEditors.UltraOptionSet();
             label1 = new System.Windows.Forms.Label();
             label15 = new System.Windows.Forms.Label();
             label13 = new System.Windows.Forms.Label();
@@ -356,7 +359,7 @@ namespace ReportOrganizer.WinFrm
             label15.Name = "label15";
             label15.Size = new System.Drawing.Size(41, 13);
             label15.TabIndex = 30;
-            label15.Text = "Data Server:";
+            label15.Text = "SMTP-Server:";
             // 
             // label13
             // 
@@ -365,7 +368,7 @@ namespace ReportOrganizer.WinFrm
             label13.Name = "label13";
             label13.Size = new System.Drawing.Size(58, 13);
             label13.TabIndex = 32;
-            label13.Text = "Database Let:";
+            label13.Text = "Benutzer:";
             // 
             // label12
             // 
@@ -439,7 +442,7 @@ namespace ReportOrganizer.WinFrm
             label9.Name = "label9";
             label9.Size = new System.Drawing.Size(29, 13);
             label9.TabIndex = 43;
-            label9.Text = "DSN:";
+            label9.Text = "Port:";
             // 
             // label10
             // 
@@ -448,7 +451,7 @@ namespace ReportOrganizer.WinFrm
             label10.Name = "label10";
             label10.Size = new System.Drawing.Size(136, 13);
             label10.TabIndex = 4;
-            label10.Text = "Command Timeout (seconds)";
+            label10.Text = "(leer oder 0 = 25)";
             // 
             // label11
             // 
@@ -468,7 +471,7 @@ namespace ReportOrganizer.WinFrm
             label14.Name = "label14";
             label14.Size = new System.Drawing.Size(212, 13);
             label14.TabIndex = 57;
-            label14.Text = "Data model file used by the report designer:";
+            label14.Text = "Crystal Reports Designer:";
             // 
             // lblDatabaseName
             // 
@@ -478,7 +481,7 @@ namespace ReportOrganizer.WinFrm
             lblDatabaseName.Name = "lblDatabaseName";
             lblDatabaseName.Size = new System.Drawing.Size(289, 13);
             lblDatabaseName.TabIndex = 57;
-            lblDatabaseName.Text = "General Database Settings:";
+            lblDatabaseName.Text = "Leerer Bericht:";
             // 
             // cboGridStartDay
             // 
@@ -487,7 +490,7 @@ namespace ReportOrganizer.WinFrm
             cboGridStartDay.Name = "cboGridStartDay";
             cboGridStartDay.Size = new System.Drawing.Size(34, 13);
             cboGridStartDay.TabIndex = 61;
-            cboGridStartDay.Text = "Solic:";
+            cboGridStartDay.Text = "Text:";
             // 
             // cboGridStartTime
             // 
@@ -496,7 +499,7 @@ namespace ReportOrganizer.WinFrm
             cboGridStartTime.Name = "cboGridStartTime";
             cboGridStartTime.Size = new System.Drawing.Size(46, 13);
             cboGridStartTime.TabIndex = 64;
-            cboGridStartTime.Text = "Sera R:";
+            cboGridStartTime.Text = "Betreff:";
             // 
             // lblGeneralHeader
             // 
@@ -545,7 +548,7 @@ namespace ReportOrganizer.WinFrm
             label16.Name = "label16";
             label16.Size = new System.Drawing.Size(205, 13);
             label16.TabIndex = 85;
-            label16.Text = "Wait time between operations:";
+            label16.Text = "Versandaufgaben:";
             // 
             // lblPrinterHeader
             // 
@@ -564,7 +567,7 @@ namespace ReportOrganizer.WinFrm
             label17.Name = "label17";
             label17.Size = new System.Drawing.Size(28, 13);
             label17.TabIndex = 86;
-            label17.Text = "sec.";
+            label17.Text = "";
             // 
             // label18
             // 
@@ -573,7 +576,7 @@ namespace ReportOrganizer.WinFrm
             label18.Name = "label18";
             label18.Size = new System.Drawing.Size(28, 13);
             label18.TabIndex = 89;
-            label18.Text = "sec.";
+            label18.Text = "";
             // 
             // label19
             // 
@@ -582,7 +585,7 @@ namespace ReportOrganizer.WinFrm
             label19.Name = "label19";
             label19.Size = new System.Drawing.Size(205, 13);
             label19.TabIndex = 88;
-            label19.Text = "Wait time between operations:";
+            label19.Text = "Versandaufgaben des Dienstes:";
             // 
             // lblEmailHeader
             // 
@@ -602,7 +605,7 @@ namespace ReportOrganizer.WinFrm
             label20.Name = "label20";
             label20.Size = new System.Drawing.Size(265, 13);
             label20.TabIndex = 57;
-            label20.Text = "Check the page count of the printed document:";
+            label20.Text = "Versand beim Programmstart starten:";
             // 
             // label21
             // 
@@ -611,7 +614,7 @@ namespace ReportOrganizer.WinFrm
             label21.Name = "label21";
             label21.Size = new System.Drawing.Size(82, 13);
             label21.TabIndex = 87;
-            label21.Text = "Print via PDF:";
+            label21.Text = "Dienst beim Hochfahren starten:";
             // 
             // label22
             // 
@@ -620,7 +623,7 @@ namespace ReportOrganizer.WinFrm
             label22.Name = "label22";
             label22.Size = new System.Drawing.Size(92, 13);
             label22.TabIndex = 89;
-            label22.Text = "PDF writer path:";
+            label22.Text = "Letzter Exportordner:";
             label22.Visible = false;
             // 
             // lblFileArchiveHeader
@@ -641,7 +644,7 @@ namespace ReportOrganizer.WinFrm
             label23.Name = "label23";
             label23.Size = new System.Drawing.Size(63, 13);
             label23.TabIndex = 95;
-            label23.Text = "History:";
+            label23.Text = "Log:";
             // 
             // label24
             // 
@@ -651,7 +654,7 @@ namespace ReportOrganizer.WinFrm
             label24.Name = "label24";
             label24.Size = new System.Drawing.Size(91, 13);
             label24.TabIndex = 94;
-            label24.Text = "File Archive:";
+            label24.Text = "Protokoll und Statistik:";
             // 
             // label25
             // 
@@ -660,7 +663,7 @@ namespace ReportOrganizer.WinFrm
             label25.Name = "label25";
             label25.Size = new System.Drawing.Size(30, 13);
             label25.TabIndex = 87;
-            label25.Text = "Path:";
+            label25.Text = "TLS:";
             // 
             // label26
             // 
@@ -670,7 +673,7 @@ namespace ReportOrganizer.WinFrm
             label26.Name = "label26";
             label26.Size = new System.Drawing.Size(274, 13);
             label26.TabIndex = 93;
-            label26.Text = "Attach the query result as an Excel file:";
+            label26.Text = "E-Mail als HTML:";
             // 
             // lblSystemHeader
             // 
@@ -689,7 +692,7 @@ namespace ReportOrganizer.WinFrm
             label27.Name = "label27";
             label27.Size = new System.Drawing.Size(41, 13);
             label27.TabIndex = 94;
-            label27.Text = "Pass:";
+            label27.Text = "Secret:";
             // 
             // label28
             // 
@@ -698,7 +701,7 @@ namespace ReportOrganizer.WinFrm
             label28.Name = "label28";
             label28.Size = new System.Drawing.Size(47, 13);
             label28.TabIndex = 93;
-            label28.Text = "User:";
+            label28.Text = "Client:";
             // 
             // label29
             // 
@@ -707,7 +710,7 @@ namespace ReportOrganizer.WinFrm
             label29.Name = "label29";
             label29.Size = new System.Drawing.Size(55, 13);
             label29.TabIndex = 89;
-            label29.Text = "Address:";
+            label29.Text = "Tenant:";
             // 
             // ultraTabPageControl10
             // 
@@ -729,7 +732,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // txtDatabaseName
             // 
-            this.txtDatabaseName.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "Database", true));
+            this.txtDatabaseName.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "SmtpUsername", true));
             this.txtDatabaseName.Location = new System.Drawing.Point(71, 25);
             this.txtDatabaseName.Name = "txtDatabaseName";
             this.txtDatabaseName.Size = new System.Drawing.Size(260, 21);
@@ -741,7 +744,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // txtDatabaseServer
             // 
-            this.txtDatabaseServer.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "Server", true));
+            this.txtDatabaseServer.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "SmtpServerName", true));
             this.txtDatabaseServer.Location = new System.Drawing.Point(71, 3);
             this.txtDatabaseServer.Name = "txtDatabaseServer";
             this.txtDatabaseServer.Size = new System.Drawing.Size(260, 21);
@@ -749,7 +752,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // txtPassword
             // 
-            this.txtPassword.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "Password", true));
+            this.txtPassword.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "SmtpPassword", true));
             this.txtPassword.Location = new System.Drawing.Point(71, 47);
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.PasswordChar = '*';
@@ -759,20 +762,20 @@ namespace ReportOrganizer.WinFrm
             // chkIncludeWindowsAuth
             // 
             this.chkIncludeWindowsAuth.AutoSize = true;
-            this.chkIncludeWindowsAuth.DataBindings.Add(new System.Windows.Forms.Binding("CheckedValue", this.settingBindingSource2, "IntegratedSecurity", true));
+            this.chkIncludeWindowsAuth.DataBindings.Add(new System.Windows.Forms.Binding("CheckedValue", this.settingBindingSource2, "SmtpEnableSSL", true));
             this.chkIncludeWindowsAuth.Location = new System.Drawing.Point(71, 115);
             this.chkIncludeWindowsAuth.Name = "chkIncludeWindowsAuth";
             this.chkIncludeWindowsAuth.Size = new System.Drawing.Size(43, 17);
             this.chkIncludeWindowsAuth.TabIndex = 4;
-            this.chkIncludeWindowsAuth.Text = "Est.";
+            this.chkIncludeWindowsAuth.Text = "SSL";
             // 
             // numCommandTimeout
             // 
-            this.numCommandTimeout.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "ConnectionTimeout", true));
+            this.numCommandTimeout.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "SmtpPort", true));
             this.numCommandTimeout.FormatString = "";
             this.numCommandTimeout.Location = new System.Drawing.Point(71, 69);
-            this.numCommandTimeout.MaskInput = "nnn";
-            this.numCommandTimeout.MaxValue = 9999;
+            this.numCommandTimeout.MaskInput = "nnnnn";
+            this.numCommandTimeout.MaxValue = 65535;
             this.numCommandTimeout.MinValue = 0;
             this.numCommandTimeout.Name = "numCommandTimeout";
             this.numCommandTimeout.Size = new System.Drawing.Size(260, 21);
@@ -781,17 +784,17 @@ namespace ReportOrganizer.WinFrm
             // 
             // cboPath
             // 
-            this.cboPath.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "DsnName", true));
+            this.cboPath.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "SmtpTLS", true));
             this.cboPath.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
             valueListItem1.CheckState = System.Windows.Forms.CheckState.Checked;
-            valueListItem1.DataValue = "0:00:00";
-            valueListItem1.DisplayText = "0:00:00";
-            valueListItem2.DataValue = "1:00:00";
-            valueListItem2.DisplayText = "1:00:00";
-            valueListItem3.DataValue = "2:00:00";
-            valueListItem3.DisplayText = "2:00:00";
-            valueListItem4.DataValue = "3:00:00";
-            valueListItem4.DisplayText = "3:00:00";
+            valueListItem1.DataValue = "None";
+            valueListItem1.DisplayText = "None";
+            valueListItem2.DataValue = "TLS1.1";
+            valueListItem2.DisplayText = "TLS1.1";
+            valueListItem3.DataValue = "TLS1.2";
+            valueListItem3.DisplayText = "TLS1.2";
+            valueListItem4.DataValue = "TLS1.3";
+            valueListItem4.DisplayText = "TLS1.3";
             this.cboPath.Items.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItem1,
             valueListItem2,
@@ -827,7 +830,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // txtRemoteUser
             // 
-            this.txtRemoteUser.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "RemoteUser", true));
+            this.txtRemoteUser.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "GraphClientID", true));
             this.txtRemoteUser.Location = new System.Drawing.Point(71, 25);
             this.txtRemoteUser.Name = "txtRemoteUser";
             this.txtRemoteUser.Size = new System.Drawing.Size(260, 21);
@@ -835,7 +838,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // txtRemotePassword
             // 
-            this.txtRemotePassword.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "RemotePassword", true));
+            this.txtRemotePassword.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "GraphSecret", true));
             this.txtRemotePassword.Location = new System.Drawing.Point(71, 47);
             this.txtRemotePassword.Name = "txtRemotePassword";
             this.txtRemotePassword.PasswordChar = '*';
@@ -853,7 +856,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // txtRemoteServer
             // 
-            this.txtRemoteServer.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "RemoteServer", true));
+            this.txtRemoteServer.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "GraphTenantID", true));
             this.txtRemoteServer.Location = new System.Drawing.Point(71, 3);
             this.txtRemoteServer.Name = "txtRemoteServer";
             this.txtRemoteServer.Size = new System.Drawing.Size(260, 21);
@@ -873,30 +876,43 @@ namespace ReportOrganizer.WinFrm
             // ultraGroupBox1
             // 
             this.ultraGroupBox1.Controls.Add(this.chkGridRowLayout);
+            this.ultraGroupBox1.Controls.Add(this.ComboColorAssign);
+            this.ultraGroupBox1.Controls.Add(this.optFeatureOptions);
             this.ultraGroupBox1.Location = new System.Drawing.Point(3, 279);
             this.ultraGroupBox1.Name = "ultraGroupBox1";
             this.ultraGroupBox1.Size = new System.Drawing.Size(625, 46);
             this.ultraGroupBox1.TabIndex = 103;
-            this.ultraGroupBox1.Text = "Gridde Yeni Satır Gösterimi";
+            this.ultraGroupBox1.Text = "Layout";
             // 
             // chkGridRowLayout
             // 
             this.chkGridRowLayout.AutoSize = true;
-            this.chkGridRowLayout.DataBindings.Add(new System.Windows.Forms.Binding("CheckedValue", this.settingBindingSource2, "GridShowNewRow", true));
+            this.chkGridRowLayout.DataBindings.Add(new System.Windows.Forms.Binding("CheckedValue", this.settingBindingSource2, "IsLoadJobLayout", true));
             this.chkGridRowLayout.Location = new System.Drawing.Point(10, 19);
             this.chkGridRowLayout.Name = "chkGridRowLayout";
             this.chkGridRowLayout.Size = new System.Drawing.Size(150, 17);
             this.chkGridRowLayout.TabIndex = 5;
-            this.chkGridRowLayout.Text = "Son Satırda Yer Göster";
+            this.chkGridRowLayout.Text = "Job-Layout laden";
+            // 
+            // ComboColorAssign, optFeatureOptions
+            // 
+            this.ComboColorAssign.Location = new System.Drawing.Point(200, 15);
+            this.ComboColorAssign.Name = "ComboColorAssign";
+            this.ComboColorAssign.Size = new System.Drawing.Size(200, 21);
+            this.optFeatureOptions.BorderStyle = Infragistics.Win.UIElementBorderStyle.None;
+            this.optFeatureOptions.Items.Add("Standard", "Standard");
+            this.optFeatureOptions.Location = new System.Drawing.Point(420, 17);
+            this.optFeatureOptions.Name = "optFeatureOptions";
+            this.optFeatureOptions.Size = new System.Drawing.Size(190, 18);
             // 
             // cboGridColor
             // 
             this.cboGridColor.BorderStyle = Infragistics.Win.UIElementBorderStyle.None;
-            this.cboGridColor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "GridColorOption", true));
-            valueListItem5.DataValue = "Local";
-            valueListItem5.DisplayText = "Ortada yerdeki sütunlar için Vurguları Göster:";
-            valueListItem6.DataValue = "Remote";
-            valueListItem6.DisplayText = "Tüm Küme Kurma Alanları ve Kenarlık Kılavuzları";
+            this.cboGridColor.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "EmailTyp", true));
+            valueListItem5.DataValue = "SMTP";
+            valueListItem5.DisplayText = "SMTP";
+            valueListItem6.DataValue = "Graph";
+            valueListItem6.DisplayText = "Microsoft Graph";
             this.cboGridColor.Items.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItem5,
             valueListItem6});
@@ -904,7 +920,6 @@ namespace ReportOrganizer.WinFrm
             this.cboGridColor.Name = "cboGridColor";
             this.cboGridColor.Size = new System.Drawing.Size(407, 18);
             this.cboGridColor.TabIndex = 102;
-            this.cboGridColor.ValueChanged += new System.EventHandler(this.cboGridColor_ValueChanged);
             // 
             // ultraGroupBox2
             // 
@@ -913,7 +928,7 @@ namespace ReportOrganizer.WinFrm
             this.ultraGroupBox2.Name = "ultraGroupBox2";
             this.ultraGroupBox2.Size = new System.Drawing.Size(625, 193);
             this.ultraGroupBox2.TabIndex = 105;
-            this.ultraGroupBox2.Text = "Grid Renk Seçenekleri";
+            this.ultraGroupBox2.Text = "E-Mail-Versand";
             // 
             // ultraTabControl1
             // 
@@ -932,10 +947,10 @@ namespace ReportOrganizer.WinFrm
             this.ultraTabControl1.TabPadding = new System.Drawing.Size(1, 5);
             ultraTab1.Key = "DsnSettings";
             ultraTab1.TabPage = this.ultraTabPageControl10;
-            ultraTab1.Text = "General";
-            ultraTab2.Key = "Remote";
+            ultraTab1.Text = "SMTP";
+            ultraTab2.Key = "Erweitert";
             ultraTab2.TabPage = this.ultraTabPageControl1;
-            ultraTab2.Text = "Appearance";
+            ultraTab2.Text = "Microsoft Graph";
             this.ultraTabControl1.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {
             ultraTab1,
             ultraTab2});
@@ -957,7 +972,7 @@ namespace ReportOrganizer.WinFrm
             this.ultraGroupBox3.Name = "ultraGroupBox3";
             this.ultraGroupBox3.Size = new System.Drawing.Size(625, 98);
             this.ultraGroupBox3.TabIndex = 104;
-            this.ultraGroupBox3.Text = "E-mail";
+            this.ultraGroupBox3.Text = "Test-E-Mail";
             // 
             // ultraLabel1
             // 
@@ -966,11 +981,11 @@ namespace ReportOrganizer.WinFrm
             this.ultraLabel1.Name = "ultraLabel1";
             this.ultraLabel1.Size = new System.Drawing.Size(34, 14);
             this.ultraLabel1.TabIndex = 66;
-            this.ultraLabel1.Text = "Subject:";
+            this.ultraLabel1.Text = "An:";
             // 
             // txtEmailFrom
             // 
-            this.txtEmailFrom.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "OutlookFrom", true));
+            this.txtEmailFrom.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "TestMailFrom", true));
             this.txtEmailFrom.Location = new System.Drawing.Point(71, 41);
             this.txtEmailFrom.Name = "txtEmailFrom";
             this.txtEmailFrom.Size = new System.Drawing.Size(260, 21);
@@ -984,12 +999,12 @@ namespace ReportOrganizer.WinFrm
             this.btnOpenEmailFrom.Name = "btnOpenEmailFrom";
             this.btnOpenEmailFrom.Size = new System.Drawing.Size(260, 25);
             this.btnOpenEmailFrom.TabIndex = 8;
-            this.btnOpenEmailFrom.Text = "System Sender Address: Choose from mail list";
-            this.btnOpenEmailFrom.Click += new System.EventHandler(this.btnOpenEmailFrom_Click);
+            this.btnOpenEmailFrom.Text = "Test-E-Mail senden";
+            this.btnOpenEmailFrom.Click += new System.EventHandler(this.btnEmailSend_Click);
             // 
             // txtDefaultEmailSubject
             // 
-            this.txtDefaultEmailSubject.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "NotifyLoginResultByEmail", true));
+            this.txtDefaultEmailSubject.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "TestMailTo", true));
             this.txtDefaultEmailSubject.Location = new System.Drawing.Point(71, 19);
             this.txtDefaultEmailSubject.Name = "txtDefaultEmailSubject";
             this.txtDefaultEmailSubject.Size = new System.Drawing.Size(260, 21);
@@ -1002,7 +1017,7 @@ namespace ReportOrganizer.WinFrm
             this.ultraLabel2.Name = "ultraLabel2";
             this.ultraLabel2.Size = new System.Drawing.Size(21, 14);
             this.ultraLabel2.TabIndex = 62;
-            this.ultraLabel2.Text = "Tel:";
+            this.ultraLabel2.Text = "Von:";
             // 
             // pnlGeneral
             // 
@@ -1079,12 +1094,12 @@ namespace ReportOrganizer.WinFrm
             this.btnGetBIDataModel.Name = "btnGetBIDataModel";
             this.btnGetBIDataModel.Size = new System.Drawing.Size(71, 23);
             this.btnGetBIDataModel.TabIndex = 0;
-            this.btnGetBIDataModel.Text = "Edit File";
-            this.btnGetBIDataModel.Click += new System.EventHandler(this.btnGetBIDataModel_Click);
+            this.btnGetBIDataModel.Text = "Suchen";
+            this.btnGetBIDataModel.Click += new System.EventHandler(this.btnCrpdBrowse_Click);
             // 
             // txtBIDataModelPath
             // 
-            this.txtBIDataModelPath.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "BIDataModelPath", true));
+            this.txtBIDataModelPath.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "CrystalReportsPath", true));
             this.txtBIDataModelPath.Location = new System.Drawing.Point(77, 172);
             this.txtBIDataModelPath.Name = "txtBIDataModelPath";
             this.txtBIDataModelPath.ReadOnly = true;
@@ -1154,8 +1169,8 @@ namespace ReportOrganizer.WinFrm
             this.btnCheckUpdates.Name = "btnCheckUpdates";
             this.btnCheckUpdates.Size = new System.Drawing.Size(261, 26);
             this.btnCheckUpdates.TabIndex = 45;
-            this.btnCheckUpdates.Text = "Check for Updates";
-            this.btnCheckUpdates.Click += new System.EventHandler(this.btnCheckUpdates_Click);
+            this.btnCheckUpdates.Text = "Standby (Aufwecken in 1 Minute)";
+            this.btnCheckUpdates.Click += new System.EventHandler(this.cmdStandbyNow_Click);
             // 
             // ultraLabel5
             // 
@@ -1182,12 +1197,12 @@ namespace ReportOrganizer.WinFrm
             // chkCheckUpdatesOnStartup
             // 
             this.chkCheckUpdatesOnStartup.AutoSize = true;
-            this.chkCheckUpdatesOnStartup.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource2, "CheckUpdatesOnStartup", true));
+            this.chkCheckUpdatesOnStartup.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource2, "bWakeUp", true));
             this.chkCheckUpdatesOnStartup.Location = new System.Drawing.Point(3, 58);
             this.chkCheckUpdatesOnStartup.Name = "chkCheckUpdatesOnStartup";
             this.chkCheckUpdatesOnStartup.Size = new System.Drawing.Size(139, 17);
             this.chkCheckUpdatesOnStartup.TabIndex = 0;
-            this.chkCheckUpdatesOnStartup.Text = "Check at startup";
+            this.chkCheckUpdatesOnStartup.Text = "Rechner zum Versand aufwecken";
             this.chkCheckUpdatesOnStartup.UseVisualStyleBackColor = true;
             // 
             // ultraTabPageControl6
@@ -1250,16 +1265,15 @@ namespace ReportOrganizer.WinFrm
             // rdoDefaultPreviews
             // 
             this.rdoDefaultPreviews.BorderStyle = Infragistics.Win.UIElementBorderStyle.None;
-            this.rdoDefaultPreviews.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "PreviewOption", true));
+            this.rdoDefaultPreviews.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "EmptyReportHandlingOption", true));
             valueListItem7.DataValue = 0;
-            valueListItem7.DisplayText = "Let the Responses Come in Same History (No new Response):";
+            valueListItem7.DisplayText = "Bericht ausgeben";
             valueListItem8.DataValue = 1;
-            valueListItem8.DisplayText = "Open the current to the ratio as a new response (RichReport always opens in the" +
-    " same file):";
+            valueListItem8.DisplayText = "Keine Datei ausgeben";
             valueListItem9.DataValue = 2;
-            valueListItem9.DisplayText = "Open new responses for each query. (This method requires more memory)";
+            valueListItem9.DisplayText = "Leere Datei senden";
             valueListItem10.DataValue = 3;
-            valueListItem10.DisplayText = "Ask before each preview";
+            valueListItem10.DisplayText = "Benachrichtigung ohne Datei";
             this.rdoDefaultPreviews.Items.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItem7,
             valueListItem8,
@@ -1269,11 +1283,10 @@ namespace ReportOrganizer.WinFrm
             this.rdoDefaultPreviews.Name = "rdoDefaultPreviews";
             this.rdoDefaultPreviews.Size = new System.Drawing.Size(432, 58);
             this.rdoDefaultPreviews.TabIndex = 0;
-            this.rdoDefaultPreviews.ValueChanged += new System.EventHandler(this.rdoDefaultPreviews_ValueChanged);
             // 
             // txtReportMessage
             // 
-            this.txtReportMessage.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "ReportMailBody", true));
+            this.txtReportMessage.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "EmptyReportNotifyBody", true));
             this.txtReportMessage.Location = new System.Drawing.Point(76, 152);
             this.txtReportMessage.Multiline = true;
             this.txtReportMessage.Name = "txtReportMessage";
@@ -1283,7 +1296,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // txtReportSubject
             // 
-            this.txtReportSubject.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "ReportMailSubject", true));
+            this.txtReportSubject.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "EmptyReportNotifySubject", true));
             this.txtReportSubject.Location = new System.Drawing.Point(166, 130);
             this.txtReportSubject.Name = "txtReportSubject";
             this.txtReportSubject.Size = new System.Drawing.Size(397, 21);
@@ -1307,8 +1320,8 @@ namespace ReportOrganizer.WinFrm
             this.ultraButton3.Name = "ultraButton3";
             this.ultraButton3.Size = new System.Drawing.Size(174, 23);
             this.ultraButton3.TabIndex = 92;
-            this.ultraButton3.Text = "Reset Messages";
-            this.ultraButton3.Click += new System.EventHandler(this.ultraButton3_Click);
+            this.ultraButton3.Text = "Layouts neu erstellen";
+            this.ultraButton3.Click += new System.EventHandler(this.btnRecreateLayoutsXml_Click);
             // 
             // ultraLabel7
             // 
@@ -1322,23 +1335,23 @@ namespace ReportOrganizer.WinFrm
             // chkShowAdvancedDetails
             // 
             this.chkShowAdvancedDetails.AutoSize = true;
-            this.chkShowAdvancedDetails.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource2, "ShowAdvancedItemsAtOpen", true));
+            this.chkShowAdvancedDetails.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource2, "bMinimizeToTray", true));
             this.chkShowAdvancedDetails.Location = new System.Drawing.Point(3, 74);
             this.chkShowAdvancedDetails.Name = "chkShowAdvancedDetails";
             this.chkShowAdvancedDetails.Size = new System.Drawing.Size(300, 17);
             this.chkShowAdvancedDetails.TabIndex = 90;
-            this.chkShowAdvancedDetails.Text = "Show Advanced Response Operations.";
+            this.chkShowAdvancedDetails.Text = "In den Infobereich minimieren";
             this.chkShowAdvancedDetails.UseVisualStyleBackColor = true;
             // 
             // chkShowHistoryOnStartup
             // 
             this.chkShowHistoryOnStartup.AutoSize = true;
-            this.chkShowHistoryOnStartup.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource2, "ShowHistoryOnStartup", true));
+            this.chkShowHistoryOnStartup.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource2, "IsLoadLogLayout", true));
             this.chkShowHistoryOnStartup.Location = new System.Drawing.Point(3, 58);
             this.chkShowHistoryOnStartup.Name = "chkShowHistoryOnStartup";
             this.chkShowHistoryOnStartup.Size = new System.Drawing.Size(298, 17);
             this.chkShowHistoryOnStartup.TabIndex = 89;
-            this.chkShowHistoryOnStartup.Text = "Show History Response when SmartReportOrganizer.Gui Starts";
+            this.chkShowHistoryOnStartup.Text = "Log-Layout laden";
             this.chkShowHistoryOnStartup.UseVisualStyleBackColor = true;
             // 
             // pnlSystem
@@ -1396,12 +1409,12 @@ namespace ReportOrganizer.WinFrm
             // chkArchiveEnabled
             // 
             this.chkArchiveEnabled.AutoSize = true;
-            this.chkArchiveEnabled.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource2, "FileArchiveEnabled", true));
+            this.chkArchiveEnabled.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource2, "IsJobStats", true));
             this.chkArchiveEnabled.Location = new System.Drawing.Point(29, 123);
             this.chkArchiveEnabled.Name = "chkArchiveEnabled";
             this.chkArchiveEnabled.Size = new System.Drawing.Size(79, 17);
             this.chkArchiveEnabled.TabIndex = 96;
-            this.chkArchiveEnabled.Text = "Keep files";
+            this.chkArchiveEnabled.Text = "Statistik führen";
             // 
             // btnDeleteArchive
             // 
@@ -1411,8 +1424,8 @@ namespace ReportOrganizer.WinFrm
             this.btnDeleteArchive.Name = "btnDeleteArchive";
             this.btnDeleteArchive.Size = new System.Drawing.Size(163, 30);
             this.btnDeleteArchive.TabIndex = 93;
-            this.btnDeleteArchive.Text = "Delete All Archived Files";
-            this.btnDeleteArchive.Click += new System.EventHandler(this.btnDeleteArchive_Click);
+            this.btnDeleteArchive.Text = "Alle Statistiken löschen";
+            this.btnDeleteArchive.Click += new System.EventHandler(this.btnDeleteAllStatistics_Click);
             // 
             // btnDeleteHistory
             // 
@@ -1422,29 +1435,29 @@ namespace ReportOrganizer.WinFrm
             this.btnDeleteHistory.Name = "btnDeleteHistory";
             this.btnDeleteHistory.Size = new System.Drawing.Size(163, 30);
             this.btnDeleteHistory.TabIndex = 92;
-            this.btnDeleteHistory.Text = "Delete All History";
-            this.btnDeleteHistory.Click += new System.EventHandler(this.btnDeleteHistory_Click);
+            this.btnDeleteHistory.Text = "Alle Logs löschen";
+            this.btnDeleteHistory.Click += new System.EventHandler(this.btnDeleteAllLogEntries_Click);
             // 
             // chkKeepHistory
             // 
             this.chkKeepHistory.AutoSize = true;
-            this.chkKeepHistory.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource2, "KeepHistory", true));
+            this.chkKeepHistory.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource2, "LogRetry", true));
             this.chkKeepHistory.Location = new System.Drawing.Point(29, 159);
             this.chkKeepHistory.Name = "chkKeepHistory";
             this.chkKeepHistory.Size = new System.Drawing.Size(126, 17);
             this.chkKeepHistory.TabIndex = 90;
-            this.chkKeepHistory.Text = "Keep history";
+            this.chkKeepHistory.Text = "Wiederholungen protokollieren";
             // 
             // rdoArchivePeriod
             // 
             this.rdoArchivePeriod.BorderStyle = Infragistics.Win.UIElementBorderStyle.None;
-            this.rdoArchivePeriod.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "FileArchivePeriod", true));
-            valueListItem11.DataValue = "Daily";
-            valueListItem11.DisplayText = "Every day";
-            valueListItem12.DataValue = "Weekly";
-            valueListItem12.DisplayText = "Every week";
-            valueListItem13.DataValue = "Monthly";
-            valueListItem13.DisplayText = "Every month";
+            this.rdoArchivePeriod.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "LoggingMode", true));
+            valueListItem11.DataValue = "SingleLogPerDay";
+            valueListItem11.DisplayText = "Alles";
+            valueListItem12.DataValue = "Error";
+            valueListItem12.DisplayText = "Nur Fehler";
+            valueListItem13.DataValue = "None";
+            valueListItem13.DisplayText = "Nichts";
             this.rdoArchivePeriod.Items.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItem11,
             valueListItem12,
@@ -1497,7 +1510,7 @@ namespace ReportOrganizer.WinFrm
             // chkActionPrintVerifyPage
             // 
             this.chkActionPrintVerifyPage.AutoSize = true;
-            this.chkActionPrintVerifyPage.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource2, "PrintPdfPage", true));
+            this.chkActionPrintVerifyPage.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource2, "bStartOnStartup", true));
             this.chkActionPrintVerifyPage.Location = new System.Drawing.Point(278, 119);
             this.chkActionPrintVerifyPage.Name = "chkActionPrintVerifyPage";
             this.chkActionPrintVerifyPage.Size = new System.Drawing.Size(57, 17);
@@ -1506,7 +1519,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // txtPdfWriterPath
             // 
-            this.txtPdfWriterPath.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "PdfWriterPath", true));
+            this.txtPdfWriterPath.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "LastExportFolder", true));
             this.txtPdfWriterPath.Location = new System.Drawing.Point(222, 205);
             this.txtPdfWriterPath.Name = "txtPdfWriterPath";
             this.txtPdfWriterPath.Size = new System.Drawing.Size(302, 21);
@@ -1516,7 +1529,7 @@ namespace ReportOrganizer.WinFrm
             // chkActionSystemGetriDataModelFile
             // 
             this.chkActionSystemGetriDataModelFile.AutoSize = true;
-            this.chkActionSystemGetriDataModelFile.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource2, "FetchCrystalReportDataAsExcel", true));
+            this.chkActionSystemGetriDataModelFile.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource2, "bSro32StartOnStartup", true));
             this.chkActionSystemGetriDataModelFile.Location = new System.Drawing.Point(278, 95);
             this.chkActionSystemGetriDataModelFile.Name = "chkActionSystemGetriDataModelFile";
             this.chkActionSystemGetriDataModelFile.Size = new System.Drawing.Size(57, 17);
@@ -1549,7 +1562,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // numBookmarksMaxPages
             // 
-            this.numBookmarksMaxPages.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "PrintPdfPageTop", true));
+            this.numBookmarksMaxPages.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "DeliveryTasks", true));
             this.numBookmarksMaxPages.Location = new System.Drawing.Point(278, 68);
             this.numBookmarksMaxPages.MaxValue = 10;
             this.numBookmarksMaxPages.MinValue = 1;
@@ -1572,7 +1585,7 @@ namespace ReportOrganizer.WinFrm
             // chkActionSystemEmailWithATTACH
             // 
             this.chkActionSystemEmailWithATTACH.AutoSize = true;
-            this.chkActionSystemEmailWithATTACH.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource2, "EmailWithQueryResultExcelFile", true));
+            this.chkActionSystemEmailWithATTACH.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.settingBindingSource2, "IsBodyHtml", true));
             this.chkActionSystemEmailWithATTACH.Location = new System.Drawing.Point(287, 93);
             this.chkActionSystemEmailWithATTACH.Name = "chkActionSystemEmailWithATTACH";
             this.chkActionSystemEmailWithATTACH.Size = new System.Drawing.Size(57, 17);
@@ -1581,7 +1594,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // txtOutlookMailDelay
             // 
-            this.txtOutlookMailDelay.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "OutlookMailDelay", true));
+            this.txtOutlookMailDelay.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "Sro32DeliveryTasks", true));
             this.txtOutlookMailDelay.Location = new System.Drawing.Point(287, 66);
             this.txtOutlookMailDelay.MaxValue = 10;
             this.txtOutlookMailDelay.MinValue = 1;
@@ -1625,7 +1638,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // txtConnectionString
             // 
-            this.txtConnectionString.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "ConnectionString", true));
             this.txtConnectionString.Location = new System.Drawing.Point(416, 708);
             this.txtConnectionString.Name = "txtConnectionString";
             this.txtConnectionString.Size = new System.Drawing.Size(411, 21);
@@ -1633,7 +1645,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // txtConnectionString2
             // 
-            this.txtConnectionString2.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "ConnectionString2", true));
             this.txtConnectionString2.Location = new System.Drawing.Point(416, 752);
             this.txtConnectionString2.Name = "txtConnectionString2";
             this.txtConnectionString2.Size = new System.Drawing.Size(411, 21);
@@ -1641,7 +1652,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // txtConnectionStringMaster
             // 
-            this.txtConnectionStringMaster.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.settingBindingSource2, "ConnectionStringMaster", true));
             this.txtConnectionStringMaster.Location = new System.Drawing.Point(416, 774);
             this.txtConnectionStringMaster.Name = "txtConnectionStringMaster";
             this.txtConnectionStringMaster.Size = new System.Drawing.Size(411, 21);
@@ -1683,8 +1693,8 @@ namespace ReportOrganizer.WinFrm
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(130, 30);
             this.btnOk.TabIndex = 2;
-            this.btnOk.Text = "Save And Close";
-            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            this.btnOk.Text = "Speichern";
+            this.btnOk.Click += new System.EventHandler(this.BtnSpeichern_Click);
             // 
             // btnCancel
             // 
@@ -1693,8 +1703,8 @@ namespace ReportOrganizer.WinFrm
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(130, 30);
             this.btnCancel.TabIndex = 3;
-            this.btnCancel.Text = "Cancel";
-            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            this.btnCancel.Text = "Abbrechen";
+            this.btnCancel.Click += new System.EventHandler(this.btnAbbrechen_Click);
             // 
             // panel2
             // 
@@ -1725,28 +1735,28 @@ namespace ReportOrganizer.WinFrm
             this.ultraTabControl2.Size = new System.Drawing.Size(628, 545);
             this.ultraTabControl2.Style = Infragistics.Win.UltraWinTabControl.UltraTabControlStyle.Wizard;
             this.ultraTabControl2.TabIndex = 0;
-            ultraTab3.Key = "General";
+            ultraTab3.Key = "Allgemein";
             ultraTab3.TabPage = this.ultraTabPageControl13;
             ultraTab3.Text = "General";
-            ultraTab4.Key = "Development";
+            ultraTab4.Key = "Anzeigeeinstellungen";
             ultraTab4.TabPage = this.ultraTabPageControl5;
             ultraTab4.Text = "Development";
-            ultraTab5.Key = "Updates";
+            ultraTab5.Key = "Agenda";
             ultraTab5.TabPage = this.ultraTabPageControl9;
             ultraTab5.Text = "Updates";
-            ultraTab6.Key = "Reports";
+            ultraTab6.Key = "Dateien";
             ultraTab6.TabPage = this.ultraTabPageControl6;
             ultraTab6.Text = "Reports";
-            ultraTab7.Key = "System";
+            ultraTab7.Key = "Extras";
             ultraTab7.TabPage = this.ultraTabPageControl7;
             ultraTab7.Text = "System";
-            ultraTab8.Key = "File Archive";
+            ultraTab8.Key = "Umzug";
             ultraTab8.TabPage = this.ultraTabPageControl2;
             ultraTab8.Text = "File Archive";
-            ultraTab9.Key = "Printer";
+            ultraTab9.Key = "Automatisierung";
             ultraTab9.TabPage = this.ultraTabPageControl3;
             ultraTab9.Text = "Printer";
-            ultraTab10.Key = "Email";
+            ultraTab10.Key = "EmailErweitert";
             ultraTab10.TabPage = this.ultraTabPageControl4;
             ultraTab10.Text = "Email";
             this.ultraTabControl2.Tabs.AddRange(new Infragistics.Win.UltraWinTabControl.UltraTab[] {
@@ -1768,40 +1778,40 @@ namespace ReportOrganizer.WinFrm
             // ultraExplorerBar1
             // 
             this.ultraExplorerBar1.Dock = System.Windows.Forms.DockStyle.Left;
-            ultraExplorerBarItem1.Key = "General";
+            ultraExplorerBarItem1.Key = "Allgemein";
             appearance16.Image = global::ReportOrganizer.WinFrm.Properties.Resources.SmartReportOrganizerDark_16x16;
             ultraExplorerBarItem1.Settings.AppearancesSmall.Appearance = appearance16;
-            ultraExplorerBarItem1.Text = "General Settings";
-            ultraExplorerBarItem2.Key = "Development";
+            ultraExplorerBarItem1.Text = "Allgemein";
+            ultraExplorerBarItem2.Key = "Anzeigeeinstellungen";
             appearance17.Image = global::ReportOrganizer.WinFrm.Properties.Resources.SmartReportOrganizerDark_16x16;
             ultraExplorerBarItem2.Settings.AppearancesSmall.Appearance = appearance17;
-            ultraExplorerBarItem2.Text = "Development Settings";
-            ultraExplorerBarItem3.Key = "Updates";
+            ultraExplorerBarItem2.Text = "Crystal Reports";
+            ultraExplorerBarItem3.Key = "Agenda";
             appearance18.Image = global::ReportOrganizer.WinFrm.Properties.Resources.SmartReportOrganizerDark_16x16;
             ultraExplorerBarItem3.Settings.AppearancesSmall.Appearance = appearance18;
-            ultraExplorerBarItem3.Text = "Update Settings";
-            ultraExplorerBarItem4.Key = "Reports";
+            ultraExplorerBarItem3.Text = "Aufwecken";
+            ultraExplorerBarItem4.Key = "Dateien";
             appearance19.Image = global::ReportOrganizer.WinFrm.Properties.Resources.SmartReportOrganizerDark_16x16;
             ultraExplorerBarItem4.Settings.AppearancesSmall.Appearance = appearance19;
-            ultraExplorerBarItem4.Text = "Reports";
-            ultraExplorerBarItem5.Key = "System";
+            ultraExplorerBarItem4.Text = "Leerer Bericht";
+            ultraExplorerBarItem5.Key = "Extras";
             appearance20.Image = global::ReportOrganizer.WinFrm.Properties.Resources.SmartReportOrganizerDark_16x16;
             ultraExplorerBarItem5.Settings.AppearancesSmall.Appearance = appearance20;
-            ultraExplorerBarItem5.Text = "System";
-            ultraExplorerBarItem6.Key = "File Archive";
+            ultraExplorerBarItem5.Text = "Extras";
+            ultraExplorerBarItem6.Key = "Umzug";
             appearance21.Image = global::ReportOrganizer.WinFrm.Properties.Resources.SmartReportOrganizerDark_16x16;
             ultraExplorerBarItem6.Settings.AppearancesSmall.Appearance = appearance21;
-            ultraExplorerBarItem6.Text = "File Archive";
+            ultraExplorerBarItem6.Text = "Protokoll und Statistik";
             ultraExplorerBarItem7.Settings.Style = Infragistics.Win.UltraWinExplorerBar.ItemStyle.Separator;
             ultraExplorerBarItem7.Text = "(Separator)";
-            ultraExplorerBarItem8.Key = "Printer";
+            ultraExplorerBarItem8.Key = "Automatisierung";
             appearance22.Image = global::ReportOrganizer.WinFrm.Properties.Resources.SmartReportOrganizer_16x16;
             ultraExplorerBarItem8.Settings.AppearancesSmall.Appearance = appearance22;
-            ultraExplorerBarItem8.Text = "Printer";
-            ultraExplorerBarItem9.Key = "Email";
+            ultraExplorerBarItem8.Text = "Automatisierung";
+            ultraExplorerBarItem9.Key = "EmailErweitert";
             appearance23.Image = global::ReportOrganizer.WinFrm.Properties.Resources.SmartReportOrganizerDark_16x16;
             ultraExplorerBarItem9.Settings.AppearancesSmall.Appearance = appearance23;
-            ultraExplorerBarItem9.Text = "Email";
+            ultraExplorerBarItem9.Text = "E-Mail";
             ultraExplorerBarGroup1.Items.AddRange(new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem[] {
             ultraExplorerBarItem1,
             ultraExplorerBarItem2,
@@ -1809,13 +1819,17 @@ namespace ReportOrganizer.WinFrm
             ultraExplorerBarItem4,
             ultraExplorerBarItem5,
             ultraExplorerBarItem6,
-            ultraExplorerBarItem7,
-            ultraExplorerBarItem8,
-            ultraExplorerBarItem9});
+            ultraExplorerBarItem7});
             ultraExplorerBarGroup1.Key = "Menu";
             ultraExplorerBarGroup1.Text = "Menu";
+            ultraExplorerBarGroup2.Items.AddRange(new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem[] {
+            ultraExplorerBarItem8,
+            ultraExplorerBarItem9});
+            ultraExplorerBarGroup2.Key = "Erweitert";
+            ultraExplorerBarGroup2.Text = "Erweitert";
             this.ultraExplorerBar1.Groups.AddRange(new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup[] {
-            ultraExplorerBarGroup1});
+            ultraExplorerBarGroup1,
+            ultraExplorerBarGroup2});
             this.ultraExplorerBar1.GroupSettings.HeaderVisible = Infragistics.Win.DefaultableBoolean.False;
             this.ultraExplorerBar1.ItemSettings.Style = Infragistics.Win.UltraWinExplorerBar.ItemStyle.Button;
             this.ultraExplorerBar1.Location = new System.Drawing.Point(10, 10);
@@ -1824,7 +1838,7 @@ namespace ReportOrganizer.WinFrm
             this.ultraExplorerBar1.Style = Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarStyle.OutlookNavigationPane;
             this.ultraExplorerBar1.StyleSetName = "UitabOutlookGroupCaption";
             this.ultraExplorerBar1.TabIndex = 62;
-            this.ultraExplorerBar1.ItemClick += new Infragistics.Win.UltraWinExplorerBar.ItemClickEventHandler(this.ultraExplorerBar1_ItemClick);
+            this.ultraExplorerBar1.ItemClick += new Infragistics.Win.UltraWinExplorerBar.ItemClickEventHandler(this.Explorer_ItemClick);
             // 
             // frmSettings
             // 
@@ -1853,7 +1867,7 @@ namespace ReportOrganizer.WinFrm
             this.Padding = new System.Windows.Forms.Padding(10);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Smart Designer Settings";
-            this.Load += new System.EventHandler(this.frmSettings_Load);
+            this.Shown += new System.EventHandler(this.frmSettings_Shown);
             this.ultraTabPageControl10.ResumeLayout(false);
             this.ultraTabPageControl10.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtDatabaseName)).EndInit();

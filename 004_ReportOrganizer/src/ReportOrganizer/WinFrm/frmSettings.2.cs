@@ -4,7 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Mail;
 using System.Windows.Forms;
-using Sro.Graph.dz;
+using GraphManager = Sro.Graph.dz.GraphManager;
 using EventArgs = System.EventArgs;
 
 
@@ -12,6 +12,16 @@ namespace ReportOrganizer.WinFrm;
 
 public partial class frmSettings : frm
 {
+	// The test mail reads the bound Setting row and the designer's (frmSettings.2.Designer.cs)
+	// controls under these names.
+	private Model.Models.Setting EmailType => Setting1;
+	private Infragistics.Win.UltraWinEditors.UltraTextEditor txtEmailTo => txtDefaultEmailSubject;
+	private Infragistics.Win.UltraWinEditors.UltraTextEditor txtMicrosoftTenant => txtRemoteServer;
+	private Infragistics.Win.UltraWinEditors.UltraTextEditor txtMicrosoftEmailSender => txtRemoteUser;
+	private Infragistics.Win.UltraWinEditors.UltraTextEditor txtMicrosoftPassword => txtRemotePassword;
+	private Infragistics.Win.UltraWinEditors.UltraTextEditor txtMicrosoftAccessToken => txtRemoteStatus;
+	private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor DatExpiresOn => dteRemoteLastLogin;
+
 	/// <summary>
 	/// Async void because it is a WinForms event handler; every failure must be caught below, since
 	/// an exception escaping here cannot be awaited by the caller.
@@ -30,7 +40,7 @@ public partial class frmSettings : frm
 		{
 			// The two branches are independent string checks; an EmailTyp matching neither sends
 			// nothing yet still reaches the success message.
-			if(EmailType.EmailTyp == "smtp")
+			if(EmailType.EmailTyp == "SMTP")
 			{
 				subject += " with SMTP";
 				ReportOrganizerManager.SetSmtpTls(EmailType);
@@ -58,7 +68,7 @@ public partial class frmSettings : frm
 				mailMessage = null;
 			}
 
-			if(EmailType.EmailTyp == "graphapi")
+			if(EmailType.EmailTyp == "Graph")
 			{
 				var tenant = txtMicrosoftTenant.Text;
 				var email = txtMicrosoftEmailSender.Text;

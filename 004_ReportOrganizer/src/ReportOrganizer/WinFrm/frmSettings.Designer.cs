@@ -10,11 +10,11 @@ namespace ReportOrganizer.WinFrm
 
         private void optionSet_ValueChanged(object sender, EventArgs e)
         {
-            if (iktPioJyIc.Value.ToString() == FirstTabKey)
+            if (optFeatureOptions.Value.ToString() == FirstTabKey)
             {
                 ShowTab(FirstTabKey);
             }
-            if (iktPioJyIc.Value.ToString() == SecondTabKey)
+            if (optFeatureOptions.Value.ToString() == SecondTabKey)
             {
                 ShowTab(SecondTabKey);
             }
@@ -22,18 +22,9 @@ namespace ReportOrganizer.WinFrm
 
         private void ShowTab(string key)
         {
-            UltraTab tab = RRZP77dUam.Tabs[key];
-            RRZP77dUam.SelectedTab = tab;
-            RRZP77dUam.ActiveTab = tab;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && eEU6slEoMG != null)
-            {
-                eEU6slEoMG.Dispose();
-            }
-            base.Dispose(disposing);
+            UltraTab tab = ultraTabControl1.Tabs[key];
+            ultraTabControl1.SelectedTab = tab;
+            ultraTabControl1.ActiveTab = tab;
         }
     }
 }

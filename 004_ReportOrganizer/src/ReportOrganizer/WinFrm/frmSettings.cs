@@ -18,10 +18,10 @@ namespace ReportOrganizer.WinFrm
     public partial class frmSettings : frm
     {
         private Bll _bll = new Bll(Singleton.Instance.Einstellung.ConnectionString);
-        private IContainer components = null;
-        private BindingSource _bindingSource;
+        // The designer (frmSettings.2.Designer.cs) creates these controls under other names.
+        private BindingSource _bindingSource => settingBindingSource2;
         private UltraTabbedMdiManager ultraTabbedMdiManager;
-        private OpenFileDialog crpdOpenFileDialog;
+        private OpenFileDialog crpdOpenFileDialog => openFileDialog1;
         private UltraTextEditor ultraTextEditor1;
         private UltraTextEditor ultraTextEditor2;
         private UltraTextEditor ultraTextEditor3;
@@ -29,12 +29,11 @@ namespace ReportOrganizer.WinFrm
         private UltraTextEditor ultraTextEditor5;
         private UltraTextEditor ultraTextEditor6;
         private UltraButton cmdStandbyNow;
-        private UltraLabel lblReaktiviert;
-        private UltraLabel lblStandby;
+        private UltraLabel lblReaktiviert => ultraLabel6;
+        private UltraLabel lblStandby => ultraLabel5;
         private UltraCheckEditor ultraCheckEditor1;
         private UltraTextEditor ultraTextEditor7;
         private CheckBox checkBox1;
-        private UltraFormattedLinkLabel ultraFormattedLinkLabel1;
         private UltraNumericEditor ultraNumericEditor1;
         private UltraButton btnCrpdBrowse;
         private UltraTextEditor ultraTextEditor8;
@@ -45,21 +44,14 @@ namespace ReportOrganizer.WinFrm
         private UltraTextEditor ultraTextEditor10;
         private UltraCheckEditor ultraCheckEditor2;
         private UltraButton btnFormateZurueckgesetztEntfernen;
-        private UltraLabel ultraLabel1;
         private UltraTextEditor ultraTextEditor11;
-        private UltraLabel ultraLabel2;
         private UltraTextEditor ultraTextEditor12;
-        private UltraPanel ultraPanel1;
+        private UltraPanel ultraPanel1 => panel1;
         private UltraButton BtnSpeichern;
         private UltraButton btnAbbrechen;
-        private UltraPanel ultraPanel2;
-        private UltraTabControl mastertabcontrol;
-        private UltraTabPageControl ultraTabPageControl1;
-        private UltraTabSharedControlsPage ultraTabSharedControlsPage1;
-        private UltraTabPageControl ultraTabPageControl2;
-        private UltraTabPageControl ultraTabPageControl3;
-        private UltraTabPageControl ultraTabPageControl4;
-        private UltraExplorerBar explorer;
+        private UltraPanel ultraPanel2 => panel2;
+        private UltraTabControl mastertabcontrol => ultraTabControl2;
+        private UltraExplorerBar explorer => ultraExplorerBar1;
         private UltraPanel ultraPanel3;
         private UltraPictureBox ultraPictureBox1;
         private UltraPanel ultraPanel4;
@@ -67,21 +59,16 @@ namespace ReportOrganizer.WinFrm
         private UltraPanel ultraPanel5;
         private UltraPictureBox ultraPictureBox3;
         private UltraPanel ultraPanel6;
-        private UltraGroupBox ultraGroupBox1;
-        private UltraTabPageControl ultraTabPageControl5;
         private UltraPanel ultraPanel7;
         private UltraNumericEditor ultraNumericEditor2;
         private UltraCheckEditor ultraCheckEditor3;
-        private UltraTabPageControl ultraTabPageControl6;
         private UltraPanel ultraPanel8;
         private UltraPictureBox ultraPictureBox4;
         private UltraNumericEditor ultraNumericEditor3;
         private UltraPictureBox ultraPictureBox5;
-        private UltraFormattedLinkLabel ultraFormattedLinkLabel2;
         private UltraCheckEditor ultraCheckEditor4;
         private UltraTextEditor ultraTextEditor13;
         private UltraPictureBox ultraPictureBox6;
-        private UltraTabPageControl ultraTabPageControl7;
         private UltraPanel ultraPanel9;
         private UltraPictureBox ultraPictureBox7;
         private UltraOptionSet ultraOptionSet2;
@@ -96,7 +83,6 @@ namespace ReportOrganizer.WinFrm
         private UltraPictureBox ultraPictureBox8;
         private CheckBox checkBox2;
         private CheckBox checkBox3;
-        private UltraLabel ultraLabel3;
         private UltraLabel ultraLabel4;
         private UltraButton btnRecreateLayoutsXml;
         private UltraCheckEditor ultraCheckEditor8;
@@ -106,13 +92,7 @@ namespace ReportOrganizer.WinFrm
         private UltraTextEditor ultraTextEditor17;
         private UltraDateTimeEditor ultraDateTimeEditor1;
         private UltraOptionSet optFeatureOptions;
-        private UltraTabControl ultraTabControl1;
         private UltraTabSharedControlsPage ultraTabSharedControlsPage2;
-        private UltraTabPageControl ultraTabPageControl9;
-        private UltraTabPageControl ultraTabPageControl10;
-        private UltraGroupBox ultraGroupBox2;
-        private UltraGroupBox ultraGroupBox3;
-        private UltraGroupBox ultraGroupBox4;
 
         private Setting Setting1 { get; set; }
 

@@ -1,4 +1,3 @@
-using Sro;
 using System;
 using System.Data.Entity;
 using System.Linq;
@@ -7,16 +6,14 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using ReportOrganizer.Common;
 using ReportOrganizer.Model.Models;
 using ReportOrganizer.Model.ViewModels;
-using ReportOrganizer.Bll;
 
 namespace ReportOrganizer.WinFrm._04Contact
 {
     public partial class frmContact : frm, IBenachrichtigbar
     {
-        private Bll.Bll bll = new Bll.Bll(Singleton.Instance.Einstellung.ConnectionString);
+        private Bll bll = new Bll(Singleton.Instance.Einstellung.ConnectionString);
 
         public frmContact()
         {
@@ -51,7 +48,7 @@ namespace ReportOrganizer.WinFrm._04Contact
             // A new Bll replaces the old one on every reload, so grid rows always hold entities
             // from the current context. Entities kept from before a reload belong to the discarded
             // context.
-            bll = new Bll.Bll(Singleton.Instance.Einstellung.ConnectionString);
+            bll = new Bll(Singleton.Instance.Einstellung.ConnectionString);
             contactBindingSource.DataSource = bll.db.Contact.OrderBy(x => x.Email).Select(p => new ContactViewModel()
             {
                 Contact = p
