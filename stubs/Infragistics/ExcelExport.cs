@@ -25,7 +25,7 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
             var sheet = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?>"
                 + "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");
             sheet.Append("<row r=\"1\">");
-            foreach (var c in columns) sheet.Append(Cell(c.Header.Caption ?? c.Key));
+            foreach (var c in columns) sheet.Append(Cell(c.Header.Caption));
             sheet.Append("</row>");
             int r = 2;
             foreach (var row in grid.Rows.GetFilteredInNonGroupByRows())

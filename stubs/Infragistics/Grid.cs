@@ -53,9 +53,11 @@ namespace Infragistics.Win.UltraWinGrid
     public class HeaderBase
     {
         internal Action m_Changed;
-        internal int m_iPos; string m_szCaption;
+        internal Func<string> m_Default;
+        internal int m_iPos; internal string m_szCaption;
         public int VisiblePosition { get => m_iPos; set { m_iPos = value; m_Changed?.Invoke(); } }
-        public string Caption { get => m_szCaption; set { m_szCaption = value; m_Changed?.Invoke(); } }
+        /// <summary>The text shown; by default the bound property's display name or the key.</summary>
+        public string Caption { get => m_szCaption ?? m_Default?.Invoke(); set { m_szCaption = value; m_Changed?.Invoke(); } }
         public Appearance Appearance { get; } = new Appearance();
     }
     public class ColumnHeader : HeaderBase { }
@@ -77,7 +79,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridColumn(string key)
         {
-            Key = key; Header = new ColumnHeader { m_Changed = Changed }; DataType = typeof(object);
+            Key = key; Header = new ColumnHeader { m_Changed = Changed, m_Default = () => m_Property?.DisplayName ?? Key }; DataType = typeof(object);
             Header.Appearance.Changed += Changed; m_CellAppearance.Changed += Changed;
         }
         /// <summary>A designer column: key, group id and its origin in the group.</summary>
@@ -119,7 +121,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridBand m_Band;
         internal readonly int m_iId;
         bool m_bHidden;
-        public UltraGridGroup(string key, int id) { Key = key; m_iId = id; Header = new GroupHeader { m_Changed = () => m_Band?.Changed() }; }
+        public UltraGridGroup(string key, int id) { Key = key; m_iId = id; Header = new GroupHeader { m_Changed = () => m_Band?.Changed(), m_Default = () => Key }; }
         public string Key { get; set; }
         public bool Hidden { get => m_bHidden; set { m_bHidden = value; m_Band?.Changed(); } }
         public GroupHeader Header { get; }
@@ -183,23 +185,32 @@ namespace Infragistics.Win.UltraWinGrid
         public object CompareValue { get; set; }
         public object Tag { get; set; }
 
-        internal bool Matches(object cell)
+        /// <summary>
+        /// Whether a cell passes. Text is compared ignoring case, as the cell shows it (format);
+        /// Equals converts a text to the cell's type first. An empty text restricts nothing.
+        /// </summary>
+        internal bool Matches(object cell, string format)
         {
-            if (CompareValue is FilterCondition inner) return inner.Matches(cell);
+            if (CompareValue is FilterCondition inner) return inner.Matches(cell, format);
             if (cell is DBNull) cell = null;
             object value = CompareValue is DBNull ? null : CompareValue;
+            if (value as string == "") return true;
             if (ComparisionOperator == FilterComparisionOperator.Equals)
             {
-                if (cell == null || value == null) return cell == null && (value == null || value as string == "");
-                if (cell.GetType() == value.GetType()) return cell.Equals(value);
-                return string.Equals(Text(cell), Text(value), StringComparison.CurrentCultureIgnoreCase);
+                if (cell == null || value == null) return cell == null && value == null;
+                if (value is string sv && !(cell is string))
+                    try { value = Convert.ChangeType(sv, cell.GetType(), CultureInfo.CurrentCulture); }
+                    catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException) { }
+                if (cell.GetType() == value.GetType() && !(cell is string)) return cell.Equals(value);
+                return string.Equals(Text(cell, format), Text(value, null), StringComparison.CurrentCultureIgnoreCase);
             }
-            string s = Text(cell), v = Text(value);
+            string s = Text(cell, format), v = Text(value, null);
             return ComparisionOperator == FilterComparisionOperator.StartsWith
                 ? s.StartsWith(v, StringComparison.CurrentCultureIgnoreCase)
                 : s.IndexOf(v, StringComparison.CurrentCultureIgnoreCase) >= 0;
         }
-        static string Text(object o) => o == null ? "" : Convert.ToString(o, CultureInfo.CurrentCulture);
+        static string Text(object o, string format) =>
+            o == null ? "" : format != null && o is IFormattable f ? f.ToString(format, CultureInfo.CurrentCulture) : Convert.ToString(o, CultureInfo.CurrentCulture);
     }
 
     /// <summary>The conditions of one column filter; enumerating works on a copy, so removing while looping is safe.</summary>
@@ -229,8 +240,8 @@ namespace Infragistics.Win.UltraWinGrid
         public FilterConditionsCollection FilterConditions { get; }
         public FilterLogicalOperator LogicalOperator { get => m_Op; set { m_Op = value; m_Band.Refilter(); } }
 
-        internal bool Matches(object cell) => FilterConditions.Count == 0
-            || (m_Op == FilterLogicalOperator.And ? FilterConditions.All(c => c.Matches(cell)) : FilterConditions.Any(c => c.Matches(cell)));
+        internal bool Matches(object cell, string format) => FilterConditions.Count == 0
+            || (m_Op == FilterLogicalOperator.And ? FilterConditions.All(c => c.Matches(cell, format)) : FilterConditions.Any(c => c.Matches(cell, format)));
     }
 
     /// <summary>One filter per column key, made when first asked for.</summary>
@@ -397,7 +408,7 @@ namespace Infragistics.Win.UltraWinGrid
             layout.Bands.Select(b => new XElement("Band", new XAttribute("Key", b.Key),
                 b.Columns.Select(c => new XElement("Column", new XAttribute("Key", c.Key), new XAttribute("Hidden", c.Hidden),
                     new XAttribute("Position", c.m_View?.DisplayIndex ?? c.Header.VisiblePosition), new XAttribute("Width", c.Width),
-                    c.Header.Caption == null ? null : new XAttribute("Caption", c.Header.Caption))),
+                    c.Header.m_szCaption == null ? null : new XAttribute("Caption", c.Header.m_szCaption))),
                 b.Groups.Select(g => new XElement("Group", new XAttribute("Key", g.Key), new XAttribute("Hidden", g.Hidden), new XAttribute("Position", g.Header.VisiblePosition))),
                 b.SortedColumns.m_List.Select(p => new XElement("Sort", new XAttribute("Key", p.Key), new XAttribute("Descending", p.Value))),
                 b.ColumnFilters.Active.Select(f => new XElement("Filter", new XAttribute("Key", f.Key), new XAttribute("Operator", f.LogicalOperator),
@@ -671,7 +682,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 var c = ordered[i]; var v = c.m_View;
                 v.DisplayIndex = i;
-                v.HeaderText = c.Header.Caption ?? c.Key;
+                v.HeaderText = c.Header.Caption;
                 v.Visible = c.Shown;
                 v.MinimumWidth = Math.Max(2, c.MinWidth);
                 if (c.MaxWidth > 0 && v.Width > c.MaxWidth) v.Width = c.MaxWidth;
@@ -790,7 +801,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (CurrentCell != null) CurrentCell = null;
             foreach (var r in m_Rows)
             {
-                bool show = filters.All(x => x.f.Matches(x.c.ValueOf(r.ListObject)));
+                bool show = filters.All(x => x.f.Matches(x.c.ValueOf(r.ListObject), x.c.Format ?? Masks.DateFormat(x.c.MaskInput)));
                 if (r.m_View.Visible != show) { if (!show) r.m_View.Selected = false; r.m_View.Visible = show; }
             }
             if (active != null && active.Visible) ActiveRowCore = active;
@@ -815,7 +826,7 @@ namespace Infragistics.Win.UltraWinGrid
             var menu = new ContextMenuStrip();
             foreach (var c in Band0.Columns.Where(k => k.m_View != null && !k.m_bChaptered && k.ExcludeFromColumnChooser != ExcludeFromColumnChooser.True))
             {
-                var item = new ToolStripMenuItem(c.Header.Caption ?? c.Key) { Checked = !c.Hidden, CheckOnClick = true };
+                var item = new ToolStripMenuItem(c.Header.Caption) { Checked = !c.Hidden, CheckOnClick = true };
                 item.CheckedChanged += (s, a) => c.Hidden = !item.Checked;
                 menu.Items.Add(item);
             }
