@@ -389,9 +389,14 @@ namespace Infragistics.Win.UltraWinGrid
         public Color DefaultSelectedBackColor { get; set; }
         public Color DefaultSelectedForeColor { get; set; }
 
-        /// <summary>Sizes the shown columns to their header and the rows loaded.</summary>
+        /// <summary>Sizes the shown columns to their header and the rows loaded (past 500 rows: the rows on screen).</summary>
         public void PerformAutoResizeColumns(bool sizeHiddenColumns, PerformAutoSizeType type, bool includeHeader)
-            => m_Grid?.AutoResizeColumns(includeHeader ? DataGridViewAutoSizeColumnsMode.AllCells : DataGridViewAutoSizeColumnsMode.AllCellsExceptHeader);
+        {
+            if (m_Grid == null) return;
+            bool bAll = m_Grid.m_Rows.Count <= 500;
+            m_Grid.AutoResizeColumns(includeHeader ? (bAll ? DataGridViewAutoSizeColumnsMode.AllCells : DataGridViewAutoSizeColumnsMode.DisplayedCells)
+                : bAll ? DataGridViewAutoSizeColumnsMode.AllCellsExceptHeader : DataGridViewAutoSizeColumnsMode.DisplayedCellsExceptHeader);
+        }
 
         public void SaveAsXml(string fileName) => SaveAsXml(fileName, PropertyCategories.Default);
         public void SaveAsXml(string fileName, PropertyCategories categories) { using (var s = File.Create(fileName)) SaveAsXml(s); }
