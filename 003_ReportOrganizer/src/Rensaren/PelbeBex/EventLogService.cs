@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 
-namespace Rensaren.PelbeBex
+namespace Sro.PelbeBex
 {
     public class EventLogService
     {

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.ServiceProcess;
 
-namespace Rensaren.PelbeBex
+namespace Sro.PelbeBex
 {
     //This is the custom Service Installer class.  you can specify what accounts 
     //the service will run under, or you can do it in the designer.

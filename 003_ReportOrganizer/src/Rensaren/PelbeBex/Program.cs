@@ -2,9 +2,9 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.ServiceProcess;
-using Rensaren.PelbeBex.Pattern_Singleton;
+using Sro.PelbeBex.Pattern_Singleton;
 
-namespace Rensaren.PelbeBex
+namespace Sro.PelbeBex
 {
     public class Program
     {

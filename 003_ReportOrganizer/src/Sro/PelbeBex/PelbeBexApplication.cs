@@ -380,11 +380,11 @@ namespace Sro.PelbeBex.WebApi20
         {
             // Configure Web API for self-host. 
             HttpConfiguration config = new HttpConfiguration();
-            // A request such as api/tasks/5 maps to a controller named "tasks" with id 5; the id
-            // may be left out.
+            // A request such as api/sro/GetStatus maps to the action GetStatus of the controller
+            // named "sro"; the id may be left out.
             config.Routes.MapHttpRoute(
                 name: "DefaultApi",
-                routeTemplate: "api/{controller}/{id}",
+                routeTemplate: "api/{controller}/{action}/{id}",
                 defaults: new { id = RouteParameter.Optional }
             );
 
