@@ -20,7 +20,7 @@
 // formula is kept and listed but not applied. Export and PrintToPrinter fail with ParameterFieldCurrentValueException
 // while a non-linked parameter has no value (an optional one may be marked CurrentValues.IsNoValue instead).
 //
-// PrintToPrinter writes into <base>/<PrinterName>/<title>-<n>.txt; <base> is the environment variable
+// PrintToPrinter writes into <base>/<PrinterName>/<title>-<n>.txt (\ / : in the printer name become _); <base> is the environment variable
 // CRYSTAL_STANDIN_PRINTERS, else <temp>/CrystalStandInPrinters.
 using System;
 using System.Collections;
@@ -204,7 +204,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             CheckReady();
             string printer = string.IsNullOrEmpty(PrintOptions.PrinterName) ? "Standarddrucker" : PrintOptions.PrinterName;
-            foreach (var c in Path.GetInvalidFileNameChars()) printer = printer.Replace(c, '_');
+            foreach (var c in Path.GetInvalidFileNameChars().Concat(new[] { '\\', '/', ':' })) printer = printer.Replace(c, '_');
             string folder = Path.Combine(Environment.GetEnvironmentVariable("CRYSTAL_STANDIN_PRINTERS") ?? Path.Combine(Path.GetTempPath(), "CrystalStandInPrinters"), printer);
             Directory.CreateDirectory(folder);
             for (int copy = 0; copy < nCopies; copy++)

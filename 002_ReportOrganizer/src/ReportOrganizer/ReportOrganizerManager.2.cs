@@ -70,10 +70,10 @@ namespace ReportOrganizer
                     if (job.Monthly_Month_Dec == true) daily += ", Dezember";
                     daily = daily.Trim(new char[] { '|' });
 
-                    // Last-day-of-month takes precedence over a specific day. The day is shown as
-                    // "dd.MM", so a stored 15 March appears as ", am 15.03".
+                    // Last-day-of-month takes precedence over a specific day. The day is shown with
+                    // two digits, so a stored 5 appears as ", am 05".
                     if (job.Monthly_IsLastDayOfMonth == true) daily += ", am letzten Tag im Monat";
-                    else if (job.Monthly_Every_x_DayOfMonth != null) daily += ", am " + job.Monthly_Every_x_DayOfMonth.Value.ToString("dd.MM");
+                    else if (job.Monthly_Every_x_DayOfMonth != null) daily += ", am " + job.Monthly_Every_x_DayOfMonth.Value.ToString("00");
                 }
 
                 if (job.Day_IsDay == true)

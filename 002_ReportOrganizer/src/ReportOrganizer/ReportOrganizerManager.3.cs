@@ -155,9 +155,9 @@ namespace ReportOrganizer
             log.Modstamp = DateTime.Now;
             log.Date = DateTime.Now;
             log.Name = szName;
-            // GetEntryAssembly returns null when called from unmanaged code, which would throw
-            // here.
-            log.App = Assembly.GetEntryAssembly().GetName().Name;
+            // GetEntryAssembly returns null when called from unmanaged code or in a second
+            // AppDomain (as a test runner's); App then stays empty.
+            log.App = Assembly.GetEntryAssembly()?.GetName().Name;
             log.Text = szText;
             log.JobName = szJobName;
             log.JobID = JobID;
