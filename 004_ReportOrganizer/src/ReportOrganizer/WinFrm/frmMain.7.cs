@@ -52,12 +52,12 @@ namespace ReportOrganizer.WinFrm
         }
 
         /// <summary>
-        /// Tray icon and its text.
+        /// Tray icon and its text: the window's.
         /// </summary>
         private void InitComponentEasyReport()
         {
             notifyIcon1.Icon = this.Icon;
-            notifyIcon1.Text = Singleton.Instance.Einstellung.ApplicationProductName;
+            notifyIcon1.Text = this.Text;
         }
 
         /// <summary>
