@@ -34,9 +34,9 @@ namespace ReportOrganizer
     {
       try
       {
-        // With the DeliverWithoutAttachment option, a report that has data connections but no
+        // With option 1 (Go2: "Do not create/ send a output file"), a report that has data connections but no
         // records is not sent, yet the success entry below is still logged.
-        bool report_contains_no_records = job.EmptyReportHandlingOption == 2 && document.DataSourceConnections.Count != 0 && !bHasRecords;
+        bool report_contains_no_records = job.EmptyReportHandlingOption == 1 && document.DataSourceConnections.Count != 0 && !bHasRecords;
         if (!report_contains_no_records)
           smtpClient.Send(mailMessage);
 

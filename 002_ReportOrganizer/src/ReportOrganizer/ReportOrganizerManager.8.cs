@@ -158,9 +158,8 @@ namespace ReportOrganizer
                         int rows = burstingManagerV3.DataTable.Rows.Count;
                         foreach (DataRow row in burstingManagerV3.DataTable.Rows)
                         {
-                            // FirstOrDefault on a row with no key containing "Mandantname" yields
-                            // a default pair whose null Value makes ToString throw.
-                            string mandantenName = burstingManagerV3.GetDictionaryFromRow(row).Where(x => x.Key.Contains("Mandantname")).FirstOrDefault().Value.ToString();
+                            // A row with no key containing "Mandantname" logs an empty name.
+                            string mandantenName = burstingManagerV3.GetDictionaryFromRow(row).Where(x => x.Key.Contains("Mandantname")).FirstOrDefault().Value?.ToString();
                             Log($"{i} von {rows}: Mandant {mandantenName}", job.Name, job.ID, "", "", "", "", "", "", "ReportOrganizer", 1, LoggerMode.Success);
 
                             // The row's "BURSTING" column is the filter for this client, and it
@@ -179,8 +178,15 @@ namespace ReportOrganizer
                 {
                     CrystalReportsDataDrivenV3 dataDrivenV3 = new CrystalReportsDataDrivenV3();
                     dataDrivenV3.ReportDocument = reportDocument;
-                    dataDrivenV3.LoadParamater();
-                    await Go2(job, reportDocument, null, null, dataDrivenV3);
+                    // Ein Lauf je Datenzeile: die Zeile wird über ihre erste Spalte gefiltert, so dass
+                    // LoadParamater die Werte dieser Zeile für die %%Spalte%%-Platzhalter nimmt.
+                    foreach (CrystalReportDataRowView dataDrivenRow in reportDocument.Rows.Cast<CrystalReportDataRowView>().ToList())
+                    {
+                        DataRow dr = dataDrivenRow.DataRowView.Row;
+                        reportDocument.RecordSelectionFormula = "{" + dr.Table.TableName + "." + dr.Table.Columns[0].ColumnName + "} = '" + dr[0].ToString().Replace("'", "''") + "'";
+                        dataDrivenV3.LoadParamater();
+                        await Go2(job, reportDocument, null, null, dataDrivenV3);
+                    }
                 }
 
                 // Reached only when no exception escaped the steps above; the status is cleared

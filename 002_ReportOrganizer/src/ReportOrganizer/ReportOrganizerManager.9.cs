@@ -363,10 +363,8 @@ public async Task Go2(Job job, ReportDocument document, DataRow row, CrystalRepo
                               if (mailSubject != null)
                                   mailEntity.Subject = mailSubject;
 
-                              // A null parameter is not equal to "", so this appends "_" with
-                              // nothing after it.
                               if (bMailSubjectAddParameter == true)
-                                  if (string_DynamicPara1 != "")
+                                  if (!string.IsNullOrEmpty(string_DynamicPara1))
                                       mailEntity.Subject += "_" + string_DynamicPara1;
 
                               if (mailText != null)
@@ -512,13 +510,13 @@ public async Task Go2(Job job, ReportDocument document, DataRow row, CrystalRepo
               }
           }
           // The FTP result is logged as a success only when the returned text is not empty and
-          // does not contain "Error".
+          // does not contain "Fehler" (FtpManager's error prefix).
           if (jd.FtpSend == true)
           {
               foreach (var file in expFilenames)
               {
                   string szLog = UploadToFtp(file, jd);
-                  if (szLog != "" && !szLog.Contains("Error"))
+                  if (szLog != "" && !szLog.Contains("Fehler"))
                       Log(
                           "File Type: " + Path.GetExtension(file) + " " + szLog,
                           job.Name, job.ID, string_DynamicPara1, string_DynamicPara2
