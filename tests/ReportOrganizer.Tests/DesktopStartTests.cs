@@ -12,7 +12,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using ReportOrganizer.Model.ViewModels;
 using ReportOrganizer.WinFrm;
-using ReportOrganizer.WinFrm.Classes;
 using SyreMex.Core;
 using SyreMex.MyLicense;
 using Xunit;
@@ -39,7 +38,7 @@ namespace ReportOrganizer.Tests
             }
 
             // As Program.Main: the maps first, then the main window.
-            MappingConfig.RegisterMaps();
+            Karten.Registrieren();
             var main = new frmMain();
             // What frmMain_Load sets up before it opens the job list.
             Singleton.Instance.Einstellung = new Einstellung { MainForm = main, ConnectionString = cs };
