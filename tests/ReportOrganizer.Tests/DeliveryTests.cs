@@ -92,6 +92,28 @@ namespace ReportOrganizer.Tests
         }
 
         [DbFact]
+        public void Mail_NachSmtpThrottling432WirdErneutGesendet()
+        {
+            using (var smtp = new SmtpTestServer { BusyAnswers = 1 })
+            {
+                var (cs, job, jd) = NeuerJob("\"columns\": [ \"Kunde\" ], \"rows\": [ [ \"Meier\" ] ] }", (bll, j, d) =>
+                {
+                    SmtpEinstellen(bll, smtp.Port);
+                    bll.GetSetting().LogRetry = true;
+                    j.MailFrom = "absender@firma.de";
+                    j.MailTo = "chef@firma.de";
+                    d.SendMail = true;
+                });
+
+                Ausfuehren(cs, job.ID);
+
+                Assert.Equal("chef@firma.de", Assert.Single(smtp.Messages).Recipients.Single());
+                using (var bll = new Bll(cs))
+                    Assert.Contains(bll.GetAllLog(), l => l.Status.StartsWith("SMTP Throttling erkannt"));
+            }
+        }
+
+        [DbFact]
         public void LeererBericht_OhneVersandNichtGesendet_MitBenachrichtigungOhneAnhang()
         {
             using (var smtp = new SmtpTestServer())

@@ -21,6 +21,8 @@ public sealed class SmtpTestServer : IDisposable
 
     private readonly TcpListener m_Listener = new TcpListener(IPAddress.Loopback, 0);
     public readonly List<Message> Messages = new List<Message>();
+    /// <summary>How many of the next MAIL FROM commands are answered with 432 (server busy).</summary>
+    public int BusyAnswers;
     public int Port => ((IPEndPoint)m_Listener.LocalEndpoint).Port;
 
     public SmtpTestServer()
@@ -52,6 +54,7 @@ public sealed class SmtpTestServer : IDisposable
         {
             string verb = line.Length >= 4 ? line.Substring(0, 4).ToUpperInvariant() : line.ToUpperInvariant();
             if (verb == "EHLO" || verb == "HELO") writer.WriteLine("250 localhost");
+            else if (verb == "MAIL" && BusyAnswers > 0) { BusyAnswers--; writer.WriteLine("432 Server busy, try again later"); }
             else if (verb == "MAIL") { message.From = Address(line); writer.WriteLine("250 OK"); }
             else if (verb == "RCPT") { message.Recipients.Add(Address(line)); writer.WriteLine("250 OK"); }
             else if (verb == "DATA")
