@@ -388,7 +388,7 @@ namespace ReportOrganizer
                 o.IsJobStats = false;
                 o.LoggingMode = "SingleLogPerDay";
                 o.SmtpTLS = "Tls12";
-                o.EmailTyp = "eMail";
+                o.EmailTyp = "SMTP";
 
 
                 // Saving here commits every other pending change on the shared context as well,
