@@ -122,6 +122,7 @@ namespace ReportOrganizer.Tests
                 Assert.Equal(1, setting.DeliveryTasks);
                 Assert.Equal("SingleLogPerDay", setting.LoggingMode);
                 Assert.Equal("Tls12", setting.SmtpTLS);
+                Assert.Equal("SMTP", setting.EmailTyp);
                 Assert.Equal(id, bll.GetSetting().ID);
             }
         }
