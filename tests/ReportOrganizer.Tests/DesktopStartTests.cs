@@ -39,18 +39,20 @@ namespace ReportOrganizer.Tests
 
             // As Program.Main: the maps first, then the main window.
             Karten.Registrieren();
-            var main = new frmMain();
-            // What frmMain_Load sets up before it opens the job list.
-            Singleton.Instance.Einstellung = new Einstellung { MainForm = main, ConnectionString = cs };
-            Singleton.Instance.FensterBenachrichtiger = new Benachrichtiger();
-            Singleton.Instance.SroLicenseManager = OhneLizenz();
+            using (var main = new frmMain())
+            {
+                // What frmMain_Load sets up before it opens the job list.
+                Singleton.Instance.Einstellung = new Einstellung { MainForm = main, ConnectionString = cs };
+                Singleton.Instance.FensterBenachrichtiger = new Benachrichtiger();
+                Singleton.Instance.SroLicenseManager = OhneLizenz();
 
-            main.CreateAndActivateForm(typeof(frmJob));
+                main.CreateAndActivateForm(typeof(frmJob));
 
-            var liste = (frmJob)main.GetMdiChild(typeof(frmJob), false);
-            var grid = Feld<UltraGrid>(liste, "ueGridDataAllUltraGrid");
-            Warten(() => grid.Rows.Count == 2);
-            Assert.Equal(new[] { "Lager", "Umsatz" }, grid.Rows.Select(r => ((JobViewModel)r.ListObject).Name).OrderBy(n => n));
+                var liste = (frmJob)main.GetMdiChild(typeof(frmJob), false);
+                var grid = Feld<UltraGrid>(liste, "ueGridDataAllUltraGrid");
+                Warten(() => grid.Rows.Count == 2);
+                Assert.Equal(new[] { "Lager", "Umsatz" }, grid.Rows.Select(r => ((JobViewModel)r.ListObject).Name).OrderBy(n => n));
+            }
         }
 
         [Fact]
