@@ -15,7 +15,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Entity;
 using System.Threading.Tasks;
-using ReportOrganizer.Einfach;
 using TimeLineUserControl;
 
 namespace ReportOrganizer.WinFrm

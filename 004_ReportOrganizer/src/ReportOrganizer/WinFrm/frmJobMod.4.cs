@@ -10,16 +10,13 @@ using ReportOrganizer.Model.Models;
 using CrystalDecisions.CrystalReports.Engine;
 using System.IO;
 using System.Data.SqlClient;
-using SqlDatabase;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Shared;
 using System.Data.Entity;
-using Sro;
 using System.Linq;
 using Newtonsoft.Json;
-using ReportAutomation.Core;
 
 namespace ReportOrganizer.WinFrm
 {
@@ -66,7 +63,7 @@ namespace ReportOrganizer.WinFrm
             // The type names are compared as exact, case-sensitive strings.
             switch (recordOut.Type)
             {
-                case "Boolean":
+                case "Bool":
                     uvkxzkdQ8C.Visible = true;
                     mAjx1L5d1q.Enabled = true;
                     break;
@@ -106,7 +103,7 @@ namespace ReportOrganizer.WinFrm
                         uE7x3HhMey.Enabled = true;
                     }
                     break;
-                case "Int":
+                case "Number":
                     ExXNL8nQBw.Visible = true;
                     // Multi-value parameters enable the list controls (xNlNhYCXYo and the input
                     // box) in place of mAjx1L5d1q.
@@ -275,7 +272,7 @@ namespace ReportOrganizer.WinFrm
             }
 
 
-            if (recordOut.Type == "Int")
+            if (recordOut.Type == "Number")
             {
                 // If the number editor holds no value, Value is null and ToString throws here.
                 AddSoloValue(iHuNOgs8Ne.Value.ToString());

@@ -7,8 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 using ReportOrganizer.BLL.Classes;
 using ReportOrganizer.Model.Models;
 using ReportOrganizer.WinFrm._01Job;
-using Sro;
-using Sro.Mig;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using Infragistics.Documents.Excel;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using ReportOrganizer.Controls.Other;
 using ReportOrganizer.Model.Models;
-using ReportOrganizer.Model.Models.Repository;
 using System.Linq;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
@@ -19,13 +17,13 @@ using Infragistics.Win.UltraWinToolTip;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Data.SqlClient;
-using System.ServiceProcess;
 
 namespace ReportOrganizer.WinFrm
 {
     public partial class frmJobMod : ReportOrganizer.WinFrm.frm, ReportOrganizer.WinFrm.IBenachrichtigbar
     {
         private Bll bl;
+        private Bll PY9k2ZkfkQ { get => bl; set => bl = value; }
         private Job Job { get; set; }
 
         /// <summary>
@@ -34,7 +32,7 @@ namespace ReportOrganizer.WinFrm
         /// </summary>
         private Job OriginalJob { get; set; }
 
-        public CrystalReportsBurtingManager.CrystalReportsBurstingManagerV3 BurstingManagerV3 { get; set; }
+        public milelix.CrystalReportsBurtingManager.CrystalReportsBurstingManagerV3 BurstingManagerV3 { get; set; }
 
         public void Benachrichtigen(ReportOrganizer.WinFrm.Benachrichtigungsart benachrichtigungsart)
         {
@@ -385,6 +383,105 @@ namespace ReportOrganizer.WinFrm
             // not a parameter-specific source. A display bound only to the parameters is refreshed
             // only if it shares this source.
             jobConnectionBindingSource.ResetBindings(false);
+        }
+
+        private void AlleCrystalParametersInJob(ReportDocument reportDocument)
+        {
+            ReadJobParameters(reportDocument);
+        }
+
+        /// <summary>
+        /// Reads the report's connections, then shows the job as changed by the template.
+        /// </summary>
+        private void PresetSow(ReportDocument reportDocument)
+        {
+            ReadJobConnections(reportDocument);
+            IeJk0O68gT.ResetBindings(false);
+        }
+
+        /// <summary>
+        /// Tabs whose list is empty are shown grey.
+        /// </summary>
+        private void EmptyTabsAusgrauen()
+        {
+            if (Job.JobParameter.Count == 0)
+                Bqdx8Bd7M9.Tabs["Execution"].Appearance.ForeColor = System.Drawing.Color.Gray;
+            if (Job.JobConnection.Count == 0)
+                Bqdx8Bd7M9.Tabs["ExportFormat"].Appearance.ForeColor = System.Drawing.Color.Gray;
+            if (Job.JobDestination.Count == 0)
+                Bqdx8Bd7M9.Tabs["Destination"].Appearance.ForeColor = System.Drawing.Color.Gray;
+        }
+
+        /// <summary>
+        /// Shows the value editors of the parameter in the active row.
+        /// </summary>
+        private void FileChanged()
+        {
+            JobParameterFilter();
+        }
+
+        private void frmJobMod_Init()
+        {
+            FeaturesFreigabe();
+            // Enables the group of the schedule type that is switched on (all stay off when none is).
+            anyMonth_CheckedChanged(new Control[] { Pl0xIdbIhx, gKExGPdIrD, y3pxAAP96h, z6XxsPBh4k, vHGxYiEK6b, FUoNAF2qtL }.FirstOrDefault(c => ((UltraCheckEditor)c).Checked), null);
+            SpeicherBtn_NF_ermitteln();
+        }
+
+        private void frmExcludeDays_Select()
+        {
+            EditExcludeDates_Click(null, null);
+        }
+
+        /// <summary>
+        /// A job can only be saved once it names its report file.
+        /// </summary>
+        private void SpeicherBtn_NF_ermitteln()
+        {
+            btnOK.Enabled = btnSpeichern.Enabled = uitbDateipfad.Text.Trim().Length > 0;
+        }
+
+        /// <summary>
+        /// The parameter, connection and destination grids show the lists of the job in IeJk0O68gT;
+        /// a reset of IeJk0O68gT shows their current content.
+        /// </summary>
+        private void IeJk0O68gT_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            var job = Aktuell(IeJk0O68gT) as Job;
+            ListeZeigen(DQaxDCYVuv, job?.JobParameter, typeof(JobParameter));
+            ListeZeigen(jobConnectionBindingSource, job?.JobConnection, typeof(JobConnection));
+            ListeZeigen(jobDestinationBindingSource, job?.JobDestination, typeof(JobDestination));
+        }
+
+        private void DQaxDCYVuv_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            DQaxDCYVuv_CurrentChanged(sender, e);
+        }
+
+        /// <summary>
+        /// The multiple-value grid shows the values of the active parameter.
+        /// </summary>
+        private void DQaxDCYVuv_CurrentChanged(object sender, EventArgs e)
+        {
+            ListeZeigen(jobParameterMultipleValueBindingSource, (Aktuell(DQaxDCYVuv) as JobParameter)?.JobParameterMultipleValue, typeof(JobParameterMultipleValue));
+        }
+
+        /// <summary>
+        /// The current item, or null while the position is outside the list (mono's Current throws then).
+        /// </summary>
+        private static object Aktuell(BindingSource bindingSource)
+        {
+            return bindingSource.Position >= 0 && bindingSource.Position < bindingSource.Count ? bindingSource.Current : null;
+        }
+
+        private static void ListeZeigen(BindingSource bindingSource, object liste, Type typ)
+        {
+            if (liste == null)
+                liste = typ;
+            if (bindingSource.DataSource != liste)
+                bindingSource.DataSource = liste;
+            else
+                bindingSource.ResetBindings(false);
         }
     }
 }

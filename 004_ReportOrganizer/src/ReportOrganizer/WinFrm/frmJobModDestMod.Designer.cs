@@ -90,19 +90,19 @@ namespace ReportOrganizer.WinFrm
 
         private void LicenseStandards()
         {
-            ultraButton1.Enabled = ReportOrganizer.Settings.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
-            GridSettingsButton.Enabled = ReportOrganizer.Settings.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
-            ultraButton2.Enabled = ReportOrganizer.Settings.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
-            JobDestinationFtpActiveCheckBox.Enabled = ReportOrganizer.Settings.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
-            ultraPictureBox5.Visible = !ReportOrganizer.Settings.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
-            ultraPictureBox1.Visible = !ReportOrganizer.Settings.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
-            ultraPictureBox7.Visible = !ReportOrganizer.Settings.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
-            ultraPictureBox8.Visible = !ReportOrganizer.Settings.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
-            ultraPictureBox6.Visible = !ReportOrganizer.Settings.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
+            ultraButton1.Enabled = ReportOrganizer.WinFrm.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
+            GridSettingsButton.Enabled = ReportOrganizer.WinFrm.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
+            ultraButton2.Enabled = ReportOrganizer.WinFrm.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
+            JobDestinationFtpActiveCheckBox.Enabled = ReportOrganizer.WinFrm.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
+            ultraPictureBox5.Visible = !ReportOrganizer.WinFrm.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
+            ultraPictureBox1.Visible = !ReportOrganizer.WinFrm.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
+            ultraPictureBox7.Visible = !ReportOrganizer.WinFrm.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
+            ultraPictureBox8.Visible = !ReportOrganizer.WinFrm.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
+            ultraPictureBox6.Visible = !ReportOrganizer.WinFrm.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
 
-            ultraGroupBox8.Enabled = ReportOrganizer.Settings.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
+            ultraGroupBox8.Enabled = ReportOrganizer.WinFrm.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
 
-            ultraGroupBox9.Visible = ReportOrganizer.Settings.Singleton.Instance.SroLicenseManager.License.Feature != null && ReportOrganizer.Settings.Singleton.Instance.SroLicenseManager.License.Feature.Contains("Show NewFtp");
+            ultraGroupBox9.Visible = ReportOrganizer.WinFrm.Singleton.Instance.SroLicenseManager.License.Feature != null && ReportOrganizer.WinFrm.Singleton.Instance.SroLicenseManager.License.Feature.Contains("Show NewFtp");
         }
 
         public void Neu(ReportOrganizer.Model.Models.JobDestination JobDestination)
@@ -128,10 +128,10 @@ namespace ReportOrganizer.WinFrm
 
         public frmJobModDestMod()
         {
-            _Bll = new ReportOrganizer.Model.Bll(ReportOrganizer.Settings.Singleton.Instance.Einstellung.ConnectionString);
+            _Bll = new ReportOrganizer.Bll(ReportOrganizer.WinFrm.Singleton.Instance.Einstellung.ConnectionString);
             InitializeComponent();
 
-            ReportOrganizer.WinFrm.StyleService.StyleService.Standards(this.Controls);
+            milelix.StyleService.StyleService.Standards(this.Controls);
 
 
         }
@@ -404,7 +404,7 @@ namespace ReportOrganizer.WinFrm
             // JobDestinationEmailActiveCheckBox
             // 
             this.JobDestinationEmailActiveCheckBox.AutoSize = true;
-            this.JobDestinationEmailActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "EmailActive", true));
+            this.JobDestinationEmailActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "SendMail", true));
             this.JobDestinationEmailActiveCheckBox.Location = new System.Drawing.Point(18, 36);
             this.JobDestinationEmailActiveCheckBox.Name = "JobDestinationEmailActiveCheckBox";
             this.JobDestinationEmailActiveCheckBox.Size = new System.Drawing.Size(201, 17);
@@ -439,7 +439,6 @@ namespace ReportOrganizer.WinFrm
             // JobDestinationSaveExportedFileCheckBox
             // 
             this.JobDestinationSaveExportedFileCheckBox.AutoSize = true;
-            this.JobDestinationSaveExportedFileCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "SaveExportedFile", true));
             this.JobDestinationSaveExportedFileCheckBox.Location = new System.Drawing.Point(18, 19);
             this.JobDestinationSaveExportedFileCheckBox.Name = "JobDestinationSaveExportedFileCheckBox";
             this.JobDestinationSaveExportedFileCheckBox.Size = new System.Drawing.Size(170, 17);
@@ -460,7 +459,6 @@ namespace ReportOrganizer.WinFrm
             // JobDestinationExcelFormatCheckBox
             // 
             this.JobDestinationExcelFormatCheckBox.AutoSize = true;
-            this.JobDestinationExcelFormatCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "TimeStampedCopy", true));
             this.JobDestinationExcelFormatCheckBox.Location = new System.Drawing.Point(10, 19);
             this.JobDestinationExcelFormatCheckBox.Name = "JobDestinationExcelFormatCheckBox";
             this.JobDestinationExcelFormatCheckBox.Size = new System.Drawing.Size(166, 17);
@@ -517,6 +515,7 @@ namespace ReportOrganizer.WinFrm
             this.JobDestinationAdjustExcelWidth.Appearance = appearance4;
             this.JobDestinationAdjustExcelWidth.AutoSize = true;
             this.JobDestinationAdjustExcelWidth.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "FormatExcel", true));
+            this.JobDestinationAdjustExcelWidth.CheckedChanged += new System.EventHandler(this.AdjustExcelWidthAccordingToDataImagetCheckBox_CheckedChanged);
             this.JobDestinationAdjustExcelWidth.Location = new System.Drawing.Point(16, 80);
             this.JobDestinationAdjustExcelWidth.Name = "JobDestinationAdjustExcelWidth";
             this.JobDestinationAdjustExcelWidth.Size = new System.Drawing.Size(154, 20);
@@ -528,7 +527,6 @@ namespace ReportOrganizer.WinFrm
             appearance5.Image = global::ReportOrganizer.WinFrm.Properties.Resources._16csv;
             this.JobDestinationCsvSpecialFormatCheckBox.Appearance = appearance5;
             this.JobDestinationCsvSpecialFormatCheckBox.AutoSize = true;
-            this.JobDestinationCsvSpecialFormatCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "FormatCsvSpecial", true));
             this.JobDestinationCsvSpecialFormatCheckBox.Location = new System.Drawing.Point(16, 135);
             this.JobDestinationCsvSpecialFormatCheckBox.Name = "JobDestinationCsvSpecialFormatCheckBox";
             this.JobDestinationCsvSpecialFormatCheckBox.Size = new System.Drawing.Size(64, 20);
@@ -548,7 +546,7 @@ namespace ReportOrganizer.WinFrm
             // JobDestinationTxtFormatCheckBox
             // 
             this.JobDestinationTxtFormatCheckBox.AutoSize = true;
-            this.JobDestinationTxtFormatCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "FormatTxt", true));
+            this.JobDestinationTxtFormatCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "FormatText", true));
             this.JobDestinationTxtFormatCheckBox.Location = new System.Drawing.Point(16, 187);
             this.JobDestinationTxtFormatCheckBox.Name = "JobDestinationTxtFormatCheckBox";
             this.JobDestinationTxtFormatCheckBox.Size = new System.Drawing.Size(43, 17);
@@ -568,7 +566,6 @@ namespace ReportOrganizer.WinFrm
             // JobDestinationActiveCheckBox
             // 
             this.JobDestinationActiveCheckBox.AutoSize = true;
-            this.JobDestinationActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "Active", true));
             this.JobDestinationActiveCheckBox.Location = new System.Drawing.Point(217, 19);
             this.JobDestinationActiveCheckBox.Name = "JobDestinationActiveCheckBox";
             this.JobDestinationActiveCheckBox.Size = new System.Drawing.Size(209, 17);
@@ -647,7 +644,6 @@ namespace ReportOrganizer.WinFrm
             appearance6.Image = global::ReportOrganizer.WinFrm.Properties.Resources.Excelicon16;
             this.htmlAsExcelCheckBox.Appearance = appearance6;
             this.htmlAsExcelCheckBox.AutoSize = true;
-            this.htmlAsExcelCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "HtmlAsExcel", true));
             this.htmlAsExcelCheckBox.Location = new System.Drawing.Point(16, 108);
             this.htmlAsExcelCheckBox.Name = "htmlAsExcelCheckBox";
             this.htmlAsExcelCheckBox.Size = new System.Drawing.Size(160, 20);
@@ -681,7 +677,6 @@ namespace ReportOrganizer.WinFrm
             // FileExtExcelXAtCheckBox
             // 
             this.FileExtExcelXAtCheckBox.AutoSize = true;
-            this.FileExtExcelXAtCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "FileExtExcelX", true));
             this.FileExtExcelXAtCheckBox.Location = new System.Drawing.Point(177, 187);
             this.FileExtExcelXAtCheckBox.Name = "FileExtExcelXAtCheckBox";
             this.FileExtExcelXAtCheckBox.Size = new System.Drawing.Size(121, 17);
@@ -727,7 +722,6 @@ namespace ReportOrganizer.WinFrm
             this.HideMemoDataCsvCheckBox.AutoSize = true;
             this.HideMemoDataCsvCheckBox.Checked = true;
             this.HideMemoDataCsvCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.HideMemoDataCsvCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "HideMemoDataCsv", true));
             this.HideMemoDataCsvCheckBox.Location = new System.Drawing.Point(18, 70);
             this.HideMemoDataCsvCheckBox.Name = "HideMemoDataCsvCheckBox";
             this.HideMemoDataCsvCheckBox.Size = new System.Drawing.Size(196, 17);
@@ -739,7 +733,6 @@ namespace ReportOrganizer.WinFrm
             // CreateCustomPropertiesFromSAPCheckBox
             // 
             this.CreateCustomPropertiesFromSAPCheckBox.AutoSize = true;
-            this.CreateCustomPropertiesFromSAPCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "CreateCustomPropertiesFromSAP", true));
             this.CreateCustomPropertiesFromSAPCheckBox.Location = new System.Drawing.Point(18, 53);
             this.CreateCustomPropertiesFromSAPCheckBox.Name = "CreateCustomPropertiesFromSAPCheckBox";
             this.CreateCustomPropertiesFromSAPCheckBox.Size = new System.Drawing.Size(135, 17);
@@ -861,7 +854,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // JobDestinationDataTypeCheckBox
             // 
-            this.JobDestinationDataTypeCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "FtpDataType", true));
             this.JobDestinationDataTypeCheckBox.Location = new System.Drawing.Point(248, 19);
             this.JobDestinationDataTypeCheckBox.Name = "JobDestinationDataTypeCheckBox";
             this.JobDestinationDataTypeCheckBox.Size = new System.Drawing.Size(86, 20);
@@ -870,7 +862,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // JobDestinationCSVHtmlOutputCsvFile
             // 
-            this.JobDestinationCSVHtmlOutputCsvFile.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "CsvHtmlOutputCsvFile", true));
             this.JobDestinationCSVHtmlOutputCsvFile.Location = new System.Drawing.Point(340, 19);
             this.JobDestinationCSVHtmlOutputCsvFile.Name = "JobDestinationCSVHtmlOutputCsvFile";
             this.JobDestinationCSVHtmlOutputCsvFile.Size = new System.Drawing.Size(86, 20);
@@ -888,7 +879,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // JobDestinationMessageTextBox
             // 
-            this.JobDestinationMessageTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.JobDestinationBindingSource, "szMessage", true));
+            this.JobDestinationMessageTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.JobDestinationBindingSource, "FtpPath", true));
             this.JobDestinationMessageTextBox.Location = new System.Drawing.Point(128, 105);
             this.JobDestinationMessageTextBox.Name = "JobDestinationMessageTextBox";
             this.JobDestinationMessageTextBox.Size = new System.Drawing.Size(298, 21);
@@ -932,7 +923,7 @@ namespace ReportOrganizer.WinFrm
             // 
             // txtUsername
             // 
-            this.txtUsername.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.JobDestinationBindingSource, "FtpUsername", true));
+            this.txtUsername.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.JobDestinationBindingSource, "FtpUser", true));
             this.txtUsername.Location = new System.Drawing.Point(128, 61);
             this.txtUsername.Name = "txtUsername";
             this.txtUsername.Size = new System.Drawing.Size(298, 21);
@@ -951,7 +942,6 @@ namespace ReportOrganizer.WinFrm
             // chkDontSendEmails
             // 
             this.chkDontSendEmails.AutoSize = true;
-            this.chkDontSendEmails.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "DontSendEmails", true));
             this.chkDontSendEmails.Location = new System.Drawing.Point(10, 19);
             this.chkDontSendEmails.Name = "chkDontSendEmails";
             this.chkDontSendEmails.Size = new System.Drawing.Size(152, 17);
@@ -1040,7 +1030,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // JobDestinationFtpDirectoryTextBox
             // 
-            this.JobDestinationFtpDirectoryTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.JobDestinationBindingSource, "NewFtpDirectory", true));
             this.JobDestinationFtpDirectoryTextBox.Location = new System.Drawing.Point(101, 48);
             this.JobDestinationFtpDirectoryTextBox.Name = "JobDestinationFtpDirectoryTextBox";
             this.JobDestinationFtpDirectoryTextBox.Size = new System.Drawing.Size(191, 21);
@@ -1077,7 +1066,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // txtPassword
             // 
-            this.txtPassword.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.JobDestinationBindingSource, "NewFtpPassword", true));
             this.txtPassword.Location = new System.Drawing.Point(101, 70);
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.PasswordChar = '*';
@@ -1087,7 +1075,7 @@ namespace ReportOrganizer.WinFrm
             // JobDestinationFtpActiveCheckBox
             // 
             this.JobDestinationFtpActiveCheckBox.AutoSize = true;
-            this.JobDestinationFtpActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "NewFtpActive", true));
+            this.JobDestinationFtpActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.JobDestinationBindingSource, "FtpSend", true));
             this.JobDestinationFtpActiveCheckBox.Location = new System.Drawing.Point(16, 29);
             this.JobDestinationFtpActiveCheckBox.Name = "JobDestinationFtpActiveCheckBox";
             this.JobDestinationFtpActiveCheckBox.Size = new System.Drawing.Size(208, 17);
@@ -1196,7 +1184,7 @@ namespace ReportOrganizer.WinFrm
 
         #endregion
 
-        private ReportOrganizer.Model.Bll _Bll;
+        private ReportOrganizer.Bll _Bll;
 
         private void frmJobModDestMod_Load(object sender, EventArgs e)
         {

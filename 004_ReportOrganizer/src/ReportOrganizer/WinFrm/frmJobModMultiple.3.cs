@@ -6,26 +6,6 @@ namespace ReportOrganizer.WinFrm
 {
     public partial class frmJobModMultiple : frm, IBenachrichtigbar
     {
-        public VManager_UEAux MyVManager_UEAux { get; set; }
-        public position MyPosition { get; set; }
-        public LOD MyLOD { get; set; }
-        /// <summary>
-        /// Starts as null and is never set in this file. Any reader must allow for null.
-        /// </summary>
-        public LOD Original = null;
-
-        public delegate void NotifyHandler(object sender);
-        /// <summary>
-        /// Raising the event with no subscribers throws NullReferenceException, so it must be
-        /// null-checked before it is invoked.
-        /// </summary>
-        public event NotifyHandler Notify;
-        /// <summary>
-        /// Explicit interface implementation, reachable only through an IBenachrichtigbar
-        /// reference, not through the form type.
-        /// </summary>
-        frm IBenachrichtigbar.OwnerForm { get; set; }    
-
         /// <summary>
         /// Designer-built layout. Every SuspendLayout and BeginInit near the top is paired with a
         /// ResumeLayout or EndInit near the bottom, so a control added to the form needs both calls
@@ -369,7 +349,7 @@ namespace ReportOrganizer.WinFrm
             labelDescription.Name = "";
             labelDescription.Size = new System.Drawing.Size(60, 13);
             labelDescription.TabIndex = 24;
-            labelDescription.Text = "";
+            labelDescription.Text = "Beschreibung";
             // 
             // labelName
             // 
@@ -378,7 +358,7 @@ namespace ReportOrganizer.WinFrm
             labelName.Name = "";
             labelName.Size = new System.Drawing.Size(35, 13);
             labelName.TabIndex = 38;
-            labelName.Text = "";
+            labelName.Text = "Name";
             // 
             // labelMailBcc
             // 
@@ -596,8 +576,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // numIntervalDayOfMonth
             // 
-            this.numIntervalDayOfMonth.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
-            this.numIntervalDayOfMonth.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.numIntervalDayOfMonth.Location = new System.Drawing.Point(394, 126);
             this.numIntervalDayOfMonth.MaskInput = "";
             this.numIntervalDayOfMonth.MaxValue = 31;
@@ -616,13 +594,12 @@ namespace ReportOrganizer.WinFrm
             // checkIntervalLastDayOfMonth
             // 
             this.checkIntervalLastDayOfMonth.AutoSize = true;
-            this.checkIntervalLastDayOfMonth.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalLastDayOfMonth.Location = new System.Drawing.Point(500, 128);
             this.checkIntervalLastDayOfMonth.Name = "";
             this.checkIntervalLastDayOfMonth.Size = new System.Drawing.Size(111, 17);
             this.checkIntervalLastDayOfMonth.TabIndex = 79;
             this.checkIntervalLastDayOfMonth.Text = "";
-            this.checkIntervalLastDayOfMonth.CheckedChanged += new System.EventHandler(this.checkIntervalLastDayOfMonth_CheckedChanged);
+            this.checkIntervalLastDayOfMonth.CheckedChanged += new System.EventHandler(this.chkTimeoutDefault_CheckedChanged);
             // 
             // labelIntervalDaysUnit
             // 
@@ -651,7 +628,7 @@ namespace ReportOrganizer.WinFrm
             ultraToolTipInfo3.ToolTipTextFormatted = "";
             this.toolTipManager.SetUltraToolTip(this.numIntervalDays, ultraToolTipInfo3);
             this.numIntervalDays.Value = null;
-            this.numIntervalDays.KeyDown += new System.Windows.Forms.KeyEventHandler(this.numIntervalDays_KeyDown);
+            this.numIntervalDays.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudTimeOutDays_KeyDown);
             // 
             // labelIntervalHoursUnit
             // 
@@ -679,7 +656,7 @@ namespace ReportOrganizer.WinFrm
             ultraToolTipInfo4.ToolTipTextFormatted = "";
             this.toolTipManager.SetUltraToolTip(this.numIntervalHours, ultraToolTipInfo4);
             this.numIntervalHours.Value = null;
-            this.numIntervalHours.KeyDown += new System.Windows.Forms.KeyEventHandler(this.numIntervalHours_KeyDown);
+            this.numIntervalHours.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudTimeOutHours_KeyDown);
             // 
             // labelIntervalMinutesUnit
             // 
@@ -707,7 +684,7 @@ namespace ReportOrganizer.WinFrm
             ultraToolTipInfo5.ToolTipTextFormatted = "";
             this.toolTipManager.SetUltraToolTip(this.numIntervalMinutes, ultraToolTipInfo5);
             this.numIntervalMinutes.Value = null;
-            this.numIntervalMinutes.KeyDown += new System.Windows.Forms.KeyEventHandler(this.numIntervalMinutes_KeyDown);
+            this.numIntervalMinutes.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudTimeOutSeconds_KeyDown);
             // 
             // labelIntervalTimeSeparator
             // 
@@ -725,7 +702,7 @@ namespace ReportOrganizer.WinFrm
             this.buttonIntervalWorkdays.Size = new System.Drawing.Size(150, 23);
             this.buttonIntervalWorkdays.TabIndex = 6;
             this.buttonIntervalWorkdays.Text = "";
-            this.buttonIntervalWorkdays.Click += new System.EventHandler(this.buttonIntervalWorkdays_Click);
+            this.buttonIntervalWorkdays.Click += new System.EventHandler(this.btnFilterAllCrystalMuster15_Click);
             // 
             // buttonIntervalAllMonths
             // 
@@ -734,7 +711,7 @@ namespace ReportOrganizer.WinFrm
             this.buttonIntervalAllMonths.Size = new System.Drawing.Size(173, 23);
             this.buttonIntervalAllMonths.TabIndex = 7;
             this.buttonIntervalAllMonths.Text = "";
-            this.buttonIntervalAllMonths.Click += new System.EventHandler(this.buttonIntervalAllMonths_Click);
+            this.buttonIntervalAllMonths.Click += new System.EventHandler(this.btnCrystalMuster25_Click);
             // 
             // buttonIntervalQuarter4
             // 
@@ -743,7 +720,7 @@ namespace ReportOrganizer.WinFrm
             this.buttonIntervalQuarter4.Size = new System.Drawing.Size(39, 23);
             this.buttonIntervalQuarter4.TabIndex = 67;
             this.buttonIntervalQuarter4.Text = "";
-            this.buttonIntervalQuarter4.Click += new System.EventHandler(this.buttonIntervalQuarter4_Click);
+            this.buttonIntervalQuarter4.Click += new System.EventHandler(this.btnCrystalMuster23_Click);
             // 
             // buttonIntervalQuarter3
             // 
@@ -752,7 +729,7 @@ namespace ReportOrganizer.WinFrm
             this.buttonIntervalQuarter3.Size = new System.Drawing.Size(39, 23);
             this.buttonIntervalQuarter3.TabIndex = 63;
             this.buttonIntervalQuarter3.Text = "";
-            this.buttonIntervalQuarter3.Click += new System.EventHandler(this.buttonIntervalQuarter3_Click);
+            this.buttonIntervalQuarter3.Click += new System.EventHandler(this.btnCrystalMuster26_Click);
             // 
             // buttonIntervalQuarter2
             // 
@@ -761,7 +738,7 @@ namespace ReportOrganizer.WinFrm
             this.buttonIntervalQuarter2.Size = new System.Drawing.Size(39, 23);
             this.buttonIntervalQuarter2.TabIndex = 59;
             this.buttonIntervalQuarter2.Text = "";
-            this.buttonIntervalQuarter2.Click += new System.EventHandler(this.buttonIntervalQuarter2_Click);
+            this.buttonIntervalQuarter2.Click += new System.EventHandler(this.btnCrystalMuster24_Click);
             // 
             // buttonIntervalQuarter1
             // 
@@ -770,14 +747,13 @@ namespace ReportOrganizer.WinFrm
             this.buttonIntervalQuarter1.Size = new System.Drawing.Size(39, 23);
             this.buttonIntervalQuarter1.TabIndex = 55;
             this.buttonIntervalQuarter1.Text = "";
-            this.buttonIntervalQuarter1.Click += new System.EventHandler(this.buttonIntervalQuarter1_Click);
+            this.buttonIntervalQuarter1.Click += new System.EventHandler(this.btnCrystalMuster22_Click);
             // 
             // checkIntervalDecember
             // 
             this.checkIntervalDecember.AutoSize = true;
             this.checkIntervalDecember.Checked = true;
             this.checkIntervalDecember.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalDecember.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalDecember.Location = new System.Drawing.Point(528, 48);
             this.checkIntervalDecember.Name = "";
             this.checkIntervalDecember.Size = new System.Drawing.Size(41, 17);
@@ -789,7 +765,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalNovember.AutoSize = true;
             this.checkIntervalNovember.Checked = true;
             this.checkIntervalNovember.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalNovember.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalNovember.Location = new System.Drawing.Point(528, 31);
             this.checkIntervalNovember.Name = "";
             this.checkIntervalNovember.Size = new System.Drawing.Size(41, 17);
@@ -801,7 +776,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalOctober.AutoSize = true;
             this.checkIntervalOctober.Checked = true;
             this.checkIntervalOctober.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalOctober.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalOctober.Location = new System.Drawing.Point(528, 14);
             this.checkIntervalOctober.Name = "";
             this.checkIntervalOctober.Size = new System.Drawing.Size(39, 17);
@@ -813,7 +787,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalSeptember.AutoSize = true;
             this.checkIntervalSeptember.Checked = true;
             this.checkIntervalSeptember.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalSeptember.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalSeptember.Location = new System.Drawing.Point(483, 48);
             this.checkIntervalSeptember.Name = "";
             this.checkIntervalSeptember.Size = new System.Drawing.Size(41, 17);
@@ -825,7 +798,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalAugust.AutoSize = true;
             this.checkIntervalAugust.Checked = true;
             this.checkIntervalAugust.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalAugust.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalAugust.Location = new System.Drawing.Point(483, 31);
             this.checkIntervalAugust.Name = "";
             this.checkIntervalAugust.Size = new System.Drawing.Size(41, 17);
@@ -837,7 +809,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalJuly.AutoSize = true;
             this.checkIntervalJuly.Checked = true;
             this.checkIntervalJuly.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalJuly.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalJuly.Location = new System.Drawing.Point(483, 14);
             this.checkIntervalJuly.Name = "";
             this.checkIntervalJuly.Size = new System.Drawing.Size(36, 17);
@@ -849,7 +820,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalJune.AutoSize = true;
             this.checkIntervalJune.Checked = true;
             this.checkIntervalJune.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalJune.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalJune.Location = new System.Drawing.Point(439, 48);
             this.checkIntervalJune.Name = "";
             this.checkIntervalJune.Size = new System.Drawing.Size(39, 17);
@@ -861,7 +831,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalMay.AutoSize = true;
             this.checkIntervalMay.Checked = true;
             this.checkIntervalMay.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalMay.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalMay.Location = new System.Drawing.Point(439, 31);
             this.checkIntervalMay.Name = "";
             this.checkIntervalMay.Size = new System.Drawing.Size(43, 17);
@@ -873,7 +842,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalApril.AutoSize = true;
             this.checkIntervalApril.Checked = true;
             this.checkIntervalApril.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalApril.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalApril.Location = new System.Drawing.Point(439, 14);
             this.checkIntervalApril.Name = "";
             this.checkIntervalApril.Size = new System.Drawing.Size(39, 17);
@@ -885,7 +853,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalMarch.AutoSize = true;
             this.checkIntervalMarch.Checked = true;
             this.checkIntervalMarch.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalMarch.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalMarch.Location = new System.Drawing.Point(394, 48);
             this.checkIntervalMarch.Name = "";
             this.checkIntervalMarch.Size = new System.Drawing.Size(41, 17);
@@ -897,7 +864,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalFebruary.AutoSize = true;
             this.checkIntervalFebruary.Checked = true;
             this.checkIntervalFebruary.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalFebruary.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalFebruary.Location = new System.Drawing.Point(394, 31);
             this.checkIntervalFebruary.Name = "";
             this.checkIntervalFebruary.Size = new System.Drawing.Size(41, 17);
@@ -909,7 +875,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalJanuary.AutoSize = true;
             this.checkIntervalJanuary.Checked = true;
             this.checkIntervalJanuary.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalJanuary.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalJanuary.Location = new System.Drawing.Point(394, 14);
             this.checkIntervalJanuary.Name = "";
             this.checkIntervalJanuary.Size = new System.Drawing.Size(39, 17);
@@ -921,7 +886,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalSunday.AutoSize = true;
             this.checkIntervalSunday.Checked = true;
             this.checkIntervalSunday.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalSunday.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalSunday.Location = new System.Drawing.Point(320, 49);
             this.checkIntervalSunday.Name = "";
             this.checkIntervalSunday.Size = new System.Drawing.Size(60, 17);
@@ -933,7 +897,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalSaturday.AutoSize = true;
             this.checkIntervalSaturday.Checked = true;
             this.checkIntervalSaturday.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalSaturday.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalSaturday.Location = new System.Drawing.Point(320, 32);
             this.checkIntervalSaturday.Name = "";
             this.checkIntervalSaturday.Size = new System.Drawing.Size(67, 17);
@@ -945,7 +908,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalFriday.AutoSize = true;
             this.checkIntervalFriday.Checked = true;
             this.checkIntervalFriday.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalFriday.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalFriday.Location = new System.Drawing.Point(320, 15);
             this.checkIntervalFriday.Name = "";
             this.checkIntervalFriday.Size = new System.Drawing.Size(53, 17);
@@ -957,7 +919,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalThursday.AutoSize = true;
             this.checkIntervalThursday.Checked = true;
             this.checkIntervalThursday.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalThursday.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalThursday.Location = new System.Drawing.Point(238, 66);
             this.checkIntervalThursday.Name = "";
             this.checkIntervalThursday.Size = new System.Drawing.Size(68, 17);
@@ -969,7 +930,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalWednesday.AutoSize = true;
             this.checkIntervalWednesday.Checked = true;
             this.checkIntervalWednesday.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalWednesday.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalWednesday.Location = new System.Drawing.Point(238, 49);
             this.checkIntervalWednesday.Name = "";
             this.checkIntervalWednesday.Size = new System.Drawing.Size(81, 17);
@@ -981,7 +941,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalTuesday.AutoSize = true;
             this.checkIntervalTuesday.Checked = true;
             this.checkIntervalTuesday.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalTuesday.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalTuesday.Location = new System.Drawing.Point(238, 32);
             this.checkIntervalTuesday.Name = "";
             this.checkIntervalTuesday.Size = new System.Drawing.Size(65, 17);
@@ -993,7 +952,6 @@ namespace ReportOrganizer.WinFrm
             this.checkIntervalMonday.AutoSize = true;
             this.checkIntervalMonday.Checked = true;
             this.checkIntervalMonday.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkIntervalMonday.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkIntervalMonday.Location = new System.Drawing.Point(238, 15);
             this.checkIntervalMonday.Name = "";
             this.checkIntervalMonday.Size = new System.Drawing.Size(61, 17);
@@ -1002,7 +960,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // timeIntervalEnd
             // 
-            this.timeIntervalEnd.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.timeIntervalEnd.DateTime = new System.DateTime(2016, 2, 29, 17, 0, 0, 0);
             this.timeIntervalEnd.DropDownButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Never;
             this.timeIntervalEnd.Location = new System.Drawing.Point(155, 103);
@@ -1042,7 +999,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // timeIntervalStart
             // 
-            this.timeIntervalStart.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.timeIntervalStart.DateTime = new System.DateTime(2016, 2, 29, 8, 0, 0, 0);
             this.timeIntervalStart.DropDownButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Never;
             this.timeIntervalStart.Location = new System.Drawing.Point(64, 103);
@@ -1055,7 +1011,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // numIntervalValue
             // 
-            this.numIntervalValue.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.numIntervalValue.Location = new System.Drawing.Point(64, 15);
             this.numIntervalValue.MaskInput = "";
             this.numIntervalValue.MinValue = 1;
@@ -1064,7 +1019,7 @@ namespace ReportOrganizer.WinFrm
             this.numIntervalValue.Size = new System.Drawing.Size(77, 21);
             this.numIntervalValue.TabIndex = 0;
             this.numIntervalValue.Value = 60;
-            this.numIntervalValue.KeyDown += new System.Windows.Forms.KeyEventHandler(this.numIntervalValue_KeyDown);
+            this.numIntervalValue.KeyDown += new System.Windows.Forms.KeyEventHandler(this.neWert1_KeyDown);
             // 
             // labelIntervalEndHint
             // 
@@ -1110,7 +1065,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // dateOnce
             // 
-            this.dateOnce.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.dateOnce.DateTime = new System.DateTime(2016, 2, 29, 0, 0, 0, 0);
             this.dateOnce.Location = new System.Drawing.Point(92, 27);
             this.dateOnce.MaskInput = "";
@@ -1154,13 +1108,12 @@ namespace ReportOrganizer.WinFrm
             // checkMonthlyLastDayOfMonth
             // 
             this.checkMonthlyLastDayOfMonth.AutoSize = true;
-            this.checkMonthlyLastDayOfMonth.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkMonthlyLastDayOfMonth.Location = new System.Drawing.Point(54, 50);
             this.checkMonthlyLastDayOfMonth.Name = "";
             this.checkMonthlyLastDayOfMonth.Size = new System.Drawing.Size(111, 17);
             this.checkMonthlyLastDayOfMonth.TabIndex = 32;
             this.checkMonthlyLastDayOfMonth.Text = "";
-            this.checkMonthlyLastDayOfMonth.CheckedChanged += new System.EventHandler(this.checkMonthlyLastDayOfMonth_CheckedChanged);
+            this.checkMonthlyLastDayOfMonth.CheckedChanged += new System.EventHandler(this.cb_NurOTT_CheckedChanged);
             // 
             // labelMonthlyTime
             // 
@@ -1173,7 +1126,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // timeMonthly
             // 
-            this.timeMonthly.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.timeMonthly.DateTime = new System.DateTime(2016, 2, 29, 0, 0, 0, 0);
             this.timeMonthly.DropDownButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Never;
             this.timeMonthly.Location = new System.Drawing.Point(55, 73);
@@ -1200,7 +1152,7 @@ namespace ReportOrganizer.WinFrm
             this.buttonMonthlyAllMonths.Size = new System.Drawing.Size(173, 23);
             this.buttonMonthlyAllMonths.TabIndex = 18;
             this.buttonMonthlyAllMonths.Text = "";
-            this.buttonMonthlyAllMonths.Click += new System.EventHandler(this.buttonMonthlyAllMonths_Click);
+            this.buttonMonthlyAllMonths.Click += new System.EventHandler(this.btnParameterAlle_2_Click);
             // 
             // buttonMonthlyQuarter4
             // 
@@ -1209,7 +1161,7 @@ namespace ReportOrganizer.WinFrm
             this.buttonMonthlyQuarter4.Size = new System.Drawing.Size(39, 23);
             this.buttonMonthlyQuarter4.TabIndex = 17;
             this.buttonMonthlyQuarter4.Text = "";
-            this.buttonMonthlyQuarter4.Click += new System.EventHandler(this.buttonMonthlyQuarter4_Click);
+            this.buttonMonthlyQuarter4.Click += new System.EventHandler(this.btnSchlußParameter4Alle_Click);
             // 
             // buttonMonthlyQuarter3
             // 
@@ -1218,7 +1170,7 @@ namespace ReportOrganizer.WinFrm
             this.buttonMonthlyQuarter3.Size = new System.Drawing.Size(39, 23);
             this.buttonMonthlyQuarter3.TabIndex = 13;
             this.buttonMonthlyQuarter3.Text = "";
-            this.buttonMonthlyQuarter3.Click += new System.EventHandler(this.buttonMonthlyQuarter3_Click);
+            this.buttonMonthlyQuarter3.Click += new System.EventHandler(this.btnRezipientenParameter3Alle_Click);
             // 
             // buttonMonthlyQuarter2
             // 
@@ -1227,7 +1179,7 @@ namespace ReportOrganizer.WinFrm
             this.buttonMonthlyQuarter2.Size = new System.Drawing.Size(39, 23);
             this.buttonMonthlyQuarter2.TabIndex = 9;
             this.buttonMonthlyQuarter2.Text = "";
-            this.buttonMonthlyQuarter2.Click += new System.EventHandler(this.buttonMonthlyQuarter2_Click);
+            this.buttonMonthlyQuarter2.Click += new System.EventHandler(this.btnKampagnenParameter2Alle_Click);
             // 
             // buttonMonthlyQuarter1
             // 
@@ -1236,12 +1188,11 @@ namespace ReportOrganizer.WinFrm
             this.buttonMonthlyQuarter1.Size = new System.Drawing.Size(39, 23);
             this.buttonMonthlyQuarter1.TabIndex = 5;
             this.buttonMonthlyQuarter1.Text = "";
-            this.buttonMonthlyQuarter1.Click += new System.EventHandler(this.buttonMonthlyQuarter1_Click);
+            this.buttonMonthlyQuarter1.Click += new System.EventHandler(this.btnParameterAlle_Click);
             // 
             // checkMonthlyDecember
             // 
             this.checkMonthlyDecember.AutoSize = true;
-            this.checkMonthlyDecember.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkMonthlyDecember.Location = new System.Drawing.Point(325, 53);
             this.checkMonthlyDecember.Name = "";
             this.checkMonthlyDecember.Size = new System.Drawing.Size(41, 17);
@@ -1251,7 +1202,6 @@ namespace ReportOrganizer.WinFrm
             // checkMonthlyNovember
             // 
             this.checkMonthlyNovember.AutoSize = true;
-            this.checkMonthlyNovember.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkMonthlyNovember.Location = new System.Drawing.Point(325, 36);
             this.checkMonthlyNovember.Name = "";
             this.checkMonthlyNovember.Size = new System.Drawing.Size(41, 17);
@@ -1261,7 +1211,6 @@ namespace ReportOrganizer.WinFrm
             // checkMonthlyOctober
             // 
             this.checkMonthlyOctober.AutoSize = true;
-            this.checkMonthlyOctober.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkMonthlyOctober.Location = new System.Drawing.Point(325, 19);
             this.checkMonthlyOctober.Name = "";
             this.checkMonthlyOctober.Size = new System.Drawing.Size(39, 17);
@@ -1271,7 +1220,6 @@ namespace ReportOrganizer.WinFrm
             // checkMonthlySeptember
             // 
             this.checkMonthlySeptember.AutoSize = true;
-            this.checkMonthlySeptember.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkMonthlySeptember.Location = new System.Drawing.Point(280, 53);
             this.checkMonthlySeptember.Name = "";
             this.checkMonthlySeptember.Size = new System.Drawing.Size(41, 17);
@@ -1281,7 +1229,6 @@ namespace ReportOrganizer.WinFrm
             // checkMonthlyAugust
             // 
             this.checkMonthlyAugust.AutoSize = true;
-            this.checkMonthlyAugust.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkMonthlyAugust.Location = new System.Drawing.Point(280, 36);
             this.checkMonthlyAugust.Name = "";
             this.checkMonthlyAugust.Size = new System.Drawing.Size(41, 17);
@@ -1291,7 +1238,6 @@ namespace ReportOrganizer.WinFrm
             // checkMonthlyJuly
             // 
             this.checkMonthlyJuly.AutoSize = true;
-            this.checkMonthlyJuly.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkMonthlyJuly.Location = new System.Drawing.Point(280, 19);
             this.checkMonthlyJuly.Name = "";
             this.checkMonthlyJuly.Size = new System.Drawing.Size(36, 17);
@@ -1301,7 +1247,6 @@ namespace ReportOrganizer.WinFrm
             // checkMonthlyJune
             // 
             this.checkMonthlyJune.AutoSize = true;
-            this.checkMonthlyJune.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkMonthlyJune.Location = new System.Drawing.Point(236, 53);
             this.checkMonthlyJune.Name = "";
             this.checkMonthlyJune.Size = new System.Drawing.Size(39, 17);
@@ -1311,7 +1256,6 @@ namespace ReportOrganizer.WinFrm
             // checkMonthlyMay
             // 
             this.checkMonthlyMay.AutoSize = true;
-            this.checkMonthlyMay.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkMonthlyMay.Location = new System.Drawing.Point(236, 36);
             this.checkMonthlyMay.Name = "";
             this.checkMonthlyMay.Size = new System.Drawing.Size(43, 17);
@@ -1321,7 +1265,6 @@ namespace ReportOrganizer.WinFrm
             // checkMonthlyApril
             // 
             this.checkMonthlyApril.AutoSize = true;
-            this.checkMonthlyApril.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkMonthlyApril.Location = new System.Drawing.Point(236, 19);
             this.checkMonthlyApril.Name = "";
             this.checkMonthlyApril.Size = new System.Drawing.Size(39, 17);
@@ -1331,7 +1274,6 @@ namespace ReportOrganizer.WinFrm
             // checkMonthlyMarch
             // 
             this.checkMonthlyMarch.AutoSize = true;
-            this.checkMonthlyMarch.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkMonthlyMarch.Location = new System.Drawing.Point(191, 53);
             this.checkMonthlyMarch.Name = "";
             this.checkMonthlyMarch.Size = new System.Drawing.Size(41, 17);
@@ -1341,7 +1283,6 @@ namespace ReportOrganizer.WinFrm
             // checkMonthlyFebruary
             // 
             this.checkMonthlyFebruary.AutoSize = true;
-            this.checkMonthlyFebruary.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkMonthlyFebruary.Location = new System.Drawing.Point(191, 36);
             this.checkMonthlyFebruary.Name = "";
             this.checkMonthlyFebruary.Size = new System.Drawing.Size(41, 17);
@@ -1351,7 +1292,6 @@ namespace ReportOrganizer.WinFrm
             // checkMonthlyJanuary
             // 
             this.checkMonthlyJanuary.AutoSize = true;
-            this.checkMonthlyJanuary.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkMonthlyJanuary.Location = new System.Drawing.Point(191, 19);
             this.checkMonthlyJanuary.Name = "";
             this.checkMonthlyJanuary.Size = new System.Drawing.Size(39, 17);
@@ -1360,7 +1300,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // numMonthlyDayOfMonth
             // 
-            this.numMonthlyDayOfMonth.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.numMonthlyDayOfMonth.Location = new System.Drawing.Point(54, 23);
             this.numMonthlyDayOfMonth.MaskInput = "";
             this.numMonthlyDayOfMonth.MaxValue = 28;
@@ -1406,7 +1345,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // timeDailyEnd
             // 
-            this.timeDailyEnd.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.timeDailyEnd.DateTime = new System.DateTime(2016, 2, 29, 0, 0, 0, 0);
             this.timeDailyEnd.DropDownButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Never;
             this.timeDailyEnd.Location = new System.Drawing.Point(168, 42);
@@ -1437,7 +1375,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // numDailyHours
             // 
-            this.numDailyHours.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.numDailyHours.Location = new System.Drawing.Point(92, 19);
             this.numDailyHours.MaskInput = "";
             this.numDailyHours.MaxValue = 24;
@@ -1458,7 +1395,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // timeDailyStart
             // 
-            this.timeDailyStart.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.timeDailyStart.DateTime = new System.DateTime(2016, 2, 29, 0, 0, 0, 0);
             this.timeDailyStart.DropDownButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Never;
             this.timeDailyStart.Location = new System.Drawing.Point(92, 42);
@@ -1498,12 +1434,11 @@ namespace ReportOrganizer.WinFrm
             this.buttonWeeklyWorkdays.Size = new System.Drawing.Size(149, 23);
             this.buttonWeeklyWorkdays.TabIndex = 9;
             this.buttonWeeklyWorkdays.Text = "";
-            this.buttonWeeklyWorkdays.Click += new System.EventHandler(this.buttonWeeklyWorkdays_Click);
+            this.buttonWeeklyWorkdays.Click += new System.EventHandler(this.btnCrystalMuster28_Click);
             // 
             // checkWeeklySunday
             // 
             this.checkWeeklySunday.AutoSize = true;
-            this.checkWeeklySunday.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkWeeklySunday.Location = new System.Drawing.Point(272, 54);
             this.checkWeeklySunday.Name = "";
             this.checkWeeklySunday.Size = new System.Drawing.Size(60, 17);
@@ -1513,7 +1448,6 @@ namespace ReportOrganizer.WinFrm
             // checkWeeklySaturday
             // 
             this.checkWeeklySaturday.AutoSize = true;
-            this.checkWeeklySaturday.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkWeeklySaturday.Location = new System.Drawing.Point(272, 36);
             this.checkWeeklySaturday.Name = "";
             this.checkWeeklySaturday.Size = new System.Drawing.Size(67, 17);
@@ -1523,7 +1457,6 @@ namespace ReportOrganizer.WinFrm
             // checkWeeklyFriday
             // 
             this.checkWeeklyFriday.AutoSize = true;
-            this.checkWeeklyFriday.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkWeeklyFriday.Location = new System.Drawing.Point(272, 19);
             this.checkWeeklyFriday.Name = "";
             this.checkWeeklyFriday.Size = new System.Drawing.Size(53, 17);
@@ -1533,7 +1466,6 @@ namespace ReportOrganizer.WinFrm
             // checkWeeklyThursday
             // 
             this.checkWeeklyThursday.AutoSize = true;
-            this.checkWeeklyThursday.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkWeeklyThursday.Location = new System.Drawing.Point(191, 70);
             this.checkWeeklyThursday.Name = "";
             this.checkWeeklyThursday.Size = new System.Drawing.Size(68, 17);
@@ -1543,7 +1475,6 @@ namespace ReportOrganizer.WinFrm
             // checkWeeklyWednesday
             // 
             this.checkWeeklyWednesday.AutoSize = true;
-            this.checkWeeklyWednesday.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkWeeklyWednesday.Location = new System.Drawing.Point(191, 53);
             this.checkWeeklyWednesday.Name = "";
             this.checkWeeklyWednesday.Size = new System.Drawing.Size(81, 17);
@@ -1553,7 +1484,6 @@ namespace ReportOrganizer.WinFrm
             // checkWeeklyTuesday
             // 
             this.checkWeeklyTuesday.AutoSize = true;
-            this.checkWeeklyTuesday.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkWeeklyTuesday.Location = new System.Drawing.Point(191, 36);
             this.checkWeeklyTuesday.Name = "";
             this.checkWeeklyTuesday.Size = new System.Drawing.Size(65, 17);
@@ -1563,7 +1493,6 @@ namespace ReportOrganizer.WinFrm
             // checkWeeklyMonday
             // 
             this.checkWeeklyMonday.AutoSize = true;
-            this.checkWeeklyMonday.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkWeeklyMonday.Location = new System.Drawing.Point(191, 19);
             this.checkWeeklyMonday.Name = "";
             this.checkWeeklyMonday.Size = new System.Drawing.Size(61, 17);
@@ -1581,7 +1510,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // timeWeekly
             // 
-            this.timeWeekly.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.timeWeekly.DateTime = new System.DateTime(2016, 2, 29, 0, 0, 0, 0);
             this.timeWeekly.DropDownButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Never;
             this.timeWeekly.Location = new System.Drawing.Point(54, 46);
@@ -1612,7 +1540,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // numWeeklyInterval
             // 
-            this.numWeeklyInterval.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.numWeeklyInterval.Location = new System.Drawing.Point(54, 24);
             this.numWeeklyInterval.MaskInput = "";
             this.numWeeklyInterval.MaxValue = 31;
@@ -1627,7 +1554,6 @@ namespace ReportOrganizer.WinFrm
             this.groupMinutes.Controls.Add(this.labelMinutesEvery);
             this.groupMinutes.Controls.Add(this.labelMinutesUnit);
             this.groupMinutes.Controls.Add(this.numMinutes);
-            this.groupMinutes.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.groupMinutes.Enabled = false;
             this.groupMinutes.Location = new System.Drawing.Point(6, 3);
             this.groupMinutes.Name = "";
@@ -1655,7 +1581,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // numMinutes
             // 
-            this.numMinutes.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.numMinutes.Location = new System.Drawing.Point(92, 19);
             this.numMinutes.MaskInput = "";
             this.numMinutes.MaxValue = 999;
@@ -1702,7 +1627,7 @@ namespace ReportOrganizer.WinFrm
             this.checkChangeScheduleType.Size = new System.Drawing.Size(61, 17);
             this.checkChangeScheduleType.TabIndex = 86;
             this.checkChangeScheduleType.Text = "";
-            this.checkChangeScheduleType.CheckedChanged += new System.EventHandler(this.checkChange_CheckedChanged);
+            this.checkChangeScheduleType.CheckedChanged += new System.EventHandler(this.JE_Einschraenkung_Changed);
             // 
             // checkChangeActive
             // 
@@ -1714,11 +1639,10 @@ namespace ReportOrganizer.WinFrm
             this.checkChangeActive.Size = new System.Drawing.Size(61, 17);
             this.checkChangeActive.TabIndex = 85;
             this.checkChangeActive.Text = "";
-            this.checkChangeActive.CheckedChanged += new System.EventHandler(this.checkChange_CheckedChanged);
+            this.checkChangeActive.CheckedChanged += new System.EventHandler(this.JE_Einschraenkung_Changed);
             // 
             // checkRunMissed
             // 
-            this.checkRunMissed.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkRunMissed.Location = new System.Drawing.Point(3, 194);
             this.checkRunMissed.Name = "";
             this.checkRunMissed.Size = new System.Drawing.Size(156, 32);
@@ -1735,12 +1659,11 @@ namespace ReportOrganizer.WinFrm
             this.checkActive.AutoSize = true;
             this.checkActive.BackColor = System.Drawing.Color.White;
             this.checkActive.BackColorInternal = System.Drawing.Color.White;
-            this.checkActive.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.checkActive.Location = new System.Drawing.Point(3, 7);
             this.checkActive.Name = "";
             this.checkActive.Size = new System.Drawing.Size(53, 17);
             this.checkActive.TabIndex = 0;
-            this.checkActive.Text = "";
+            this.checkActive.Text = "Aktiv";
             // 
             // optionScheduleType
             // 
@@ -1768,7 +1691,7 @@ namespace ReportOrganizer.WinFrm
             this.optionScheduleType.Name = "";
             this.optionScheduleType.Size = new System.Drawing.Size(103, 120);
             this.optionScheduleType.TabIndex = 87;
-            this.optionScheduleType.ValueChanged += new System.EventHandler(this.optionScheduleType_ValueChanged);
+            this.optionScheduleType.ValueChanged += new System.EventHandler(this.BurstingMethode_CheckedChanged);
             // 
             // tabPage2
             // 
@@ -1816,11 +1739,10 @@ namespace ReportOrganizer.WinFrm
             this.buttonMailPlaceholders.Size = new System.Drawing.Size(129, 45);
             this.buttonMailPlaceholders.TabIndex = 60;
             this.buttonMailPlaceholders.Text = "";
-            this.buttonMailPlaceholders.Click += new System.EventHandler(this.buttonMailPlaceholders_Click);
+            this.buttonMailPlaceholders.Click += new System.EventHandler(this.btDynamicTextAssist_Click);
             // 
             // textMailTo
             // 
-            this.textMailTo.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.textMailTo.Location = new System.Drawing.Point(57, 28);
             this.textMailTo.Name = "";
             this.textMailTo.Size = new System.Drawing.Size(781, 21);
@@ -1830,7 +1752,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // textMailBcc
             // 
-            this.textMailBcc.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.textMailBcc.Location = new System.Drawing.Point(57, 82);
             this.textMailBcc.Name = "";
             this.textMailBcc.Size = new System.Drawing.Size(781, 21);
@@ -1844,7 +1765,6 @@ namespace ReportOrganizer.WinFrm
             appearance15.ImageHAlign = Infragistics.Win.HAlign.Right;
             appearance15.ImageVAlign = Infragistics.Win.VAlign.Top;
             this.textMailBody.Appearance = appearance15;
-            this.textMailBody.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.textMailBody.Location = new System.Drawing.Point(57, 136);
             this.textMailBody.Multiline = true;
             this.textMailBody.Name = "";
@@ -1854,7 +1774,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // textMailCc
             // 
-            this.textMailCc.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.textMailCc.Location = new System.Drawing.Point(57, 55);
             this.textMailCc.Name = "";
             this.textMailCc.Size = new System.Drawing.Size(781, 21);
@@ -1867,7 +1786,6 @@ namespace ReportOrganizer.WinFrm
             appearance16.Image = ReportOrganizer.WinFrm.Properties.Resources.Rename_16x16;
             appearance16.ImageHAlign = Infragistics.Win.HAlign.Right;
             this.textMailSubject.Appearance = appearance16;
-            this.textMailSubject.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.textMailSubject.Location = new System.Drawing.Point(57, 109);
             this.textMailSubject.Name = "";
             this.textMailSubject.Size = new System.Drawing.Size(650, 22);
@@ -1875,7 +1793,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // textMailFrom
             // 
-            this.textMailFrom.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.textMailFrom.Location = new System.Drawing.Point(57, 1);
             this.textMailFrom.Name = "";
             this.textMailFrom.Size = new System.Drawing.Size(781, 21);
@@ -1927,7 +1844,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // textNotificationSubject
             // 
-            this.textNotificationSubject.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.textNotificationSubject.Location = new System.Drawing.Point(164, 114);
             this.textNotificationSubject.Name = "";
             this.textNotificationSubject.Size = new System.Drawing.Size(527, 21);
@@ -1936,7 +1852,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // textNotificationBody
             // 
-            this.textNotificationBody.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.textNotificationBody.Location = new System.Drawing.Point(73, 141);
             this.textNotificationBody.Multiline = true;
             this.textNotificationBody.Name = "";
@@ -1947,7 +1862,6 @@ namespace ReportOrganizer.WinFrm
             // optionNotification
             // 
             this.optionNotification.BorderStyle = Infragistics.Win.UIElementBorderStyle.None;
-            this.optionNotification.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             valueListItem7.DataValue = 0;
             valueListItem7.DisplayText = "";
             valueListItem8.DataValue = 1;
@@ -1968,7 +1882,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // textDescription
             // 
-            this.textDescription.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.textDescription.Location = new System.Drawing.Point(137, 58);
             this.textDescription.Multiline = true;
             this.textDescription.Name = "";
@@ -1977,7 +1890,6 @@ namespace ReportOrganizer.WinFrm
             // 
             // textName
             // 
-            this.textName.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.textName.Location = new System.Drawing.Point(137, 35);
             this.textName.Name = "";
             this.textName.Size = new System.Drawing.Size(637, 21);
@@ -2009,8 +1921,8 @@ namespace ReportOrganizer.WinFrm
             this.buttonCancel.Name = "";
             this.buttonCancel.Size = new System.Drawing.Size(75, 25);
             this.buttonCancel.TabIndex = 2;
-            this.buttonCancel.Text = "";
-            this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
+            this.buttonCancel.Text = "Abbrechen";
+            this.buttonCancel.Click += new System.EventHandler(this.btn_cancel_Click);
             // 
             // buttonSave
             // 
@@ -2019,8 +1931,8 @@ namespace ReportOrganizer.WinFrm
             this.buttonSave.Name = "";
             this.buttonSave.Size = new System.Drawing.Size(75, 25);
             this.buttonSave.TabIndex = 1;
-            this.buttonSave.Text = "";
-            this.buttonSave.Click += new System.EventHandler(this.buttonSave_Click);
+            this.buttonSave.Text = "OK";
+            this.buttonSave.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // tabControl
             // 
@@ -2100,7 +2012,7 @@ namespace ReportOrganizer.WinFrm
             this.labelParameters.Name = "";
             this.labelParameters.Size = new System.Drawing.Size(57, 14);
             this.labelParameters.TabIndex = 55;
-            this.labelParameters.Text = "";
+            this.labelParameters.Text = "Info 1-3";
             ultraToolTipInfo12.ToolTipText = "";
             this.toolTipManager.SetUltraToolTip(this.labelParameters, ultraToolTipInfo12);
             // 
@@ -2109,7 +2021,6 @@ namespace ReportOrganizer.WinFrm
             editorButton1.Enabled = false;
             editorButton1.Text = "";
             this.textParameter1.ButtonsLeft.Add(editorButton1);
-            this.textParameter1.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.textParameter1.Location = new System.Drawing.Point(312, 107);
             this.textParameter1.Name = "";
             this.textParameter1.Size = new System.Drawing.Size(150, 21);
@@ -2120,7 +2031,6 @@ namespace ReportOrganizer.WinFrm
             editorButton2.Enabled = false;
             editorButton2.Text = "";
             this.textParameter2.ButtonsLeft.Add(editorButton2);
-            this.textParameter2.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.textParameter2.Location = new System.Drawing.Point(468, 107);
             this.textParameter2.Name = "";
             this.textParameter2.Size = new System.Drawing.Size(150, 21);
@@ -2131,7 +2041,6 @@ namespace ReportOrganizer.WinFrm
             editorButton3.Enabled = false;
             editorButton3.Text = "";
             this.textParameter3.ButtonsLeft.Add(editorButton3);
-            this.textParameter3.DataBindings.Add(new System.Windows.Forms.Binding("", this.jobBindingSource, "", true));
             this.textParameter3.Location = new System.Drawing.Point(624, 107);
             this.textParameter3.Name = "";
             this.textParameter3.Size = new System.Drawing.Size(150, 21);
@@ -2157,7 +2066,7 @@ namespace ReportOrganizer.WinFrm
             this.checkChangeName.Size = new System.Drawing.Size(61, 17);
             this.checkChangeName.TabIndex = 56;
             this.checkChangeName.Text = "";
-            this.checkChangeName.CheckedChanged += new System.EventHandler(this.checkChange_CheckedChanged);
+            this.checkChangeName.CheckedChanged += new System.EventHandler(this.JE_Einschraenkung_Changed);
             // 
             // checkChangeDescription
             // 
@@ -2169,7 +2078,7 @@ namespace ReportOrganizer.WinFrm
             this.checkChangeDescription.Size = new System.Drawing.Size(61, 17);
             this.checkChangeDescription.TabIndex = 57;
             this.checkChangeDescription.Text = "";
-            this.checkChangeDescription.CheckedChanged += new System.EventHandler(this.checkChange_CheckedChanged);
+            this.checkChangeDescription.CheckedChanged += new System.EventHandler(this.JE_Einschraenkung_Changed);
             // 
             // checkChangeParameter1
             // 
@@ -2181,7 +2090,7 @@ namespace ReportOrganizer.WinFrm
             this.checkChangeParameter1.Size = new System.Drawing.Size(61, 17);
             this.checkChangeParameter1.TabIndex = 58;
             this.checkChangeParameter1.Text = "";
-            this.checkChangeParameter1.CheckedChanged += new System.EventHandler(this.checkChange_CheckedChanged);
+            this.checkChangeParameter1.CheckedChanged += new System.EventHandler(this.JE_Einschraenkung_Changed);
             // 
             // checkChangeParameter2
             // 
@@ -2193,7 +2102,7 @@ namespace ReportOrganizer.WinFrm
             this.checkChangeParameter2.Size = new System.Drawing.Size(61, 17);
             this.checkChangeParameter2.TabIndex = 59;
             this.checkChangeParameter2.Text = "";
-            this.checkChangeParameter2.CheckedChanged += new System.EventHandler(this.checkChange_CheckedChanged);
+            this.checkChangeParameter2.CheckedChanged += new System.EventHandler(this.JE_Einschraenkung_Changed);
             // 
             // checkChangeParameter3
             // 
@@ -2205,7 +2114,7 @@ namespace ReportOrganizer.WinFrm
             this.checkChangeParameter3.Size = new System.Drawing.Size(61, 17);
             this.checkChangeParameter3.TabIndex = 60;
             this.checkChangeParameter3.Text = "";
-            this.checkChangeParameter3.CheckedChanged += new System.EventHandler(this.checkChange_CheckedChanged);
+            this.checkChangeParameter3.CheckedChanged += new System.EventHandler(this.JE_Einschraenkung_Changed);
             // 
             // frmJobModMultiple
             // 
@@ -2237,7 +2146,7 @@ namespace ReportOrganizer.WinFrm
             this.Name = "";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "";
-            this.Load += new System.EventHandler(this.frmJobModMultiple_Load);
+            this.Load += new System.EventHandler(this.LizenzfreischaltungAnwendenX);
             this.tabPageSchedule.ResumeLayout(false);
             this.panelSchedule.ClientArea.ResumeLayout(false);
             this.panelSchedule.ResumeLayout(false);

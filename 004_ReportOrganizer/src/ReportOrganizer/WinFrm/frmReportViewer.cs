@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using CrystalDecisions.CrystalReports.Engine;
 using ReportOrganizer.Model;
-using ReportOrganizer.Services;
 using ReportOrganizer.WinFrm;
 using milelix.StyleService;
 using Task = System.Threading.Tasks.Task;
@@ -468,6 +467,7 @@ namespace ReportOrganizer.WinFrm
 			this.cboSelectionZoomFactor.Name = "cboSelectionZoomFactor";
 			this.cboSelectionZoomFactor.Size = new System.Drawing.Size(132, 21);
 			this.cboSelectionZoomFactor.TabIndex = 98;
+			this.cboSelectionZoomFactor.ValueChanged += new System.EventHandler(this.cboSelectionZoomFactor_ValueChanged);
 			// 
 			// checkCrystalReport
 			// 
@@ -539,6 +539,7 @@ namespace ReportOrganizer.WinFrm
 			this.numListUpdateIntervalInSeconds.SpinButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
 			this.numListUpdateIntervalInSeconds.TabIndex = 78;
 			this.numListUpdateIntervalInSeconds.Value = 60;
+			this.numListUpdateIntervalInSeconds.ValueChanged += new System.EventHandler(this.numListUpdateIntervalInSeconds_ValueChanged);
 			// 
 			// splitterPhysical
 			// 

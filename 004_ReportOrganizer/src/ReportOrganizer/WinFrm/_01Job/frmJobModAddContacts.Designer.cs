@@ -465,7 +465,7 @@ public class frmJobModAddContacts : Form
     usucheContacts.ShowLabels = true;
     usucheContacts.Size = new Size(558, 76);
     usucheContacts.TabIndex = 23;
-    usucheContacts.Überschrift = Model.Resources.SelektionTitle;
+    usucheContacts.Überschrift = Resources.SelektionTitle;
     usucheContacts.ÜberschriftBild = Resources.Users__Green__32x321;
     ucSucheDLs.Dock = DockStyle.Top;
     ucSucheDLs.Grid = null;
