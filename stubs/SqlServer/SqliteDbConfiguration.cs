@@ -16,7 +16,7 @@ namespace SqlServer
     public class SqliteDbConfiguration : DbConfiguration
     {
         public static readonly DbProviderServices ProviderServices =
-            (DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(DbProviderServices));
+            new SqliteProviderServices((DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(DbProviderServices)));
 
         public SqliteDbConfiguration()
         {

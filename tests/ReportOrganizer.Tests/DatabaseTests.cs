@@ -106,6 +106,17 @@ namespace ReportOrganizer.Tests
         }
 
         [DbFact]
+        public void NeueDatenbankdateiWirdBeimErstenZugriffUeberDieMigrationenAngelegt()
+        {
+            // The service reads the Setting row before it migrates (PelbeBexApplication.OnStart): a
+            // database that does not exist yet is built by EF's default initializer from the migrations.
+            string cs = TestDatabase.ConnectionString(TestDatabase.NewFile());
+            using (var bll = new Bll(cs))
+                Assert.Equal("SMTP", bll.GetSetting().EmailTyp);
+            Assert.False(new DbMigrator(TestDatabase.Configuration(cs)).GetPendingMigrations().Any());
+        }
+
+        [DbFact]
         public void GetSettingLegtAufLeererDatenbankDieStandardEinstellungAn()
         {
             string cs = TestDatabase.Create();
