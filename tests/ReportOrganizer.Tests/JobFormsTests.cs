@@ -117,12 +117,12 @@ namespace ReportOrganizer.Tests
         public void KopierenWirdAbgelehntSolangeDieLizenzKeinenJobErlaubt()
         {
             string cs = Start();
-            JobAnlegen(cs, "Umsatz", Ordner());
+            int id = JobAnlegen(cs, "Umsatz", Ordner());
             string meldung = null;
 
             using (var f = Liste())
             {
-                Waehlen(f, 0);
+                Waehlen(f, id);
                 BeimDialog<ReportOrganizer.frmMessageBox>(m => { meldung = Texte(m); m.DialogResult = DialogResult.OK; });
                 Klick(f, "ultraButtonCopy");
             }
@@ -141,7 +141,7 @@ namespace ReportOrganizer.Tests
 
             using (var f = Liste())
             {
-                Waehlen(f, 0);
+                Waehlen(f, id);
                 BeimDialog<ReportOrganizer.frmMessageBox>(m => m.DialogResult = DialogResult.OK);
                 Klick(f, "ultraButtonDelete");
                 Warten(() => C<UltraGrid>(f, "ueGridDataAllUltraGrid").Rows.Count == 1);
@@ -153,6 +153,37 @@ namespace ReportOrganizer.Tests
                 Assert.Empty(bll.db.JobParameter.Where(p => p.JobID == id));
                 Assert.Empty(bll.db.JobConnection.Where(c => c.JobID == id));
                 Assert.Empty(bll.db.JobDestination.Where(d => d.JobID == id));
+            }
+        }
+
+        [DbFact]
+        public void ZeitplanWirdVonEinemJobAufDenAnderenUebernommen()
+        {
+            string cs = Start();
+            int quelle = JobAnlegen(cs, "Umsatz", Ordner());
+            int ziel = JobAnlegen(cs, "Lager", Ordner());
+            using (var bll = new Bll(cs))
+            {
+                Job job = bll.GetJobByID(ziel);
+                job.Daily_IsDaily = false;
+                job.Monthly_IsMonthly = true;
+                job.DatumNextExportAfter = null;
+                bll._SaveChanges();
+            }
+
+            using (var f = Liste())
+            {
+                Waehlen(f, quelle);
+                C<ToolStripMenuItem>(f, "ueGridDataAllUltraGridAktionHolen").PerformClick();
+                Waehlen(f, ziel);
+                C<ToolStripMenuItem>(f, "ueGridDataAllUltraGridAktionEinfuegenZeitplan").PerformClick();
+            }
+
+            using (var bll = new Bll(cs))
+            {
+                Job job = bll.GetJobByID(ziel);
+                Assert.Equal((true, false, "Lager"), (job.Daily_IsDaily, job.Monthly_IsMonthly, job.Name));
+                Assert.Equal(bll.GetJobByID(quelle).DatumNextExportAfter, job.DatumNextExportAfter);
             }
         }
 
@@ -191,7 +222,7 @@ namespace ReportOrganizer.Tests
             using (var f = Liste())
             {
                 // The licence allows no job, so "Export" refuses; "Export parallel" (shown to Feature10 only) checks nothing.
-                Waehlen(f, 0);
+                Waehlen(f, id);
                 bool abgelehnt = false;
                 BeimDialog<ReportOrganizer.frmMessageBox>(m => { abgelehnt = true; m.DialogResult = DialogResult.OK; });
                 Klick(f, "ultraButtonExport");
@@ -281,13 +312,14 @@ namespace ReportOrganizer.Tests
             return f;
         }
 
-        private static void Waehlen(frmJob f, int zeile)
+        private static void Waehlen(frmJob f, int id)
         {
             var grid = C<UltraGrid>(f, "ueGridDataAllUltraGrid");
-            Warten(() => grid.Rows.Count > zeile);
+            UltraGridRow zeile = null;
+            Warten(() => (zeile = grid.Rows.Cast<UltraGridRow>().FirstOrDefault(r => ((ReportOrganizer.Model.ViewModels.JobViewModel)r.ListObject).ID == id)) != null);
             grid.Selected.Rows.Clear();
-            grid.ActiveRow = grid.Rows[zeile];
-            grid.Rows[zeile].Selected = true;
+            grid.ActiveRow = zeile;
+            zeile.Selected = true;
         }
 
         // ---- driving the forms

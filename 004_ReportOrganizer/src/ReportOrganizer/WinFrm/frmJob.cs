@@ -411,7 +411,7 @@ namespace ReportOrganizer.WinFrm
         }
         private void frmJob_Load(object sender, EventArgs e)
         {
-            ueSucheBasis.fSet(ueGridDataAllUltraGrid, "Data");
+            ueSucheBasis.fSet(ueGridDataAllUltraGrid, "Name");
             ueSucheBasis.fSelectSucheTextFeld();
             // Reads the same relative file that frmJob_FormClosing writes.
             LoadLayout(@"ueGridDataAllUltraGridLayout.xml");

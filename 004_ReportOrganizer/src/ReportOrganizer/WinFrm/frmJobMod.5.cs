@@ -188,8 +188,8 @@ namespace ReportOrganizer.WinFrm
 			}
 			// This runs even when the dialog is cancelled, so the existing list is also
 			// normalised. A single Replace pass leaves one ";;" out of ";;;", and only leading and
-			// trailing separators are removed. This throws if MailTo is null.
-			this.Job.MailTo = this.Job.MailTo.Replace(";;", ";").Trim().TrimStart(new char[]
+			// trailing separators are removed. An empty MailTo counts as "".
+			this.Job.MailTo = (this.Job.MailTo ?? "").Replace(";;", ";").Trim().TrimStart(new char[]
 			{
 				';'
 			}).TrimEnd(new char[]
@@ -211,7 +211,7 @@ namespace ReportOrganizer.WinFrm
 					job.MailCc = job.MailCc + ";" + str + ";";
 				}
 			}
-			this.Job.MailCc = this.Job.MailCc.Replace(";;", ";").Trim().TrimStart(new char[]
+			this.Job.MailCc = (this.Job.MailCc ?? "").Replace(";;", ";").Trim().TrimStart(new char[]
 			{
 				';'
 			}).TrimEnd(new char[]
@@ -233,7 +233,7 @@ namespace ReportOrganizer.WinFrm
 					job.MailBcc = job.MailBcc + ";" + str + ";";
 				}
 			}
-			this.Job.MailBcc = this.Job.MailBcc.Replace(";;", ";").Trim().TrimStart(new char[]
+			this.Job.MailBcc = (this.Job.MailBcc ?? "").Replace(";;", ";").Trim().TrimStart(new char[]
 			{
 				';'
 			}).TrimEnd(new char[]
