@@ -34,8 +34,7 @@ namespace ReportOrganizer.Tests
             using (var f = new frmJobMod())
             {
                 f.Neu();
-                f.Show();
-                Pumpen();
+                Zeigen(f);
                 Eingeben(C<UltraTextEditor>(f, "uitbDateipfad"), bericht);
                 Eingeben(C<UltraTextEditor>(f, "txtName"), "Umsatz");
                 Klick(f, "btnWeitere");
@@ -92,8 +91,7 @@ namespace ReportOrganizer.Tests
             using (var f = new frmJobMod())
             {
                 f.Bearbeiten(id);
-                f.Show();
-                Pumpen();
+                Zeigen(f);
                 Reiter(f, "Schedule");
                 var monatlich = C<UltraCheckEditor>(f, "vHGxYiEK6b");
                 monatlich.Checked = true;
@@ -197,8 +195,7 @@ namespace ReportOrganizer.Tests
             using (var f = new frmJobModMultiple())
             {
                 f.BearbeitenMehrere(new System.Collections.Generic.List<int> { a, b });
-                f.Show();
-                Pumpen();
+                Zeigen(f);
                 C<UltraCheckEditor>(f, "checkChangeName").Checked = true;
                 C<UltraTextEditor>(f, "textName").Text = "Quartal";
                 C<UltraCheckEditor>(f, "checkChangeActive").Checked = true;
@@ -307,8 +304,7 @@ namespace ReportOrganizer.Tests
             Singleton.Instance.Einstellung.MainForm = main;
             var f = new frmJob();
             f.Disposed += (s, e) => main.Dispose();
-            f.Show();
-            Pumpen();
+            Zeigen(f);
             return f;
         }
 
@@ -380,13 +376,24 @@ namespace ReportOrganizer.Tests
 
         private static string Texte(Control c) => c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texte));
 
+        /// <summary>
+        /// Shows the window; with JOBFENSTER_ANSEHEN=n it stays open n seconds for a look before the test goes on.
+        /// </summary>
+        private static void Zeigen(Form f)
+        {
+            f.Show();
+            int.TryParse(Environment.GetEnvironmentVariable("JOBFENSTER_ANSEHEN"), out int sekunden);
+            Warten(() => !f.Visible, sekunden * 1000, false);
+            Pumpen();
+        }
+
         private static void Pumpen()
         {
             for (int i = 0; i < 5; i++)
                 Application.DoEvents();
         }
 
-        private static void Warten(Func<bool> bis, int ms = 10000)
+        private static void Warten(Func<bool> bis, int ms = 10000, bool pruefen = true)
         {
             var uhr = Stopwatch.StartNew();
             while (!bis() && uhr.ElapsedMilliseconds < ms)
@@ -394,7 +401,8 @@ namespace ReportOrganizer.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
-            Assert.True(bis());
+            if (pruefen)
+                Assert.True(bis());
         }
     }
 }
