@@ -614,7 +614,7 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (var k in Columns.Cast<DataGridViewColumn>().Where(k => !band.Columns.Contains((UltraGridColumn)k.Tag)).ToList()) Columns.Remove(k);
             if (m_DataSource != null)
             {
-                var props = ListBindingHelper.GetListItemProperties(m_DataSource);
+                var props = ItemProperties(m_DataSource);
                 foreach (PropertyDescriptor p in props)
                     if (band.Columns.Find(p.Name) == null) band.Columns.Add(new UltraGridColumn(p.Name) { Header = { VisiblePosition = band.Columns.Count } });
                 foreach (var c in band.Columns) Resolve(c, props);
@@ -623,6 +623,17 @@ namespace Infragistics.Win.UltraWinGrid
             }
             ApplyColumns();
             FillRows();
+        }
+
+        /// <summary>The properties of the list's declared item type (mono reads the first item's type, an EF proxy
+        /// whose properties can't read the plain objects added later).</summary>
+        static PropertyDescriptorCollection ItemProperties(object dataSource)
+        {
+            object list = ListBindingHelper.GetList(dataSource);
+            while (list is BindingSource bs) list = bs.List;
+            Type item = list is ITypedList ? null : list?.GetType().GetInterfaces()
+                .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>))?.GetGenericArguments()[0];
+            return item != null ? TypeDescriptor.GetProperties(item) : ListBindingHelper.GetListItemProperties(dataSource);
         }
 
         /// <summary>Finds a column's value: a property, or a dotted path of properties (a leading segment that is no property is skipped).</summary>
