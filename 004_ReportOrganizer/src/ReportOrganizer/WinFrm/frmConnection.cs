@@ -34,7 +34,8 @@ namespace ReportOrganizer.WinFrm
             foreach (var column in this.gridConnections.DisplayLayout.Bands[0].Groups[nameof(JobConnectionViewModel)].Columns)
                 column.CellAppearance.BackColor = System.Drawing.Color.FromArgb(239, 249, 232);
 
-            this.ucSuche1.fSet(this.gridConnections, nameof(JobConnection) + "." + nameof(JobConnectionViewModel.Betreiber));
+            // fSet takes the main column's caption; "JobConnection.Betreiber" is a column key, which no caption has.
+            this.ucSuche1.fSet(this.gridConnections, nameof(JobConnectionViewModel.Betreiber));
             this.ucSuche1.fSelectSucheTextFeld();
         }
 
