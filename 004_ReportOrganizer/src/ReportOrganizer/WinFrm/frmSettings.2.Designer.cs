@@ -1866,7 +1866,7 @@ namespace ReportOrganizer.WinFrm
             this.Name = "frmSettings";
             this.Padding = new System.Windows.Forms.Padding(10);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Smart Designer Settings";
+            this.Text = "Einstellungen";
             this.Shown += new System.EventHandler(this.frmSettings_Shown);
             this.ultraTabPageControl10.ResumeLayout(false);
             this.ultraTabPageControl10.PerformLayout();
