@@ -139,6 +139,24 @@ namespace ReportOrganizer.Tests
         }
 
         [DbFact]
+        public void DeleteAllStatsLeertDieStatistik()
+        {
+            string cs = TestDatabase.Create();
+            using (var context = new ReportOrganizerContext(cs))
+            {
+                context.JobStatistics.Add(new JobStatistics { JobID = 1, JobStatisticsDetail = new System.Collections.Generic.List<JobStatisticsDetail> { new JobStatisticsDetail { DateStart = DateTime.Now } } });
+                context.SaveChanges();
+            }
+            using (var bll = new Bll(cs))
+                bll.DeleteAllStats();
+            using (var context = new ReportOrganizerContext(cs))
+            {
+                Assert.Empty(context.JobStatistics);
+                Assert.Empty(context.JobStatisticsDetail);
+            }
+        }
+
+        [DbFact]
         public void DeleteAllLogLeertDasProtokoll()
         {
             string cs = TestDatabase.Create();

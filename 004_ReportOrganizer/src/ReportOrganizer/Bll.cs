@@ -318,13 +318,12 @@ namespace ReportOrganizer
         }
 
         /// <summary>
-        /// Destination stats are cleared before job stats so rows referring to JobStats are gone
-        /// first if such a reference exists.
+        /// The detail rows are cleared before the statistics rows they refer to.
         /// </summary>
         public void DeleteAllStats()
         {
-            db.Database.ExecuteSqlCommand("Delete From JobDestinationStats");
-            db.Database.ExecuteSqlCommand("Delete From JobStats");
+            db.Database.ExecuteSqlCommand("Delete From JobStatisticsDetail");
+            db.Database.ExecuteSqlCommand("Delete From JobStatistics");
         }
 
         #endregion
