@@ -132,7 +132,7 @@ namespace ReportOrganizer.Tests
                 Assert.Equal(id, setting.ID);
                 Assert.Equal(1, setting.DeliveryTasks);
                 Assert.Equal("SingleLogPerDay", setting.LoggingMode);
-                Assert.Equal("Tls12", setting.SmtpTLS);
+                Assert.Equal("TLS1.2", setting.SmtpTLS);
                 Assert.Equal("SMTP", setting.EmailTyp);
                 Assert.Equal(id, bll.GetSetting().ID);
             }

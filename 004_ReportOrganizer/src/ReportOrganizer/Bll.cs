@@ -386,7 +386,7 @@ namespace ReportOrganizer
                 o.Sro32DeliveryTasks = 1;
                 o.IsJobStats = false;
                 o.LoggingMode = "SingleLogPerDay";
-                o.SmtpTLS = "Tls12";
+                o.SmtpTLS = "TLS1.2";
                 o.EmailTyp = "SMTP";
 
 
