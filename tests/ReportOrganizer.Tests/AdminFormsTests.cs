@@ -19,6 +19,7 @@ using ReportOrganizer.WinFrm._04Contact;
 using SyreMex.Core;
 using SyreMex.MyLicense;
 using Xunit;
+using static ReportOrganizer.Tests.Fenster;
 
 namespace ReportOrganizer.Tests
 {
@@ -272,35 +273,6 @@ namespace ReportOrganizer.Tests
 
         // ---- driving the forms as a user does
 
-        private static T C<T>(object form, string name)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (field != null)
-                    return (T)field.GetValue(form);
-            }
-            throw new ArgumentException(name);
-        }
-
-        private static void Klick(Form form, string button)
-        {
-            C<Button>(form, button).PerformClick();
-            Pumpen();
-        }
-
-        /// <summary>Enters a value and passes it on to the bound row as leaving the field does.</summary>
-        private static void Eingeben(Control editor, object wert)
-        {
-            if (editor is UltraNumericEditor n) n.Value = wert;
-            else if (editor is UltraOptionSet o) o.Value = wert;
-            else if (editor is UltraCheckEditor c) c.Checked = (bool)wert;
-            else editor.Text = (string)wert;
-            foreach (Binding b in editor.DataBindings)
-                b.WriteValue();
-            Pumpen();
-        }
-
         /// <summary>Clicks the settings page's button in the explorer bar.</summary>
         private static void Navigieren(Form f, string seite)
         {
@@ -315,39 +287,5 @@ namespace ReportOrganizer.Tests
             Pumpen();
         }
 
-        /// <summary>Answers the next modal dialog of type T once it is shown.</summary>
-        private static void BeimDialog<T>(Action<T> antworten) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(d => d.Visible);
-                if (dialog == null)
-                    return;
-                timer.Stop();
-                timer.Dispose();
-                antworten(dialog);
-            };
-            timer.Start();
-        }
-
-        private static string Texte(Control c) => c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texte));
-
-        private static void Pumpen()
-        {
-            for (int i = 0; i < 5; i++)
-                Application.DoEvents();
-        }
-
-        private static void Warten(Func<bool> bis, int ms = 10000)
-        {
-            var uhr = Stopwatch.StartNew();
-            while (!bis() && uhr.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Assert.True(bis());
-        }
     }
 }

@@ -15,6 +15,7 @@ using ReportOrganizer.WinFrm;
 using SyreMex.Core;
 using SyreMex.MyLicense;
 using Xunit;
+using static ReportOrganizer.Tests.Fenster;
 
 namespace ReportOrganizer.Tests
 {
@@ -49,7 +50,7 @@ namespace ReportOrganizer.Tests
                 main.CreateAndActivateForm(typeof(frmJob));
 
                 var liste = (frmJob)main.GetMdiChild(typeof(frmJob), false);
-                var grid = Feld<UltraGrid>(liste, "ueGridDataAllUltraGrid");
+                var grid = C<UltraGrid>(liste, "ueGridDataAllUltraGrid");
                 Warten(() => grid.Rows.Count == 2);
                 Assert.Equal(new[] { "Lager", "Umsatz" }, grid.Rows.Select(r => ((JobViewModel)r.ListObject).Name).OrderBy(n => n));
             }
@@ -64,8 +65,8 @@ namespace ReportOrganizer.Tests
 
             // Not closed: closing it without a passing licence ends the process.
             var dialog = new frmLicenseActivation();
-            var code = Feld<UltraTextEditor>(dialog, "txt_license");
-            var freischalten = Feld<UltraButton>(dialog, "btn_LicenseCodeActivation");
+            var code = C<UltraTextEditor>(dialog, "txt_license");
+            var freischalten = C<UltraButton>(dialog, "btn_LicenseCodeActivation");
 
             code.Text = new string('A', 999);
             Assert.False(freischalten.Enabled);
@@ -78,20 +79,6 @@ namespace ReportOrganizer.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "ReportOrganizer.Tests", Guid.NewGuid().ToString("N"));
             return new SyreMexManagerPublic<EasyReportLicense>("easyReport", Path.Combine(dir, "License.fli"), Path.Combine(dir, "public_key.xml"));
-        }
-
-        private static T Feld<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-
-        private static void Warten(Func<bool> bis, int ms = 10000)
-        {
-            var uhr = Stopwatch.StartNew();
-            while (!bis() && uhr.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Assert.True(bis());
         }
     }
 }

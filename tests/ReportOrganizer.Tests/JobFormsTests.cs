@@ -15,6 +15,7 @@ using ReportOrganizer.WinFrm;
 using SyreMex.Core;
 using SyreMex.MyLicense;
 using Xunit;
+using static ReportOrganizer.Tests.Fenster;
 
 namespace ReportOrganizer.Tests
 {
@@ -320,61 +321,12 @@ namespace ReportOrganizer.Tests
 
         // ---- driving the forms
 
-        private static T C<T>(object form, string name)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                var field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (field != null)
-                    return (T)field.GetValue(form);
-            }
-            throw new ArgumentException(name);
-        }
-
-        private static void Klick(Form form, string button)
-        {
-            C<Button>(form, button).PerformClick();
-            Pumpen();
-        }
-
         private static void Reiter(frmJobMod f, string key)
         {
             var reiter = C<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "Bqdx8Bd7M9");
             reiter.SelectedTab = reiter.Tabs[key];
             Pumpen();
         }
-
-        /// <summary>Types a value and passes it on as leaving the field does.</summary>
-        private static void Eingeben(Control editor, object wert)
-        {
-            if (editor is UltraNumericEditor n) n.Value = wert; else editor.Text = (string)wert;
-            Schreiben(editor);
-        }
-
-        private static void Schreiben(Control editor)
-        {
-            foreach (Binding b in editor.DataBindings)
-                b.WriteValue();
-            Pumpen();
-        }
-
-        /// <summary>Answers the next modal dialog of type T once it is shown.</summary>
-        private static void BeimDialog<T>(Action<T> antworten) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(d => d.Visible);
-                if (dialog == null)
-                    return;
-                timer.Stop();
-                timer.Dispose();
-                antworten(dialog);
-            };
-            timer.Start();
-        }
-
-        private static string Texte(Control c) => c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texte));
 
         /// <summary>
         /// Shows the window; with JOBFENSTER_ANSEHEN=n it stays open n seconds for a look before the test goes on.
@@ -387,22 +339,5 @@ namespace ReportOrganizer.Tests
             Pumpen();
         }
 
-        private static void Pumpen()
-        {
-            for (int i = 0; i < 5; i++)
-                Application.DoEvents();
-        }
-
-        private static void Warten(Func<bool> bis, int ms = 10000, bool pruefen = true)
-        {
-            var uhr = Stopwatch.StartNew();
-            while (!bis() && uhr.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            if (pruefen)
-                Assert.True(bis());
-        }
     }
 }
