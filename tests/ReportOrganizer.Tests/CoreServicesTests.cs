@@ -18,6 +18,27 @@ public class CoreServicesTests
     }
 
     [Fact]
+    public void DynamicText_DateTagsReadTheirOwnNameFormatPartAndOffset()
+    {
+        string vorlage = "[Current Day]|[Current Day, -3 Days]|[Week:iw:D-1]|[First Day of Month:dd.MM.yyyy:M-1]|"
+            + "[Last Day of Month:dd.MM.yyyy:M-1]|[Day as Number:D-1]|[Month as Number:M1]|[Year as Number:Y-1]|[Time Format:s]";
+        string text;
+        DateTime jetzt;
+        do { jetzt = DateTime.Now; text = DynamicText.DynamicText.GetText(vorlage); } while (jetzt.Date != DateTime.Now.Date);
+        string[] teile = text.Split('|');
+
+        DateTime vormonat = jetzt.AddMonths(-1);
+        Assert.Equal(new[] {
+            jetzt.ToString("d"), jetzt.AddDays(-3).ToString("d"),
+            System.Globalization.CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(jetzt.AddDays(-1),
+                System.Globalization.CalendarWeekRule.FirstDay, DayOfWeek.Monday).ToString(),
+            new DateTime(vormonat.Year, vormonat.Month, 1).ToString("dd.MM.yyyy"),
+            new DateTime(vormonat.Year, vormonat.Month, DateTime.DaysInMonth(vormonat.Year, vormonat.Month)).ToString("dd.MM.yyyy"),
+            jetzt.AddDays(-1).Day.ToString(), jetzt.AddMonths(1).Month.ToString(), (jetzt.Year - 1).ToString() }, System.Linq.Enumerable.Take(teile, 8));
+        Assert.InRange(DateTime.ParseExact(teile[8], "s", null), jetzt.AddMinutes(-1), jetzt.AddMinutes(1));
+    }
+
+    [Fact]
     public void EncryptDecrypt_RoundTripAndWrongPassword()
     {
         string encrypted = EncryptDecryptTextService.EncryptText("geheim123", "Kennwort");

@@ -31,9 +31,10 @@ namespace DynamicText
             szCurMatch = szText.Substring(iX, iY - iX + 1);
             var iCurMatchLength = szCurMatch.Length;
 
-            szDateTimeFormat = szCurMatch.Substring(1, 1);
-            szDateTimePart = szCurMatch.Substring(3, 1);
-            szTemp = szCurMatch.Substring(4, szCurMatch.Length - 5);
+            var iIndexOfDoublePoint = szCurMatch.LastIndexOf(':');
+            szDateTimeFormat = szCurMatch.Substring(iIndexOfDoublePoint + 1, 1);
+            szDateTimePart = szCurMatch.Substring(iIndexOfDoublePoint + 3, 1);
+            szTemp = szCurMatch.Substring(iIndexOfDoublePoint + 4, szCurMatch.Length - iIndexOfDoublePoint - 5);
             // Convert.ToInt32 throws FormatException when the offset text is not a whole number,
             // and OverflowException when it is outside the int range.
             var iOffSet = Convert.ToInt32(szTemp);
@@ -60,8 +61,8 @@ namespace DynamicText
         }
 
         /// <summary>
-        /// Replaces a week tag with a week-of-year number. Two characters after '[' pick the week
-        /// rule, and the character after those picks the part the offset applies to.
+        /// Replaces a week tag with a week-of-year number. Two characters after the ':' pick the week
+        /// rule, and the character after the next ':' picks the part the offset applies to.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         static string ReplacePattern_Week(string szText, string szPattern)
@@ -74,10 +75,11 @@ namespace DynamicText
             szCurMatch = szText.Substring(iX, iY - iX + 1);
             var iCurMatchLength = szCurMatch.Length;
 
-            szDateTimePart = szCurMatch.Substring(4, 1);
-            szAlgorithm = szCurMatch.Substring(1, 2);
+            var iIndexOfDoublePoint = szCurMatch.IndexOf(':');
+            szDateTimePart = szCurMatch.Substring(iIndexOfDoublePoint + 4, 1);
+            szAlgorithm = szCurMatch.Substring(iIndexOfDoublePoint + 1, 2);
 
-            szTemp = szCurMatch.Substring(5, szCurMatch.Length - 6);
+            szTemp = szCurMatch.Substring(iIndexOfDoublePoint + 5, szCurMatch.Length - iIndexOfDoublePoint - 6);
             var iOffSet = Convert.ToInt32(szTemp);
 
             dtDateTimeNow = DateTime.Now;
@@ -111,7 +113,7 @@ namespace DynamicText
 
         /// <summary>
         /// Applies the offset first and then snaps to the first or last day of the resulting month.
-        /// The format is the text between '[' and the first ':'. The part letter comes right after
+        /// The format is the text between the first and the second ':'. The part letter comes right after
         /// the second ':', and the offset runs from the character after that letter up to the
         /// closing ']'.
         /// </summary>
@@ -132,7 +134,7 @@ namespace DynamicText
             int iIndexOfSecondDoublePoint = szCurMatch.IndexOf(':', iIndexOfFirstDoublePoint + 1);
             int iIndexOfThirdDoublePoint = iIndexOfSecondDoublePoint + 1;
 
-            szDateTimeFormat = szCurMatch.Substring(1, iIndexOfFirstDoublePoint - 1);
+            szDateTimeFormat = szCurMatch.Substring(iIndexOfFirstDoublePoint + 1, iIndexOfSecondDoublePoint - iIndexOfFirstDoublePoint - 1);
 
             szDateTimePart = szCurMatch.Substring(iIndexOfSecondDoublePoint + 1, 1);
             // The length drops the part letter and the closing ']'.
@@ -174,7 +176,7 @@ namespace DynamicText
 
         /// <summary>
         /// Replaces the tag with the day of the month, with no leading zero. The offset part letter
-        /// is at index 5 of the tag, and the number runs up to the ']'.
+        /// comes right after the ':', and the number runs up to the ']'.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         static string ReplacePattern_DayAsNumber(string szText, string szPattern)
@@ -188,8 +190,9 @@ namespace DynamicText
             szCurMatch = szText.Substring(iX, iY - iX + 1);
             var iCurMatchLength = szCurMatch.Length;
 
-            szDateTimePart = szCurMatch.Substring(5, 1);
-            szTemp = szCurMatch.Substring(6, szCurMatch.Length - 7);
+            var iIndexOfDoublePoint = szCurMatch.IndexOf(':');
+            szDateTimePart = szCurMatch.Substring(iIndexOfDoublePoint + 1, 1);
+            szTemp = szCurMatch.Substring(iIndexOfDoublePoint + 2, szCurMatch.Length - iIndexOfDoublePoint - 3);
             var iOffSet = Convert.ToInt32(szTemp);
 
             dtDateTimeNow = DateTime.Now;
@@ -210,7 +213,7 @@ namespace DynamicText
         }
 
         /// <summary>
-        /// Same scheme as the day tag. The part letter is at index 7.
+        /// Same scheme as the day tag.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         static string ReplacePattern_MonthAsNumber(string szText, string szPattern)
@@ -224,8 +227,9 @@ namespace DynamicText
             szCurMatch = szText.Substring(iX, iY - iX + 1);
             var iCurMatchLength = szCurMatch.Length;
 
-            szDateTimePart = szCurMatch.Substring(7, 1);
-            szTemp = szCurMatch.Substring(8, szCurMatch.Length - 9);
+            var iIndexOfDoublePoint = szCurMatch.IndexOf(':');
+            szDateTimePart = szCurMatch.Substring(iIndexOfDoublePoint + 1, 1);
+            szTemp = szCurMatch.Substring(iIndexOfDoublePoint + 2, szCurMatch.Length - iIndexOfDoublePoint - 3);
             var iOffSet = Convert.ToInt32(szTemp);
 
             dtDateTimeNow = DateTime.Now;
@@ -245,7 +249,7 @@ namespace DynamicText
         }
 
         /// <summary>
-        /// Same scheme as the day tag. The part letter is at index 6.
+        /// Same scheme as the day tag.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         static string ReplacePattern_YearAsNumber(string szText, string szPattern)
@@ -260,8 +264,9 @@ namespace DynamicText
             szCurMatch = szText.Substring(iX, iY - iX + 1);
             var iCurMatchLength = szCurMatch.Length;
 
-            szDateTimePart = szCurMatch.Substring(6, 1);
-            szTemp = szCurMatch.Substring(7, szCurMatch.Length - 8);
+            var iIndexOfDoublePoint = szCurMatch.IndexOf(':');
+            szDateTimePart = szCurMatch.Substring(iIndexOfDoublePoint + 1, 1);
+            szTemp = szCurMatch.Substring(iIndexOfDoublePoint + 2, szCurMatch.Length - iIndexOfDoublePoint - 3);
             var iOffSet = Convert.ToInt32(szTemp);
 
             dtDateTimeNow = DateTime.Now;
@@ -296,8 +301,9 @@ namespace DynamicText
             szCurMatch = szText.Substring(iX, iY - iX + 1);
             var iCurMatchLength = szCurMatch.Length;
 
-            szDateTimePart = szCurMatch.Substring(7, 1);
-            szTemp = szCurMatch.Substring(8, szCurMatch.Length - 9);
+            var iIndexOfDoublePoint = szCurMatch.IndexOf(':');
+            szDateTimePart = szCurMatch.Substring(iIndexOfDoublePoint + 1, 1);
+            szTemp = szCurMatch.Substring(iIndexOfDoublePoint + 2, szCurMatch.Length - iIndexOfDoublePoint - 3);
             var iOffSet = Convert.ToInt32(szTemp);
 
             dtDateTimeNow = DateTime.Now;
@@ -325,8 +331,7 @@ namespace DynamicText
 
 
         /// <summary>
-        /// Same scheme as the padded day tag, with the part letter at index 9 and the month padded
-        /// to two digits.
+        /// Same scheme as the padded day tag, with the month padded to two digits.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         static string ReplacePattern_Month00AsNumber(string szText, string szPattern)
@@ -341,8 +346,9 @@ namespace DynamicText
             szCurMatch = szText.Substring(iX, iY - iX + 1);
             var iCurMatchLength = szCurMatch.Length;
 
-            szDateTimePart = szCurMatch.Substring(9, 1);
-            szTemp = szCurMatch.Substring(10, szCurMatch.Length - 11);
+            var iIndexOfDoublePoint = szCurMatch.IndexOf(':');
+            szDateTimePart = szCurMatch.Substring(iIndexOfDoublePoint + 1, 1);
+            szTemp = szCurMatch.Substring(iIndexOfDoublePoint + 2, szCurMatch.Length - iIndexOfDoublePoint - 3);
             var iOffSet = Convert.ToInt32(szTemp);
 
             dtDateTimeNow = DateTime.Now;
@@ -385,7 +391,7 @@ namespace DynamicText
             szCurMatch = szText.Substring(iX, iY - iX + 1);
             var iCurMatchLength = szCurMatch.Length;
 
-            var szDateTimeFormat = szCurMatch.Substring(1, 2);
+            var szDateTimeFormat = szCurMatch.Substring(szCurMatch.IndexOf(':') + 1, 1);
             var szTime = "";
             // "R" is RFC1123, "o" and "O" are round-trip, "s" is sortable, "u" is universal
             // sortable, "U" is full date and time in UTC, and "T" is the culture's long time.
@@ -414,7 +420,7 @@ namespace DynamicText
             // These aliases must be rewritten before the Format loop below, because that loop is
             // what expands them. "[Current Day]" has no comma, so it cannot match inside the
             // longer aliases.
-            szText = szText.Replace(@"[Current Day]", @"[Format:ouDAY:d 0]");
+            szText = szText.Replace(@"[Current Day]", @"[Format:ouDAY:d D0]");
             szText = szText.Replace(@"[Current Day, +1 Year]", @"[Format:ouDAY:d Y1]");
             szText = szText.Replace(@"[Current Day, -1 Year]", @"[Format:ouDAY:d Y-1]");
             szText = szText.Replace(@"[Current Day, +2 Months]", @"[Format:ouDAY:d M2]");
@@ -506,7 +512,7 @@ namespace DynamicText
         public static string GetText(string szText, string szPattern)
         {
 
-            szText = szText.Replace(@"[Current Day]", @"[Format:ouDAY:d 0]");
+            szText = szText.Replace(@"[Current Day]", @"[Format:ouDAY:d D0]");
             szText = szText.Replace(@"[Current Day, +1 Year]", @"[Format:ouDAY:d Y1]");
             szText = szText.Replace(@"[Current Day, -1 Year]", @"[Format:ouDAY:d Y-1]");
             szText = szText.Replace(@"[Current Day, +2 Months]", @"[Format:ouDAY:d M2]");
