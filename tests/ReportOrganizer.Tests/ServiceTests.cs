@@ -98,6 +98,20 @@ namespace ReportOrganizer.Tests
                 Assert.True(bll.GetJobByID(id).DatumNextExportAfter > DateTime.Now);
         }
 
+        [Fact]
+        public void LieferkonsoleOhneZahlNachIdNenntDenAufrufUndEndetMitFehler()
+        {
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(Bll).Assembly.Location), "sro32delivery.exe");
+            foreach (string argumente in new[] { "", "/id abc" })
+                using (var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(exe, argumente) { UseShellExecute = false, RedirectStandardOutput = true }))
+                {
+                    string ausgabe = process.StandardOutput.ReadToEnd();
+                    process.WaitForExit();
+                    Assert.Equal(1, process.ExitCode);
+                    Assert.Contains("Usage: sro32delivery.exe /id <jobId>", ausgabe);
+                }
+        }
+
         /// <summary>The service's settings as Program.Main makes them, on a free port of 127.0.0.1; returns the URL.</summary>
         private static string Dienst()
         {

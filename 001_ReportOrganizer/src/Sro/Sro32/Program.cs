@@ -11,7 +11,13 @@ namespace Sro.Sro32
     public static void Main(string[] args)
     {
       LogService logService = new LogService("sro32delivery", typeof(Program).Assembly.GetName().Version.ToString(), "sro32_log", "sro32_source");
-      int id = int.Parse(args[1]);
+      int iIndexOfId = System.Array.IndexOf(args, "/id");
+      if (iIndexOfId < 0 || iIndexOfId + 1 >= args.Length || !int.TryParse(args[iIndexOfId + 1], out int id))
+      {
+        logService.Log("sro32delivery: missing or non-numeric job ID. Usage: sro32delivery.exe /id <jobId>", LogService.eLogtype.ConsoleAndEvendlog, EventLogEntryType.Error);
+        System.Environment.ExitCode = 1;
+        return;
+      }
       logService.Log("sro32delivery: Job " + id + " ...", LogService.eLogtype.ConsoleAndEvendlog, EventLogEntryType.Information);
       try
       {
