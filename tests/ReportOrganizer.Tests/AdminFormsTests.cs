@@ -51,6 +51,68 @@ namespace ReportOrganizer.Tests
         }
 
         [DbFact]
+        public void ProtokollSucheFindetEineZeileNachIhremText()
+        {
+            Start(out string cs);
+            using (var rom = new ReportOrganizerManager(cs))
+            {
+                rom.Log("Export", "Umsatz", null, "", "", "", "", "", "fertig", "SUCCESS", 1, LoggerMode.Success);
+                rom.Log("Export", "Lager", null, "", "", "", "", "", "Fehler", "ERROR", 1, LoggerMode.Error);
+            }
+
+            var log = Oeffnen<frmLog>();
+            Eingeben(C<Control>(C<ucSuche>(log, "ucSuche1"), "txtSuchtext"), "Fehler");
+
+            UltraGridRow zeile = C<UltraGrid>(log, "Grid").Rows.GetFilteredInNonGroupByRows().Single();
+            Assert.Equal("Lager", ((ReportOrganizer.Model.ViewModels.LogViewModel)zeile.ListObject).JobName);
+            log.Close();
+        }
+
+        [DbFact]
+        public void BeispielJobLiestDieParameterSeinesBerichtsUndLaeuftInEinenOrdner()
+        {
+            string cs = TestDatabase.Create();
+            string ziel = Ordner();
+            int id;
+            // As frmReportSamples.fAddReport makes the job after its licence check, run from the desktop's folder.
+            string ordner = Path.GetDirectoryName(typeof(frmReportSamples).Assembly.Location);
+            using (var manager = new ReportOrganizerManager(cs))
+            using (var bll = new Bll(cs))
+            {
+                Job j = bll.NewDefaultJob();
+                j.SourceFile = Path.Combine(ordner, @"Report-Samples\Bericht 1_x64.rpt");
+                j.Name = Path.GetFileNameWithoutExtension(j.SourceFile);
+                j.Active = true;
+                j.Daily_IsDaily = true;
+                j.DatumNextExportAfter = manager.CalculateNextDelivery(j, DateTime.Now);
+                bll.AddJob(j);
+                bll._SaveChanges();
+                manager.JobAktualisieren(j.ID);
+                id = j.ID;
+            }
+
+            using (var bll = new Bll(cs))
+            {
+                Job j = bll.GetJobByID(id);
+                JobParameter parameter = j.JobParameter.Single();
+                Assert.Equal(("Kunde", "String"), (parameter.Name, parameter.Type));
+                parameter.String = "Meier";
+                JobDestination d = bll.NewDefaultJobDestination(j);
+                d.szPath = ziel;
+                d.SendMail = false;
+                d.FormatExcel = false;
+                j.JobDestination.Add(d);
+                bll._SaveChanges();
+            }
+            using (var rom = new ReportOrganizerManager(cs))
+                rom.Delivery123_ExportJob_SetJobDelivered_SetJobNext(id).Wait();
+
+            string text = File.ReadAllText(Directory.GetFiles(ziel, "*.pdf", SearchOption.AllDirectories).Single());
+            Assert.Contains("Bericht 1", text);
+            Assert.Contains("Kunde = Meier", text);
+        }
+
+        [DbFact]
         public void EinstellungenZeigenSpeichernUndLesenDieSettingZeile()
         {
             Start(out string cs);

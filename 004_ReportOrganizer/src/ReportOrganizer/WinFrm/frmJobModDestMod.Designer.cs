@@ -1271,7 +1271,7 @@ namespace ReportOrganizer.WinFrm
 
         private void AdjustExcelWidthAccordingToDataImagetCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            GridSettingsButton.Enabled = JobDestinationAdjustExcelWidth.Checked;
+            GridSettingsButton.Enabled = JobDestinationAdjustExcelWidth.Checked && ReportOrganizer.WinFrm.Singleton.Instance.SroLicenseManager.License.EnableFeature03;
         }
 
         private void ultraButton1_Click(object sender, EventArgs e)

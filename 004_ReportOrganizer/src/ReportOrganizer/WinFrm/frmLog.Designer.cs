@@ -88,7 +88,6 @@ namespace ReportOrganizer.WinFrm
             appearance1.BorderColor = System.Drawing.SystemColors.InactiveCaption;
             this.Grid.DisplayLayout.Appearance = appearance1;
             ultraGridColumn1.Header.VisiblePosition = 15;
-            ultraGridColumn2.Format = "dd.MM.yy HH:mm:ss";
             ultraGridColumn3.Header.VisiblePosition = 3;
             ultraGridColumn6.Hidden = true;
             ultraGridColumn17.Header.VisiblePosition = 16;

@@ -324,13 +324,13 @@ namespace ReportOrganizer.WinFrm
             fUpdateErststart();
             SetLayout();
 
-            this.Grid.DisplayLayout.Bands[0].Columns["Log"].Format = "dd.MM.yy HH:mm:ss";
+            this.Grid.DisplayLayout.Bands[0].Columns["Date"].Format = "dd.MM.yy HH:mm:ss";
             this.timer1.Enabled = true;
         }
 
         private void frmLog_Load(object sender, EventArgs e)
         {
-            this.ucSuche1.fSet(this.Grid, "Row");
+            this.ucSuche1.fSet(this.Grid, "Text");
             this.ucSuche1.fSelectSucheTextFeld();
             if (Singleton.Instance.Einstellung.IsLoadLogLayout) this.Grid.LoadDisplayLayoutFromXml("frmLogLayout.xml");
         }
