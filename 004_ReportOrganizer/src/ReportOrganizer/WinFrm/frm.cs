@@ -1,4 +1,6 @@
 using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
 
 namespace ReportOrganizer.WinFrm
 {
@@ -21,6 +23,17 @@ namespace ReportOrganizer.WinFrm
         public virtual DialogResult Neu()
         {
             return ShowDialog();
+        }
+
+        /// <summary>
+        /// Adds a labelled text box in row iZeile of a dialog built in code.
+        /// </summary>
+        protected UltraTextEditor Feld(string szText, int iZeile)
+        {
+            Controls.Add(new UltraLabel { Text = szText, Location = new System.Drawing.Point(12, 15 + iZeile * 27), Size = new System.Drawing.Size(100, 14) });
+            var o = new UltraTextEditor { Name = "utxb" + szText, Location = new System.Drawing.Point(118, 12 + iZeile * 27), Size = new System.Drawing.Size(300, 21) };
+            Controls.Add(o);
+            return o;
         }
     }
 }
