@@ -37,24 +37,24 @@ namespace ReportOrganizer.BLL.Classes
             bool bLastDayOfMonth)
         {
             List<DateTime> dates = new List<DateTime>();
-            if (b01) dates.Add(new DateTime(dtAusgang.Year, 1, iTag, iStunde, iMinute, 00));
-            if (b02) dates.Add(new DateTime(dtAusgang.Year, 2, iTag, iStunde, iMinute, 00));
-            if (b03) dates.Add(new DateTime(dtAusgang.Year, 3, iTag, iStunde, iMinute, 00));
-            if (b04) dates.Add(new DateTime(dtAusgang.Year, 4, iTag, iStunde, iMinute, 00));
-            if (b05) dates.Add(new DateTime(dtAusgang.Year, 5, iTag, iStunde, iMinute, 00));
-            if (b06) dates.Add(new DateTime(dtAusgang.Year, 6, iTag, iStunde, iMinute, 00));
-            if (b07) dates.Add(new DateTime(dtAusgang.Year, 7, iTag, iStunde, iMinute, 00));
-            if (b08) dates.Add(new DateTime(dtAusgang.Year, 8, iTag, iStunde, iMinute, 00));
-            if (b09) dates.Add(new DateTime(dtAusgang.Year, 9, iTag, iStunde, iMinute, 00));
-            if (b10) dates.Add(new DateTime(dtAusgang.Year, 10, iTag, iStunde, iMinute, 00));
-            if (b11) dates.Add(new DateTime(dtAusgang.Year, 11, iTag, iStunde, iMinute, 00));
-            if (b12) dates.Add(new DateTime(dtAusgang.Year, 12, iTag, iStunde, iMinute, 00));
+            if (b01) dates.Add(new DateTime(dtAusgang.Year, 1, Math.Min(iTag, DateTime.DaysInMonth(dtAusgang.Year, 1)), iStunde, iMinute, 00));
+            if (b02) dates.Add(new DateTime(dtAusgang.Year, 2, Math.Min(iTag, DateTime.DaysInMonth(dtAusgang.Year, 2)), iStunde, iMinute, 00));
+            if (b03) dates.Add(new DateTime(dtAusgang.Year, 3, Math.Min(iTag, DateTime.DaysInMonth(dtAusgang.Year, 3)), iStunde, iMinute, 00));
+            if (b04) dates.Add(new DateTime(dtAusgang.Year, 4, Math.Min(iTag, DateTime.DaysInMonth(dtAusgang.Year, 4)), iStunde, iMinute, 00));
+            if (b05) dates.Add(new DateTime(dtAusgang.Year, 5, Math.Min(iTag, DateTime.DaysInMonth(dtAusgang.Year, 5)), iStunde, iMinute, 00));
+            if (b06) dates.Add(new DateTime(dtAusgang.Year, 6, Math.Min(iTag, DateTime.DaysInMonth(dtAusgang.Year, 6)), iStunde, iMinute, 00));
+            if (b07) dates.Add(new DateTime(dtAusgang.Year, 7, Math.Min(iTag, DateTime.DaysInMonth(dtAusgang.Year, 7)), iStunde, iMinute, 00));
+            if (b08) dates.Add(new DateTime(dtAusgang.Year, 8, Math.Min(iTag, DateTime.DaysInMonth(dtAusgang.Year, 8)), iStunde, iMinute, 00));
+            if (b09) dates.Add(new DateTime(dtAusgang.Year, 9, Math.Min(iTag, DateTime.DaysInMonth(dtAusgang.Year, 9)), iStunde, iMinute, 00));
+            if (b10) dates.Add(new DateTime(dtAusgang.Year, 10, Math.Min(iTag, DateTime.DaysInMonth(dtAusgang.Year, 10)), iStunde, iMinute, 00));
+            if (b11) dates.Add(new DateTime(dtAusgang.Year, 11, Math.Min(iTag, DateTime.DaysInMonth(dtAusgang.Year, 11)), iStunde, iMinute, 00));
+            if (b12) dates.Add(new DateTime(dtAusgang.Year, 12, Math.Min(iTag, DateTime.DaysInMonth(dtAusgang.Year, 12)), iStunde, iMinute, 00));
 
             // Copies every chosen date into the next year, so a month that already passed this
             // year still gives a run. ToList takes a snapshot, because adding to the list while
             // enumerating it directly would throw.
             foreach (DateTime item in dates.ToList<DateTime>())
-                dates.Add(item.AddYears(1));
+                dates.Add(new DateTime(item.Year + 1, item.Month, Math.Min(iTag, DateTime.DaysInMonth(item.Year + 1, item.Month)), item.Hour, item.Minute, 00));
 
             if (bLastDayOfMonth)
             {
@@ -64,7 +64,7 @@ namespace ReportOrganizer.BLL.Classes
                     // For the last day of the month, go back to day 1, move forward one month and
                     // step back one day. Example: 15 Feb goes to 1 Feb, then 1 Mar, then 28 Feb in
                     // a non-leap year. Time of day is kept.
-                    dirDate = dirDate.AddDays((iTag * -1) + 1);
+                    dirDate = dirDate.AddDays((dirDate.Day * -1) + 1);
                     dirDate = dirDate.AddMonths(1);
                     dirDate = dirDate.AddDays(-1);
                     dates[i] = dirDate;
