@@ -522,9 +522,11 @@ namespace ReportOrganizer
                     var ReportIntegratedSecurity = documents[z].DataSourceConnections[y].IntegratedSecurity;
 
                     // Job connections are consumed in order across the main report and then each
-                    // subreport, one per data source connection; the job must hold at least as
-                    // many entries as all documents have connections together, or this index runs
-                    // past the list and throws.
+                    // subreport, one per data source connection; once the stored entries run out,
+                    // the remaining connections keep the settings from the report.
+                    if (i >= anzAnmeldedatenFürVerbindungAusProjektdatei)
+                        return;
+
                     var fromJob = job.JobConnection[i];
 
                     var JobConnectionServer = fromJob.ServerName;
