@@ -29,9 +29,9 @@ namespace milelix.CrystalReportsBurtingManager
 
         public void FilterAnwenden(string bursting)
         {
-            string vorparameter = "({ReportDataTable.Bursting}): ";
-            string nachparameter = "";
-            string gesamtparamter = vorparameter + bursting + nachparameter;
+            string vorparameter = "{ReportDataTable.Bursting} = \"";
+            string nachparameter = "\"";
+            string gesamtparamter = vorparameter + bursting.Replace("\"", "\"\"") + nachparameter;
             ReportDocument.RecordSelectionFormula = gesamtparamter;
         }
 
