@@ -54,9 +54,8 @@ namespace milelix.Ftp
                         long length = objFileStream.Length;
                         long uploadedFileLength = 0;
                         DateTime dtStart = DateTime.Now;
-                        // A failure while writing is caught here so the summary below is still
-                        // built with the bytes sent so far; that summary then replaces the error
-                        // text.
+                        // A failure while writing is caught here; its error text is returned
+                        // instead of the summary below.
                         try
                         {
                             while (intBuffer != 0)
@@ -75,7 +74,8 @@ namespace milelix.Ftp
                         string dauerString = span.TotalHours.ToString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(3978)) + btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(3986) + span.Minutes.ToString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(3978)) + btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(3986) + span.Seconds.ToString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(3978));
                         string loadedString = uploadedFileLength.ToString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(3992));
                         string fileLengthString = length.ToString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(3992));
-                        szReturnValue = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(4006) + loadedString + btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(3942) + fileLengthString + btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(4026) + dauerString + btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(4062);
+                        if (szReturnValue == "")
+                            szReturnValue = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(4006) + loadedString + btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(3942) + fileLengthString + btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(4026) + dauerString + btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(4062);
                     }
                 }
             }
