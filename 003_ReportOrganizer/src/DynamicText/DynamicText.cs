@@ -52,21 +52,21 @@ namespace DynamicText
             szText = szText.Replace("[Friday = -2]", DateTime.Now.Date.AddDays(-(int)DateTime.Now.DayOfWeek - 9).ToString());
             szText = szText.Replace("[Saturday = -2]", DateTime.Now.Date.AddDays(-(int)DateTime.Now.DayOfWeek - 8).ToString());
 
-            string szPattern1 = @"\[\^\(0/-d-yyyy(.*?)\)^\]";
+            string szPattern1 = @"\[\^\(0/-d-yyyy(.*?)\)\^\]";
             // Each call replaces every copy of the first matching tag's text. The loop repeats
             // until no tag of this shape remains, so the replacement text must not itself match
             // the pattern.
             while (Regex.Match(szText, szPattern1).Success)
                 szText = m1_replace(szText, szPattern1);
 
-            string szPattern2 = @"\[\^\(0/M/yyyy(.*?)\)^]";
+            string szPattern2 = @"\[\^\(0/M/yyyy(.*?)\)\^\]";
             while (Regex.Match(szText, szPattern2).Success)
                 szText = m2_replace(szText, szPattern2);
 
             /************************************************************************************************************************************************
              * Day/first day of month
              ************************************************************************************************************************************************/
-            string szPattern3 = @"\[\:dd(.*?)\]";
+            string szPattern3 = @"\[\:dd(?!last)(.*?)\]";
             // m3_replace moves the date by the tag's offset and then snaps it to the first day of
             // that month. The time of day is kept.
             while (Regex.Match(szText, szPattern3).Success)
