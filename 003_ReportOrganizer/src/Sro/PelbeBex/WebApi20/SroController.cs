@@ -86,7 +86,7 @@ namespace Sro.PelbeBex.WebApi20
            
             var model = new Sro32StatusModel();
             model.ServiceName = Singleton.Instance.Einstellung.ServiceName;
-            model.ConnectionString = Singleton.Instance.Einstellung.ConnectionString;
+            model.ConnectionString = string.Empty;
             model.DateTimeStartup = Singleton.Instance.Einstellung.DateTimeStartup.ToString();
             model.EventLogName = Singleton.Instance.Einstellung.EventLogName;
             model.EventLogSourceName = Singleton.Instance.Einstellung.EventLogSourceName;
