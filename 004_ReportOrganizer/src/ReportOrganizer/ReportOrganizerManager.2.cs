@@ -78,9 +78,8 @@ namespace ReportOrganizer
                     if (j.Monthly_IsLastDayOfMonth == true) { settings += " letzter Tag im Monat"; }
                     else if (j.Monthly_Every_x_DayOfMonth != null) { settings += " " + j.Monthly_Every_x_DayOfMonth.Value.ToString("00"); }
                 }
-                // This reads Day_DateTime.Value without a null check, so a Day job with no date
-                // throws here.
-                if (j.Day_IsDay == true) { settings = "Tag: " + j.Day_DateTime.Value.ToShortDateString(); }
+                // A Day job with no date shows only the label.
+                if (j.Day_IsDay == true) { settings = "Tag: " + (j.Day_DateTime.HasValue ? j.Day_DateTime.Value.ToShortDateString() : string.Empty); }
                 if (j.EveryMinute_IsEveryMinute == true)
                 {
                     // A null minute count turns into an empty string, giving "alle  Minuten".
