@@ -111,7 +111,7 @@ namespace ReportOrganizer
 			switch (setting.SmtpTLS)
 			{
 				case "SSL3":
-					ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls13;
+					ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3;
 					break;
 				case "TLS 1.1":
 					ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls11;
