@@ -44,8 +44,8 @@ namespace ReportOrganizer
             if (job.JobDestination.Count() == 0) Log("Job1-Start", job.Name, job.ID, "", "", "", "", "", "", "Es wurden keine Zielverzeichnisse für den Job angelegt.", 1, LoggerMode.Error);
             var sw = (JobStatisticsDetail) null;
             var jobStats = (JobStatistics) null;
-            // Statistics are saved with only a start time first, so a run that fails keeps a
-            // detail row with no end time or duration.
+            // Statistics are saved with only a start time first; end time and duration are
+            // added when the run finishes, whether or not it fails.
             if (this.AppSetting().IsJobStats) {
                 jobStats = dX49b2StKQ.db.JobStatistics.Where(x => x.JobID == job.ID).FirstOrDefault();
                 if (jobStats == null) {
@@ -93,9 +93,9 @@ namespace ReportOrganizer
                         var i = 1; var n = bm.DataTable.Rows.Count;
                         foreach (DataRow row in bm.DataTable.Rows)
                         {
-                            // Throws if the bursting row has no "ADRESSFIRMA" entry or its value
-                            // is null; the value is only used for the progress log.
-                            var f = bm.GetDictionaryFromRow(row).Where(p => p.Key == "ADRESSFIRMA").FirstOrDefault().Value.ToString();
+                            // A missing or null "ADRESSFIRMA" entry logs an empty text; the value
+                            // is only used for the progress log.
+                            var f = bm.GetDictionaryFromRow(row).Where(p => p.Key == "ADRESSFIRMA").FirstOrDefault().Value?.ToString();
                             Log($"Satz: {i} von {n} --> Export aktueller Satz: " + f, job.Name, job.ID, "", "", "", "", "", "", "Bericht wird erfolgreich geladen", 1, LoggerMode.Success);
                             // The third column of the bursting row holds the filter applied before
                             // each per-row export.
@@ -114,11 +114,13 @@ namespace ReportOrganizer
                     DataDriven.LoadParamater();
                     await this.Cii9c9rogi(job, null, null, rd, DataDriven);
                 }
-                // Status and last-export date are only updated when the whole export completes; an
-                // exception skips this and the statistics end time.
+                // The last-export date is only updated when the whole export completes; on an
+                // exception the status is cleared before rethrowing.
                 job.DatumLastExport = DateTime.Now; job.Status = string.Empty; job.Modstamp = DateTime.Now; dX49b2StKQ._SaveChanges();
             }
-            finally { if (rd != null) rd.Dispose(); }
+            catch { job.Status = string.Empty; job.Modstamp = DateTime.Now; dX49b2StKQ._SaveChanges(); throw; }
+            finally {
+            if (rd != null) rd.Dispose();
             rd = null;
             if (sw != null)
             {
@@ -127,6 +129,7 @@ namespace ReportOrganizer
                 // as 12.35.
                 sw.Duration = Math.Round(Convert.ToDecimal((sw.DateEnd.Value - sw.DateStart).TotalSeconds), 2);
                 dX49b2StKQ._SaveChanges();
+            }
             }
         }
 
