@@ -285,7 +285,8 @@ namespace ReportOrganizer.WinFrm._04Contact
         {
             // ToList takes a snapshot of the selection before any entity is removed.
             var l1 = milelix.GridService.GridService.GetAllSelected<DistributionListDetailViewModel>(detailGrid).ToList();
-            bll.db.DistributionListDetail.RemoveRange(l1.Select(x => x.DistributionListDetail));
+            var ids = l1.Select(x => x.ID).ToList();
+            bll.db.DistributionListDetail.RemoveRange(bll.db.DistributionListDetail.Where(x => ids.Contains(x.ID)).ToList());
             this.SaveChanges(bll);
             RefreshGrids();
         }
