@@ -28,8 +28,7 @@ namespace ReportOrganizer.WinFrm
             btnTimer4.Text = string.Format(Resources._0_4DbChange__refresh_, m.timer4DbChange.Enabled);
             btnTimer6.Text = string.Format(Resources._0_6Performance__all_call_s_, m.timer6Performance.Enabled);
             btnTimer7.Text = string.Format(Resources._0_7Service, m.timer7Service.Enabled);
-            // The job window's timer1NextIn gets no label here, so its button keeps the empty text
-            // set in the designer even after it is toggled.
+            btnTimer1NextIn_Job.Text = string.Format(Resources._0_1NextIn_Job, j.timer1NextIn.Enabled);
             btntimer2UpdateModstamp.Text = string.Format(Resources._0_1NextIn_Job, j.timer2UpdateModstamp.Enabled);
             btntimer3PerformanceFun.Text = string.Format(Resources._0_1NextIn_Job1, j.timer3PerformanceFun.Enabled);
         }
