@@ -56,7 +56,8 @@ namespace ReportOrganizer.WinFrm
                 return;
 
             var viewModel = (JobConnectionViewModel) this.gridConnections.Selected.Rows[0].ListObject;
-            var jobConnection = this.bll.GetJobConnectionByID(viewModel.ID);
+            // Loaded through a separate Bll so the dialog's edits are not tracked by this.bll.
+            var jobConnection = new Bll(Singleton.Instance.Einstellung.ConnectionString).GetJobConnectionByID(viewModel.ID);
 
             // Cleared so the stored, encrypted value is never shown in the dialog; whatever is
             // typed there becomes the new password of every selected row.
