@@ -524,6 +524,8 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow this[int index] => m_Grid.RowsShown.ElementAt(index);
         /// <summary>The rows the filters let through, in display order.</summary>
         public UltraGridRow[] GetFilteredInNonGroupByRows() => m_Grid.RowsShown.Where(r => r.Visible).ToArray();
+        /// <summary>Every data row, filtered in or out (this stand-in has no group-by rows).</summary>
+        public UltraGridRow[] GetAllNonGroupByRows() => m_Grid.RowsShown.ToArray();
         public IEnumerator<UltraGridRow> GetEnumerator() => m_Grid.RowsShown.ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }

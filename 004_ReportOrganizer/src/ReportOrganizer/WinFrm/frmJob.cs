@@ -341,7 +341,7 @@ namespace ReportOrganizer.WinFrm
         {
             ueGridDataAllUltraGrid.Selected.Rows.Clear();
 
-            foreach (UltraGridRow r in ueGridDataAllUltraGrid.Rows)
+            foreach (UltraGridRow r in ueGridDataAllUltraGrid.Rows.GetAllNonGroupByRows())
             {
                 var jobNeu = r.ListObject as JobViewModel;
                 if (jobIds.Contains(jobNeu.ID))
@@ -1713,11 +1713,19 @@ namespace ReportOrganizer.WinFrm
             // this copy, not on the live BindingList.
             jobsLocal = JobViewModels.Select(j => new JobModstampModel { JobID = j.ID, Modstamp = j.Modstamp }).ToList();
 
-            using (var bll = new Bll(Singleton.Instance.Einstellung.ConnectionString))
+            try
             {
-                jobsDb = bll.GetAllJobQueryable(null)
-                    .Select(x => new JobModstampModel { JobID = x.ID, Modstamp = x.Modstamp })
-                    .ToList();
+                using (var bll = new Bll(Singleton.Instance.Einstellung.ConnectionString))
+                {
+                    jobsDb = bll.GetAllJobQueryable(null)
+                        .Select(x => new JobModstampModel { JobID = x.ID, Modstamp = x.Modstamp })
+                        .ToList();
+                }
+            }
+            catch
+            {
+                IsLoading = false;
+                return;
             }
 
             // A job counts as updated when no local row has both the same ID and the same
@@ -1736,8 +1744,8 @@ namespace ReportOrganizer.WinFrm
                 if (jobsDb.Where(p => p.JobID == j.JobID).FirstOrDefault() == null)
                     jobsDeleted.Add(j);
 
-            // If the form has been closed, Invoke throws and the exception is swallowed here. In
-            // that case IsLoading is never reset, so no further reloads start for this instance.
+            // If the form has been closed or the update fails, the exception is swallowed here.
+            // IsLoading is reset in that case, so later reloads can still start.
             try
             {
                 // All changes to the bound list happen on the UI thread, because the grid is bound
@@ -1820,6 +1828,7 @@ namespace ReportOrganizer.WinFrm
             }
             catch
             {
+                IsLoading = false;
             }
         }
 
