@@ -274,8 +274,9 @@ namespace ReportOrganizer.WinFrm
 
             if (recordOut.Type == "Number")
             {
-                // If the number editor holds no value, Value is null and ToString throws here.
-                AddSoloValue(iHuNOgs8Ne.Value.ToString());
+                // If the number editor holds no value, nothing is added.
+                if (iHuNOgs8Ne.Value != null)
+                    AddSoloValue(iHuNOgs8Ne.Value.ToString());
                 iHuNOgs8Ne.Select();
                 iHuNOgs8Ne.SelectAll();
             }
