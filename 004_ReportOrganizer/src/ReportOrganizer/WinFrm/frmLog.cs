@@ -130,6 +130,8 @@ namespace ReportOrganizer.WinFrm
                 int iLogAb = 0;
                 if (logModstamps.Count() > 0) iLogAb = logModstamps.Min(p => p.LogID);
 
+                try
+                {
                 using (var xMgr = new Bll(Singleton.Instance.Einstellung.ConnectionString))
                 {
                     // Only Level 1 entries are compared; an entry whose level changes away from 1
@@ -174,6 +176,12 @@ namespace ReportOrganizer.WinFrm
                     {
                         logsDeleted.Add(j);
                     }
+                }
+                }
+                catch
+                {
+                    this._isupd1 = false;
+                    throw;
                 }
 
                 // All changes to mLogs happen inside this delegate on the UI thread, because the
