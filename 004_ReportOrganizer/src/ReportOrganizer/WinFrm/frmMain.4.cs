@@ -75,7 +75,7 @@ namespace ReportOrganizer.WinFrm
                 Environment.Exit(0);
 
             string checkUserOnStartup = ConfigurationManager.AppSettings["CheckUserOnStartup"];
-            Singleton.Instance.Einstellung.CheckUserOnStartup = (checkUserOnStartup == null || checkUserOnStartup.ToLower() != "true") ? true : false;
+            Singleton.Instance.Einstellung.CheckUserOnStartup = (checkUserOnStartup == null || checkUserOnStartup.ToLower() == "true") ? true : false;
             // The user check only runs while the Windows service reports "Running". Any other
             // state skips the account comparison.
             if (Singleton.Instance.Einstellung.CheckUserOnStartup)
