@@ -56,11 +56,11 @@ namespace ReportOrganizer.WinFrm
             {
                 Sro32StatusModel sro32StatusModel = null;
                 var myPanel = ultraStatusBar1.Panels["panelPicture"];
-                sro32StatusModel = await PelbeBex.GetStatus();
 
                 // This blocks a thread-pool thread, not the UI thread, because this method runs
                 // inside Task.Factory.StartNew.
                 Thread.Sleep(iThreadSleep);
+                sro32StatusModel = await PelbeBex.GetStatus();
 
 
                 MethodInvoker mi = () =>
@@ -175,7 +175,7 @@ namespace ReportOrganizer.WinFrm
             {
                 result = null;
 
-                Singleton.Instance.Einstellung.ServiceSchedulingActive = true;
+                Singleton.Instance.Einstellung.ServiceSchedulingActive = false;
 
                 this.ultraToolbarsManager1.Tools["cmdSro32Stop"].SharedProps.Enabled = false;
                 this.ultraToolbarsManager1.Tools["cmdSro32Start"].SharedProps.Enabled = true;
@@ -213,7 +213,15 @@ namespace ReportOrganizer.WinFrm
 
             // A null KkWaZqTiOe leaves the last blink image showing.
             if (KkWaZqTiOe != null)
-                myPanel.Appearance.Image = KkWaZqTiOe;
+            {
+                try
+                {
+                    this.Invoke((MethodInvoker)(() => myPanel.Appearance.Image = KkWaZqTiOe));
+                }
+                catch
+                {
+                }
+            }
         }
         #endregion
     }
