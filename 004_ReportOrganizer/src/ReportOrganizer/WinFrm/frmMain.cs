@@ -258,12 +258,12 @@ namespace ReportOrganizer.WinFrm
             if (newFrm is IBenachrichtigbar)
             {
                 Singleton.Instance.FensterBenachrichtiger.Anmelden((IBenachrichtigbar)newFrm);
-                // Unregistering and disposing happen in FormClosing, so a handler that cancels the
-                // close still loses its registration and gets disposed.
-                newFrm.FormClosing += new FormClosingEventHandler((object sender, FormClosingEventArgs e) =>
+                // Unregistering and disposing happen in FormClosed, so a cancelled close keeps the
+                // registration; disposing is deferred until the close has finished.
+                newFrm.FormClosed += new FormClosedEventHandler((object sender, FormClosedEventArgs e) =>
                 {
                     Singleton.Instance.FensterBenachrichtiger.Abmelden((IBenachrichtigbar)sender);
-                    ((Form)sender).Dispose();
+                    this.BeginInvoke(new Action(((Form)sender).Dispose));
                 });
             }
 
