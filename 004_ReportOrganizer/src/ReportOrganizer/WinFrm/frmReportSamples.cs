@@ -28,14 +28,16 @@ namespace ReportOrganizer.WinFrm
                 return;
             }
 
+            try
+            {
             using (ReportOrganizerManager manager = new ReportOrganizerManager(Singleton.Instance.Einstellung.ConnectionString))
             {
                 using (ReportOrganizer.Bll bll = new ReportOrganizer.Bll(Singleton.Instance.Einstellung.ConnectionString))
                 {
                     Job j = bll.NewDefaultJob();
-                    // The sample path is relative, so it is resolved against the current working
-                    // directory; a changed working directory points the job at a different file.
-                    j.SourceFile = System.IO.Path.Combine(Environment.CurrentDirectory, szSourceFile);
+                    // The sample path is relative, so it is resolved against the application's
+                    // start directory, independent of the current working directory.
+                    j.SourceFile = System.IO.Path.Combine(Application.StartupPath, szSourceFile);
                     j.Name = Path.GetFileNameWithoutExtension(j.SourceFile);
                     j.Description = "Importwizard ausgelöst";
 
@@ -58,7 +60,11 @@ namespace ReportOrganizer.WinFrm
             // Open windows are told only after both contexts are disposed, so they reload a job
             // that is already saved.
             Singleton.Instance.FensterBenachrichtiger.Benachrichtigen(Benachrichtigungsart.NeuerJob);
-            Enabled = true;
+            }
+            finally
+            {
+                Enabled = true;
+            }
         }
 
         public frmReportSamples()
