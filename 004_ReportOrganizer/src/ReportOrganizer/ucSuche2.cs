@@ -33,6 +33,7 @@ namespace ReportOrganizer
         /// </summary>
         string                                  szAktuelleSpalte;
         bool                                    bAlleFilterungenEntfernen = false;
+        string                                  szSuchSpalte;
 
         /// <summary>
         /// Operator for the search box. cboFilterArt sets it, and it defaults to Equals until that
@@ -261,14 +262,14 @@ namespace ReportOrganizer
 
         /// <summary>
         /// Resets the bar after removing conditions. The text is emptied, which raises ValueChanged
-        /// and adds a condition with an empty value. The filter kind goes back to index 0 and the
+        /// and clears the selected column without adding a condition. The filter kind goes back to index 0 and the
         /// main column is selected again.
         /// </summary>
         public void fFilterEntfernen()
         {
             foreach (var item in myColumnFilter)
             {
-                foreach (var Filter in item.FilterConditions)
+                foreach (var Filter in item.FilterConditions.Cast<FilterCondition>().ToList())
                 {
                     if (Filter.Tag != null)
                     {
@@ -560,11 +561,16 @@ namespace ReportOrganizer
         }
 
         /// <summary>
-        /// A new column starts with an empty box. Emptying the text raises
-        /// txtSuchtext_ValueChanged, which moves the search condition to the newly selected column.
+        /// A new column starts with an empty box. The search condition on the previous column is
+        /// removed, and emptying the text raises txtSuchtext_ValueChanged, which clears the newly
+        /// selected column.
         /// </summary>
         private void Spalte_ValueChanged(object sender, EventArgs e)
         {
+            if (szSuchSpalte != null && myColumnFilter != null)
+                myColumnFilter[szSuchSpalte].FilterConditions.Clear();
+            szSuchSpalte = null;
+
             txtSuchtext.Text = "";
         }
 
@@ -578,13 +584,20 @@ namespace ReportOrganizer
             // The previous condition on the selected column is cleared first, so each keystroke
             // leaves one condition on that column, built from the whole current text, rather than
             // adding one per keystroke.
+            if (cboSpalte.SelectedItem == null)
+                return;
+
             if (myColumnFilter.Count > 0)
                 myColumnFilter[cboSpalte.SelectedItem.DataValue.ToString()].FilterConditions.Clear();
+
+            if (txtSuchtext.Text == "")
+                return;
 
             // The column comes from the DataValue of the selected combo item, which fSet filled
             // with the column key or ToString. SelectedItem must therefore be set before the user
             // types.
             FilterCondition pFilter = myColumnFilter[cboSpalte.SelectedItem.DataValue.ToString()].FilterConditions.Add(FilterOperator, txtSuchtext.Text);
+            szSuchSpalte = cboSpalte.SelectedItem.DataValue.ToString();
             // The tag marks this condition as created by the search bar, so fFilterEntfernen can
             // tell it apart from conditions set elsewhere on the grid.
             pFilter.Tag = iD8XtDPWRZX56IPKbZ.mHBOZ2H5k1vGoLVj3Z.f4iZmNrM66(3768);
