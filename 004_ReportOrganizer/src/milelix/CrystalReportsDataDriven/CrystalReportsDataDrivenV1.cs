@@ -79,11 +79,11 @@ namespace milelix.CrystalReportsDataDriven
             if (sz != null)
             {
                 // Keys here are bare column names, not %%name%% markers. So column "Ort" replaces
-                // every occurrence of "Ort" in the text. The cast to string throws when a column
-                // value is a non-string type.
+                // every occurrence of "Ort" in the text. Column values of any type are converted
+                // to their text form; null values become an empty string.
                 var dic = GetDictionaryFromRow(row);
                 foreach (var v in dic)
-                    sz = sz.Replace(v.Key, (string)v.Value);
+                    sz = sz.Replace(v.Key, Convert.ToString(v.Value));
             }
             return sz;
         }
