@@ -123,10 +123,16 @@ namespace CrystalDecisions.CrystalReports.Engine
         private IEnumerable<ParameterField> AllFields() => m_OwnFields.Concat(m_Subreports.SelectMany(s => s.m_OwnFields));
 
         /// <summary>Sets a parameter of this report (or, if it has none of that name, of a subreport).</summary>
-        public void SetParameterValue(string name, object val)
+        public void SetParameterValue(string name, object val) =>
+            SetValue(AllFields().FirstOrDefault(f => f.Name == name), name, val);
+
+        /// <summary>Sets a parameter of the named subreport.</summary>
+        public void SetParameterValue(string name, object val, string subreport) =>
+            SetValue(m_Subreports.SelectMany(s => s.m_OwnFields).FirstOrDefault(f => f.Name == name && f.ReportName == subreport), name, val);
+
+        private static void SetValue(ParameterField field, string name, object val)
         {
-            var field = AllFields().FirstOrDefault(f => f.Name == name)
-                ?? throw new EngineException("Invalid parameter field name: " + name);
+            if (field == null) throw new EngineException("Invalid parameter field name: " + name);
             field.CurrentValues = new ParameterValues();
             if (val is ParameterValue pv)
                 field.CurrentValues.Add(pv);

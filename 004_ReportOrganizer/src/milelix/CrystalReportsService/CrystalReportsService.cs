@@ -173,9 +173,11 @@ string szDatabaseName)
             ParameterField parameterField = document.ParameterFields[parameterName, reportName];
             if (parameterField == null)
                 throw new ArgumentException("Parameter '" + parameterName + "' not found in the report", "reportName");
-            // The value is set by parameter name only, without the report name used for the check
-            // above.
-            document.SetParameterValue(parameterName, parameterValue);
+            // The value is set in the same report that was used for the check above.
+            if (string.IsNullOrEmpty(reportName))
+                document.SetParameterValue(parameterName, parameterValue);
+            else
+                document.SetParameterValue(parameterName, parameterValue, reportName);
         }
         /// <summary>
         /// String counterpart of the integer list overload; every string becomes one discrete
