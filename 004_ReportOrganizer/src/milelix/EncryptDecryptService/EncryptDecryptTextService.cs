@@ -132,8 +132,13 @@ namespace milelix.EncryptDecryptService
                     // The plaintext is never longer than the ciphertext, so this buffer is large
                     // enough.
                     byte[] decryptedBytes = new byte[cypher.Length];
-                    // A single Read call is used and only count bytes are decoded as UTF-8.
-                    int count = cyptoStream.Read(decryptedBytes, 0, decryptedBytes.Length);
+                    // Read is repeated until the stream ends and only count bytes are decoded as UTF-8.
+                    int count = 0;
+                    int read;
+                    while ((read = cyptoStream.Read(decryptedBytes, count, decryptedBytes.Length - count)) > 0)
+                    {
+                        count += read;
+                    }
 
                     string DecryptedMessageStr = Encoding.UTF8.GetString(decryptedBytes, 0, count);
 
