@@ -72,9 +72,9 @@ namespace milelix.Ftp
                         }
                         catch (Exception ex)
                         {
-                            // This message is overwritten by the summary below, so a failed write
-                            // still reports the bytes sent so far.
-                            sMessage = "Fehler: " + ex.Message;
+                            // A failed write ends the upload and reports the error instead of the
+                            // summary below.
+                            return "Fehler: " + ex.Message;
                         }
 
                         dtEnd = DateTime.Now;
