@@ -61,9 +61,8 @@ namespace milelix.GridService
 
 			FilterCondition newFilter = new FilterCondition();
 			newFilter.ComparisionOperator = fco;
-			// The whole FilterCondition object is stored as the compare value, not its own compare
-			// value.
-			newFilter.CompareValue = filterCondition;
+			// The compare value of the given FilterCondition is stored as the compare value.
+			newFilter.CompareValue = filterCondition.CompareValue;
 			newFilter.Tag = szName;
 			cf.FilterConditions.Add(newFilter);
 		}
