@@ -21,11 +21,11 @@ namespace milelix.RegistryService
             // Any value other than CurrentUser selects LocalMachine, which usually needs elevated
             // rights to write.
             RegistryKey rkTop = (regTyp == RegTyp.CurrentUser ? Registry.CurrentUser : Registry.LocalMachine);
-            // CreateSubKey opens or creates each level, so even a read leaves the key path behind.
-            RegistryKey rk2 = rkTop.CreateSubKey(szKey2);
-            RegistryKey rk3 = rk2.CreateSubKey(szKey3);
-            RegistryKey rk4 = rk3.CreateSubKey(szKey4);
-            RegistryKey rk5 = rk4.CreateSubKey(szKey5);
+            // OpenSubKey opens each level read-only; a missing level gives null.
+            RegistryKey rk2 = rkTop.OpenSubKey(szKey2);
+            RegistryKey rk3 = rk2?.OpenSubKey(szKey3);
+            RegistryKey rk4 = rk3?.OpenSubKey(szKey4);
+            RegistryKey rk5 = rk4?.OpenSubKey(szKey5);
 
             if (rk5 == null) return szDefaultValue;
             else return rk5.GetValue(szName, szDefaultValue).ToString();
