@@ -32,7 +32,7 @@ namespace ReportOrganizer.Mig.Migrations
             AddColumn("dbo.Job", "Sec_LDOFM", c => c.Boolean());
             AddColumn("dbo.Job", "Sec_Starttime", c => c.DateTime());
             AddColumn("dbo.Job", "Sec_Endtime", c => c.DateTime());
-            AddColumn("dbo.Job", "Sec_EXDOM", c => c.Int(nullable: false));
+            AddColumn("dbo.Job", "Sec_EXDOM", c => c.Int());
             Sql("update Job set Sec_IsSec = 0 from Job");
             Sql("update Job set Sec_Jan = 1 from Job");
             Sql("update Job set Sec_Feb = 1 from Job");
