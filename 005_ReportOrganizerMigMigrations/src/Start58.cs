@@ -10,11 +10,14 @@ namespace ReportOrganizer.Mig.Migrations
             // list to one contact.
             DropForeignKey("dbo.Contact", "DistributionListDetail_ID", "dbo.DistributionListDetail");
             DropIndex("dbo.Contact", new[] { "DistributionListDetail_ID" });
-            // ContactID is not nullable.
-            AddColumn("dbo.DistributionListDetail", "ContactID", c => c.Int(nullable: false));
+            // ContactID is added as nullable, filled from the existing links, then made not nullable.
+            AddColumn("dbo.DistributionListDetail", "ContactID", c => c.Int());
+            Sql("UPDATE dbo.DistributionListDetail SET ContactID = (SELECT MIN(c.ID) FROM dbo.Contact c WHERE c.DistributionListDetail_ID = dbo.DistributionListDetail.ID)");
+            Sql("DELETE FROM dbo.DistributionListDetail WHERE ContactID IS NULL");
+            AlterColumn("dbo.DistributionListDetail", "ContactID", c => c.Int(nullable: false));
             CreateIndex("dbo.DistributionListDetail", "ContactID");
             AddForeignKey("dbo.DistributionListDetail", "ContactID", "dbo.Contact", "ID");
-            // Existing DistributionListDetail_ID links are not copied into ContactID.
+            // Existing DistributionListDetail_ID links have been copied into ContactID above.
             DropColumn("dbo.Contact", "DistributionListDetail_ID");
         }
         
