@@ -92,9 +92,11 @@ namespace milelix.EncryptDecryptService
                     // Ciphertext length is an upper bound for the plaintext, since PKCS7 padding
                     // only adds bytes.
                     byte[] plainTextBytes = new byte[cipherTextBytes.Length];
-                    // A single Read is relied on to return the whole plaintext; the returned count
-                    // excludes padding.
-                    int decryptedByteCount = cryptoStream.Read(plainTextBytes, 0, plainTextBytes.Length);
+                    // Read is repeated until the stream ends; the count excludes padding.
+                    int decryptedByteCount = 0;
+                    int read;
+                    while ((read = cryptoStream.Read(plainTextBytes, decryptedByteCount, plainTextBytes.Length - decryptedByteCount)) > 0)
+                        decryptedByteCount += read;
                     string szReturn = Encoding.UTF8.GetString(plainTextBytes, 0, decryptedByteCount);
                     return szReturn;
                 }
