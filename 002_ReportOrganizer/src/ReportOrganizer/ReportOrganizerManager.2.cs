@@ -78,8 +78,8 @@ namespace ReportOrganizer
 
                 if (job.Day_IsDay == true)
                 {
-                    // Day_DateTime is read with .Value, so a Day job with no date throws here.
-                    daily = "Einmalig am " + job.Day_DateTime.Value.ToShortDateString();
+                    // A Day job with no date shows only the label.
+                    daily = "Einmalig am " + (job.Day_DateTime.HasValue ? job.Day_DateTime.Value.ToShortDateString() : string.Empty);
                 }
 
                 if (job.EveryMinute_IsEveryMinute == true)
