@@ -196,20 +196,28 @@ namespace ReportOrganizer
                 job.Modstamp = DateTime.Now;
                 bll._SaveChanges();
             }
+            catch
+            {
+                // A failed run clears the running status too, without an export time.
+                job.Status = string.Empty;
+                job.Modstamp = DateTime.Now;
+                bll._SaveChanges();
+                throw;
+            }
             finally
             {
                 reportDocument?.Dispose();
-            }
 
-            // The detail exists only when job statistics are enabled; its end time is not written
-            // if the run threw, leaving an entry with only a start.
-            if (jobStatisticsDetail != null)
-            {
-                jobStatisticsDetail.DateEnd = DateTime.Now;
-                // Duration is in seconds rounded to two places, for example a run of 12.3456 s is
-                // stored as 12.35.
-                jobStatisticsDetail.Duration = Math.Round(Convert.ToDecimal((jobStatisticsDetail.DateEnd.Value - jobStatisticsDetail.DateStart).TotalSeconds), 2);
-                bll._SaveChanges();
+                // The detail exists only when job statistics are enabled; its end time is written
+                // whether or not the run threw.
+                if (jobStatisticsDetail != null)
+                {
+                    jobStatisticsDetail.DateEnd = DateTime.Now;
+                    // Duration is in seconds rounded to two places, for example a run of 12.3456 s is
+                    // stored as 12.35.
+                    jobStatisticsDetail.Duration = Math.Round(Convert.ToDecimal((jobStatisticsDetail.DateEnd.Value - jobStatisticsDetail.DateStart).TotalSeconds), 2);
+                    bll._SaveChanges();
+                }
             }
         }
 
