@@ -436,13 +436,15 @@ namespace ReportOrganizer
       reportDocumentList.Add(document);
       foreach (ReportDocument subreport in document.Subreports)
         reportDocumentList.Add(subreport);
-      // index1 runs across all reports, so JobConnection needs one entry per data source
-      // connection in this same order, or the indexer throws.
+      // index1 runs across all reports in this same order; once the job's entries run out, the
+      // remaining connections keep the settings from the report.
       int index1 = 0;
       for (int index2 = 0; index2 < reportDocumentList.Count; ++index2)
       {
         for (int index3 = 0; index3 < reportDocumentList[index2].DataSourceConnections.Count; ++index3)
         {
+          if (index1 >= job.JobConnection.Count)
+            return;
           JobConnection jobConnection = job.JobConnection[index1];
           string serverName2 = jobConnection.ServerName;
           string databaseName2 = jobConnection.DatabaseName;
