@@ -227,13 +227,21 @@ namespace milelix.AufgabenMananger
                     //ON Log starten
 
                     DateTime dtStart = DateTime.Now;
-                    using (var ftpLogger = new ReportOrganizerManager(ConnectionString))
+                    try
                     {
-                        using (var bll = new Bll(ConnectionString))
+                        using (var ftpLogger = new ReportOrganizerManager(ConnectionString))
                         {
-                            Job job = bll.GetJobByID(iTaskID);
-                            ftpLogger.Log("Sro32Agent", job.Name, iTaskID, "", "", "", "", "", "", "Starte Aufgabe #" + iTaskID, 2, LoggerMode.Debug);
+                            using (var bll = new Bll(ConnectionString))
+                            {
+                                Job job = bll.GetJobByID(iTaskID);
+                                ftpLogger.Log("Sro32Agent", job.Name, iTaskID, "", "", "", "", "", "", "Starte Aufgabe #" + iTaskID, 2, LoggerMode.Debug);
+                            }
                         }
+                    }
+                    catch
+                    {
+                        aufgabe.Status = eStatus.Abgeschlossen;
+                        throw;
                     }
 
 
