@@ -24,15 +24,23 @@ namespace ReportOrganizer.Tests
         public void BestehendeDatenbankBehaeltIhreJobsBeimUpdate()
         {
             string cs = TestDatabase.ConnectionString(TestDatabase.NewFile());
-            new DbMigrator(TestDatabase.Configuration(cs)).Update("Start58");
-            using (var connection = new System.Data.SQLite.SQLiteConnection(cs))
+            void Sql(string szMigration, string szSql)
             {
-                connection.Open();
-                var cmd = connection.CreateCommand();
-                cmd.CommandText = "insert into Job (Name, Active, EmptyReportHandlingOption, Sec_Sec, Sec_EXDOM, IsBursting, IsDataDriven) values ('Alt', 1, 0, 60, 0, 0, 0);" +
-                                  "insert into JobDestination (JobID, szFileName, EfoExcelAreaGroupNumber, EfoExcelConstantColumnWidth, EfoFirstPageNumber, EfoLastPageNumber) values (1, 'alt.pdf', 1, 36, 1, 1)";
-                cmd.ExecuteNonQuery();
+                new DbMigrator(TestDatabase.Configuration(cs)).Update(szMigration);
+                using (var connection = new System.Data.SQLite.SQLiteConnection(cs))
+                {
+                    connection.Open();
+                    var cmd = connection.CreateCommand();
+                    cmd.CommandText = szSql;
+                    cmd.ExecuteNonQuery();
+                }
             }
+            // A job from before Start37, which adds Sec_EXDOM and sets it to null on every job.
+            Sql("Start36", "insert into Job (Name, Active, EmptyReportHandlingOption) values ('Alt', 1, 0)");
+            // A list member from before Start58, which moves the link from the contact to the list's detail row.
+            Sql("Start57", "insert into JobDestination (JobID, szFileName, EfoExcelAreaGroupNumber, EfoExcelConstantColumnWidth, EfoFirstPageNumber, EfoLastPageNumber) values (1, 'alt.pdf', 1, 36, 1, 1);" +
+                           "insert into DistributionList (Name) values ('Verteiler'); insert into DistributionListDetail (DistributionListID) values (1);" +
+                           "insert into Contact (Email, DistributionListDetail_ID) values ('alt@example.org', 1)");
 
             new DbMigrator(TestDatabase.Configuration(cs)).Update();
 
@@ -41,6 +49,7 @@ namespace ReportOrganizer.Tests
                 var job = bll.GetAllJob().Single();
                 Assert.Equal("Alt", job.Name);
                 Assert.Equal("alt.pdf", job.JobDestination.Single().szFileName);
+                Assert.Equal("alt@example.org", bll.db.DistributionListDetail.Single().Contact.Email);
                 // Start59 made Sec_EXDOM nullable, as Bll.NewDefaultJob needs.
                 job.Sec_EXDOM = null;
                 bll._SaveChanges();

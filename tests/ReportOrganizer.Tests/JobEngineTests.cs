@@ -78,6 +78,18 @@ namespace ReportOrganizer.Tests
                 Assert.Equal(new TimeSpan(8, 0, 0), job.DatumNextExportAfter.Value.TimeOfDay);
                 Assert.Contains(bll.GetAllLog(), l => l.Name == "Tabellenexport" && l.JobID == id && l.LoggerMode == "Success");
                 Assert.NotNull(bll.db.JobStatistics.Single(s => s.JobID == id).JobStatisticsDetail.Single().Duration);
+
+                // Without its Kunde value the export throws: the job does not stay marked as running,
+                // and the run's statistics entry still gets its end.
+                bll.db.JobParameter.Remove(job.JobParameter.Single(p => p.Name == "Kunde"));
+                bll._SaveChanges();
+            }
+            using (var rom = new ReportOrganizerManager(cs, "Lizenz"))
+                Assert.ThrowsAny<Exception>(() => rom.Delivery123_ExportJob_SetJobDelivered_SetJobNext(id).Wait());
+            using (var bll = new Bll(cs))
+            {
+                Assert.Equal("", bll.GetJobByID(id).Status);
+                Assert.All(bll.db.JobStatistics.Single(s => s.JobID == id).JobStatisticsDetail, d => Assert.NotNull(d.DateEnd));
             }
         }
 

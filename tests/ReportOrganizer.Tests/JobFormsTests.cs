@@ -161,12 +161,16 @@ namespace ReportOrganizer.Tests
             string cs = Start();
             int quelle = JobAnlegen(cs, "Umsatz", Ordner());
             int ziel = JobAnlegen(cs, "Lager", Ordner());
+            // A one-off job whose date is not set yet does not keep the list from loading.
+            int einmalig = JobAnlegen(cs, "Einmalig", Ordner());
             using (var bll = new Bll(cs))
             {
                 Job job = bll.GetJobByID(ziel);
                 job.Daily_IsDaily = false;
                 job.Monthly_IsMonthly = true;
                 job.DatumNextExportAfter = null;
+                Job ohneDatum = bll.GetJobByID(einmalig);
+                (ohneDatum.Daily_IsDaily, ohneDatum.Day_IsDay, ohneDatum.Day_DateTime) = (false, true, null);
                 bll._SaveChanges();
             }
 

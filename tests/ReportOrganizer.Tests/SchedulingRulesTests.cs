@@ -16,6 +16,11 @@ public class SchedulingRulesTests
         next = AuswertungszeitpunktMonat.Rechnen(new DateTime(2026, 7, 1), 15, 8, 30,
             false, false, true, false, false, true, false, false, false, false, false, false, false);
         Assert.Equal(new DateTime(2027, 3, 15, 8, 30, 0), next);
+
+        // Day 31 in a shorter month is that month's last day.
+        next = AuswertungszeitpunktMonat.Rechnen(new DateTime(2026, 1, 31, 12, 0, 0), 31, 8, 30,
+            false, true, false, false, false, false, false, false, false, false, false, false, false);
+        Assert.Equal(new DateTime(2026, 2, 28, 8, 30, 0), next);
     }
 
     [Fact]
