@@ -1,4 +1,4 @@
-// Issue 9: the log, settings, contact and connection windows and the in-app scheduler, driven through the forms'
+// The log, settings, contact and connection windows and the in-app scheduler, driven through the forms'
 // own code on a migrated database. The tests begin behind the licence check: the licence manager has no licence
 // file (its licence has no feature and LicenseStatus.PassAll stays false), and frmMain_Load does not run.
 using System;

@@ -8,7 +8,7 @@ using Xunit;
 namespace ReportOrganizer.Tests
 {
     /// <summary>
-    /// Delivery of a job's output (issue 5): each test runs a job through Delivery123_ExportJob_SetJobDelivered_SetJobNext
+    /// Delivery of a job's output: each test runs a job through Delivery123_ExportJob_SetJobDelivered_SetJobNext
     /// → ErstelleReport → Go2, against servers on 127.0.0.1 that the test starts itself.
     /// </summary>
     public class DeliveryTests

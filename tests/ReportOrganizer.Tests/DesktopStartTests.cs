@@ -1,4 +1,4 @@
-// Issue 7: the desktop program's main window and its licence activation dialog. The tests begin behind the
+// The desktop program's main window and its licence activation dialog. The tests begin behind the
 // licence check: the licence manager has no licence file, so its licence has no feature, and frmMain_Load (which
 // ends the program for want of a licence) does not run.
 using System;

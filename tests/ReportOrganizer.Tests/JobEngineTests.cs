@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ReportOrganizer.Tests
 {
-    /// <summary>Issue 4: a job run through ReportOrganizerManager on the Crystal Reports stand-in.</summary>
+    /// <summary>A job run through ReportOrganizerManager on the Crystal Reports stand-in.</summary>
     public class JobEngineTests
     {
         private static string NewFolder() => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ReportOrganizer.Tests", Guid.NewGuid().ToString("N"))).FullName;

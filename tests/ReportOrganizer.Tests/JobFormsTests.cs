@@ -1,4 +1,4 @@
-// Issue 8: the job list (frmJob), the job dialog (frmJobMod) with its destinations and the multi-edit dialog
+// The job list (frmJob), the job dialog (frmJobMod) with its destinations and the multi-edit dialog
 // (frmJobModMultiple), driven through the forms' own code on a migrated database. The tests start behind the
 // licence check: the licence manager is created without a licence file, so its licence has no feature, and the
 // tests use what the code allows then.

@@ -1,4 +1,4 @@
-// Issue 10: the PelbeBex service's Web API, one round of its timer through the delivery console sro32delivery.exe,
+// The PelbeBex service's Web API, one round of its timer through the delivery console sro32delivery.exe,
 // and the desktop's status call against the service. The licence manager has no licence file, as on this machine.
 using System;
 using System.IO;

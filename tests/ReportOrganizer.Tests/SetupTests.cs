@@ -1,7 +1,7 @@
 using System.Collections;
 using Xunit;
 
-// Setup custom actions (issue 11), run through their Installer1 classes as installutil does.
+// Setup custom actions, run through their Installer1 classes as installutil does.
 // Under mono the PelbeBex uninstaller (001) and PelbeBex's own installer (003) stop in their constructors at
 // ServiceController.GetServices (NotImplementedException), and the SetupCustomAction Commit stops at
 // Directory.GetAccessControl (PlatformNotSupportedException): those steps have no test here.

@@ -1,4 +1,4 @@
-// Test helper (issue 3): a fresh SQLite database file in a temp folder, migrated to the latest migration
+// Test helper: a fresh SQLite database file in a temp folder, migrated to the latest migration
 // through the project's own migrations Configuration; [DbFact] skips database tests where no SQLite native exists.
 using System;
 using System.Data.Entity.Infrastructure;
