@@ -22,8 +22,8 @@ namespace ReportOrganizer.WinFrm
         /// </summary>
         private void StartmWorkThreadDoWorkAsync()
         {
-            r4qa94BqcG = true;
-            Task t = Task.Factory.StartNew(this.mWorkThreadDoWorkAsync);
+            _statusBlinkt = true;
+            Task t = Task.Factory.StartNew(this.AnimateStatusPicture);
         }
 
         #region baslDb_Tick
@@ -127,38 +127,38 @@ namespace ReportOrganizer.WinFrm
                         item.QueueStatus = "In Queue";
                 }
 
-                dClaREy1qp.DataSource = jobScheduleViewModels;
-                i4ZaHHPOxR.Refresh();
-                i4ZaHHPOxR.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
+                bindingSource2.DataSource = jobScheduleViewModels;
+                ultraGrid1.Refresh();
+                ultraGrid1.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
                 // Copying BackColor into BackColor2 removes the gradient. This is the neutral
                 // state that the branches below overwrite with red or green.
-                KrNaA6ZKex.Appearance.BackColor2 = KrNaA6ZKex.Appearance.BackColor;
-                M5NaGeZEno.Text = "Scheduling AUS";
+                ultraPanel2.Appearance.BackColor2 = ultraPanel2.Appearance.BackColor;
+                ultraLabel1.Text = "Scheduling AUS";
 
                 // Scheduling active in both the service and the UI takes precedence over the job
                 // count and is flagged red.
                 if (Singleton.Instance.Einstellung.WinformSchedulingActive && Singleton.Instance.Einstellung.ServiceSchedulingActive)
                 {
-                    KrNaA6ZKex.Appearance.BackColor2 = Color.Red;
-                    M5NaGeZEno.Text += " (Service UND UI)";
+                    ultraPanel2.Appearance.BackColor2 = Color.Red;
+                    ultraLabel1.Text += " (Service UND UI)";
                 }
                 else if (jobScheduleViewModels.Count > 0)
                 {
                     // This replaces the "Scheduling AUS" text, for example "3 Job(s) ausstehend.".
-                    M5NaGeZEno.Text = jobScheduleViewModels.Count().ToString() + " Job(s) ausstehend.";
+                    ultraLabel1.Text = jobScheduleViewModels.Count().ToString() + " Job(s) ausstehend.";
 
                     // Pending jobs with neither scheduler active are flagged red, because nothing
                     // will run them.
                     if (Singleton.Instance.Einstellung.WinformSchedulingActive == false && Singleton.Instance.Einstellung.ServiceSchedulingActive == false)
                     {
-                        KrNaA6ZKex.Appearance.BackColor2 = Color.Red;
-                        M5NaGeZEno.Text += " (KEIN Scheduling!)";
+                        ultraPanel2.Appearance.BackColor2 = Color.Red;
+                        ultraLabel1.Text += " (KEIN Scheduling!)";
                     }
                     else if (Singleton.Instance.Einstellung.WinformSchedulingActive == true)
-                        KrNaA6ZKex.Appearance.BackColor2 = System.Drawing.Color.DarkGreen;
+                        ultraPanel2.Appearance.BackColor2 = System.Drawing.Color.DarkGreen;
                     else if (Singleton.Instance.Einstellung.ServiceSchedulingActive == true)
                     {
-                        KrNaA6ZKex.Appearance.BackColor2 = System.Drawing.Color.DarkGreen;
+                        ultraPanel2.Appearance.BackColor2 = System.Drawing.Color.DarkGreen;
                     }
                 }
             }
@@ -177,22 +177,22 @@ namespace ReportOrganizer.WinFrm
             bool istGruppe2Tab = false;
             // With no active MDI tab both flags stay false, so both context groups are disabled
             // and their tabs hidden.
-            if (hYsarCHBnP.ActiveTab != null)
+            if (ultraTabbedMdiManager1.ActiveTab != null)
             {
                 // The comparison is against the resolved tab text, so renaming or localising a tab
                 // caption breaks this match.
-                istJobsTab = hYsarCHBnP.ActiveTab.TextResolved == "toolbar_ribbon_group_15";
-                istGruppe2Tab = hYsarCHBnP.ActiveTab.TextResolved == "toolbar_ribbon_group_2";
+                istJobsTab = ultraTabbedMdiManager1.ActiveTab.TextResolved == "toolbar_ribbon_group_15";
+                istGruppe2Tab = ultraTabbedMdiManager1.ActiveTab.TextResolved == "toolbar_ribbon_group_2";
             }
 
-            foreach (ToolBase t in o46awucPV1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_15"].Tools) t.SharedProps.Enabled = istJobsTab;
+            foreach (ToolBase t in ultraToolbarsManager1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_15"].Tools) t.SharedProps.Enabled = istJobsTab;
 
-            o46awucPV1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_2"].Tools["toolbar_ribbon_tool_1"].SharedProps.Enabled = istGruppe2Tab;
-            o46awucPV1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_2"].Tools["toolbar_ribbon_tool_2"].SharedProps.Enabled = istGruppe2Tab;
+            ultraToolbarsManager1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_2"].Tools["toolbar_ribbon_tool_1"].SharedProps.Enabled = istGruppe2Tab;
+            ultraToolbarsManager1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_2"].Tools["toolbar_ribbon_tool_2"].SharedProps.Enabled = istGruppe2Tab;
             // Tabs are looked up by the same keys as the groups, so tabs with those keys must
             // exist in the ribbon or the indexer lookup fails.
-            o46awucPV1.Ribbon.Tabs["toolbar_ribbon_group_15"].Visible = istJobsTab;
-            o46awucPV1.Ribbon.Tabs["toolbar_ribbon_group_2"].Visible = istGruppe2Tab;
+            ultraToolbarsManager1.Ribbon.Tabs["toolbar_ribbon_group_15"].Visible = istJobsTab;
+            ultraToolbarsManager1.Ribbon.Tabs["toolbar_ribbon_group_2"].Visible = istGruppe2Tab;
         }
 
         #region Vorber2_Licenze Feature-Freischaltung capturing
@@ -221,7 +221,7 @@ namespace ReportOrganizer.WinFrm
 
             // Only the exact licence name "Standard Master" gets the caption "Kundenpraxis". Every
             // other licence gets "Standard".
-            o46awucPV1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_3"].Caption = Singleton.Instance.SroLicenseManager.License.LicenseName == "Standard Master" ? "Kundenpraxis" : "Standard";
+            ultraToolbarsManager1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_3"].Caption = Singleton.Instance.SroLicenseManager.License.LicenseName == "Standard Master" ? "Kundenpraxis" : "Standard";
 
             // This expiry block runs last, so it overrides whatever the feature switches and the
             // scheduling toggle enabled above.
@@ -231,22 +231,22 @@ namespace ReportOrganizer.WinFrm
                 // side is turned off as well.
                 Singleton.Instance.Einstellung.WinformSchedulingActive = false;
                 Singleton.Instance.Einstellung.ServiceSchedulingActive = false;
-                o46awucPV1.Tools["menu_2_2_Login"].SharedProps.Enabled = false;
-                o46awucPV1.Tools["menu_2_3_Logout"].SharedProps.Enabled = false;
-                xPFaVBJGnj.Enabled = false;
-                n2uayLcCu3.Enabled = false;
+                ultraToolbarsManager1.Tools["menu_2_2_Login"].SharedProps.Enabled = false;
+                ultraToolbarsManager1.Tools["menu_2_3_Logout"].SharedProps.Enabled = false;
+                trayMenuItem2.Enabled = false;
+                trayMenuItem3.Enabled = false;
 
-                foreach (ToolBase t in o46awucPV1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_4"].Tools) t.SharedProps.Enabled = false;
-                foreach (ToolBase t in o46awucPV1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_3"].Tools) t.SharedProps.Enabled = false;
-                foreach (ToolBase t in o46awucPV1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_15"].Tools) t.SharedProps.Enabled = false;
-                foreach (ToolBase t in o46awucPV1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_2"].Tools) t.SharedProps.Enabled = false;
-                foreach (ToolBase t in o46awucPV1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_5"].Tools) t.SharedProps.Enabled = false;
+                foreach (ToolBase t in ultraToolbarsManager1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_4"].Tools) t.SharedProps.Enabled = false;
+                foreach (ToolBase t in ultraToolbarsManager1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_3"].Tools) t.SharedProps.Enabled = false;
+                foreach (ToolBase t in ultraToolbarsManager1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_15"].Tools) t.SharedProps.Enabled = false;
+                foreach (ToolBase t in ultraToolbarsManager1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_2"].Tools) t.SharedProps.Enabled = false;
+                foreach (ToolBase t in ultraToolbarsManager1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_5"].Tools) t.SharedProps.Enabled = false;
 
                 // Expired licences relabel the groups, hiding their normal captions until the next
                 // update runs.
-                o46awucPV1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_4"].Caption = "Login";
-                o46awucPV1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_3"].Caption = "Login";
-                o46awucPV1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_15"].Caption = "Jobs";
+                ultraToolbarsManager1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_4"].Caption = "Login";
+                ultraToolbarsManager1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_3"].Caption = "Login";
+                ultraToolbarsManager1.Ribbon.Tabs["toolbar_ribbon_tab_1"].Groups["toolbar_ribbon_group_15"].Caption = "Jobs";
             }
         }
         #endregion
@@ -305,10 +305,10 @@ namespace ReportOrganizer.WinFrm
                 Singleton.Instance.Einstellung.WinformSchedulingActive = true;
                 // Login and Logout, and the two controls, always toggle as opposite pairs.
                 // ToolbarsManagerUlm09SchedulingAus sets the reverse.
-                o46awucPV1.Tools["menu_2_2_Login"].SharedProps.Enabled = false;
-                o46awucPV1.Tools["menu_2_3_Logout"].SharedProps.Enabled = true;
-                xPFaVBJGnj.Enabled = false;
-                n2uayLcCu3.Enabled = true;
+                ultraToolbarsManager1.Tools["menu_2_2_Login"].SharedProps.Enabled = false;
+                ultraToolbarsManager1.Tools["menu_2_3_Logout"].SharedProps.Enabled = true;
+                trayMenuItem2.Enabled = false;
+                trayMenuItem3.Enabled = true;
             }
         }
 
@@ -318,10 +318,10 @@ namespace ReportOrganizer.WinFrm
         private void ToolbarsManagerUlm09SchedulingAus()
         {
             Singleton.Instance.Einstellung.WinformSchedulingActive = false;
-            o46awucPV1.Tools["menu_2_2_Login"].SharedProps.Enabled = true;
-            o46awucPV1.Tools["menu_2_3_Logout"].SharedProps.Enabled = false;
-            xPFaVBJGnj.Enabled = true;
-            n2uayLcCu3.Enabled = false;
+            ultraToolbarsManager1.Tools["menu_2_2_Login"].SharedProps.Enabled = true;
+            ultraToolbarsManager1.Tools["menu_2_3_Logout"].SharedProps.Enabled = false;
+            trayMenuItem2.Enabled = true;
+            trayMenuItem3.Enabled = false;
         }
 
         #endregion
@@ -333,12 +333,12 @@ namespace ReportOrganizer.WinFrm
             // controls are present.
             milelix.StyleService.StyleService.Standards(this.Controls, milelix.StyleService.Einstellung.ZahlenNichtsRechtsbündig);
             milelix.StyleService.StyleService.StyleLaden("Standard");
-            // The grid is bound through dClaREy1qp, so the queue refresh only swaps that binding
+            // The grid is bound through bindingSource2, so the queue refresh only swaps that binding
             // source's DataSource and the grid follows it.
-            dClaREy1qp.DataSource = LcNafKdHIY;
-            i4ZaHHPOxR.DataSource = dClaREy1qp;
-            i4ZaHHPOxR.DisplayLayout.Override.RowSelectorHeaderStyle = RowSelectorHeaderStyle.SeparateElement;
-            hYsarCHBnP.SplitterWidth = 18;
+            bindingSource2.DataSource = _jobSchedule;
+            ultraGrid1.DataSource = bindingSource2;
+            ultraGrid1.DisplayLayout.Override.RowSelectorHeaderStyle = RowSelectorHeaderStyle.SeparateElement;
+            ultraTabbedMdiManager1.SplitterWidth = 18;
         }
     }
 }

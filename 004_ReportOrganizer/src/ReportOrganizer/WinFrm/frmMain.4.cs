@@ -198,13 +198,13 @@ namespace ReportOrganizer.WinFrm
                     // the tray icon. The icon is shown only while the window is hidden this way.
                     if (WindowState == FormWindowState.Minimized)
                     {
-                        ueHaIkO9B0.Visible = true;
+                        notifyIcon1.Visible = true;
                         Hide();
                     }
                     else if (WindowState == FormWindowState.Normal ||
                         WindowState == FormWindowState.Maximized)
                     {
-                        ueHaIkO9B0.Visible = false;
+                        notifyIcon1.Visible = false;
                     }
                 }
         }
@@ -478,13 +478,13 @@ namespace ReportOrganizer.WinFrm
         }
         #endregion
 
-        #region T3eaDMon1P
+        #region ultraTrackBar1
         private void ultraTrackBar1_ValueChanged(object c, EventArgs d)
         {
             // Trackbar levels 0 to 5 are cumulative: each level enables one more feature than the
             // one before, in the order 01, 02, 03, 04, 10. For example, level 3 enables 01, 02 and
             // 03. A value that is not an int from 0 to 5 leaves all flags unchanged.
-            if ((this.T3eaDMon1P.Value as int?) == 0)
+            if ((this.ultraTrackBar1.Value as int?) == 0)
             {
                 Singleton.Instance.SroLicenseManager.License.EnableFeature01 = false;
                 Singleton.Instance.SroLicenseManager.License.EnableFeature02 = false;
@@ -493,7 +493,7 @@ namespace ReportOrganizer.WinFrm
                 Singleton.Instance.SroLicenseManager.License.EnableFeature10 = false;
             }
 
-            if (this.T3eaDMon1P.Value as int? == 1)
+            if (this.ultraTrackBar1.Value as int? == 1)
             {
                 Singleton.Instance.SroLicenseManager.License.EnableFeature01 = true;
                 Singleton.Instance.SroLicenseManager.License.EnableFeature02 = false;
@@ -502,7 +502,7 @@ namespace ReportOrganizer.WinFrm
                 Singleton.Instance.SroLicenseManager.License.EnableFeature10 = false;
             }
 
-            if (this.T3eaDMon1P.Value as int? == 2)
+            if (this.ultraTrackBar1.Value as int? == 2)
             {
                 Singleton.Instance.SroLicenseManager.License.EnableFeature01 = true;
                 Singleton.Instance.SroLicenseManager.License.EnableFeature02 = true;
@@ -511,7 +511,7 @@ namespace ReportOrganizer.WinFrm
                 Singleton.Instance.SroLicenseManager.License.EnableFeature10 = false;
             }
 
-            if (this.T3eaDMon1P.Value as int? == 3)
+            if (this.ultraTrackBar1.Value as int? == 3)
             {
                 Singleton.Instance.SroLicenseManager.License.EnableFeature01 = true;
                 Singleton.Instance.SroLicenseManager.License.EnableFeature02 = true;
@@ -520,7 +520,7 @@ namespace ReportOrganizer.WinFrm
                 Singleton.Instance.SroLicenseManager.License.EnableFeature10 = false;
             }
 
-            if (this.T3eaDMon1P.Value as int? == 4)
+            if (this.ultraTrackBar1.Value as int? == 4)
             {
                 Singleton.Instance.SroLicenseManager.License.EnableFeature01 = true;
                 Singleton.Instance.SroLicenseManager.License.EnableFeature02 = true;
@@ -530,7 +530,7 @@ namespace ReportOrganizer.WinFrm
             }
 
 
-            if (this.T3eaDMon1P.Value as int? == 5)
+            if (this.ultraTrackBar1.Value as int? == 5)
             {
                 Singleton.Instance.SroLicenseManager.License.EnableFeature01 = true;
                 Singleton.Instance.SroLicenseManager.License.EnableFeature02 = true;
@@ -553,7 +553,7 @@ namespace ReportOrganizer.WinFrm
             // Items are collected first and removed in a second loop, because removing from Items
             // while enumerating it would throw.
             List<ToolStripMenuItem> menuItemsToRemove = new List<ToolStripMenuItem>();
-            foreach (var item in XOKamW2nSy.Items)
+            foreach (var item in contextMenuStrip1.Items)
             {
                 if (item.GetType() == typeof(ToolStripMenuItem))
                 {
@@ -566,7 +566,7 @@ namespace ReportOrganizer.WinFrm
                 // survive each time the menu is rebuilt.
                 if (menuItem.ToString().Contains("Style"))
                 {
-                    XOKamW2nSy.Items.Remove(menuItem);
+                    contextMenuStrip1.Items.Remove(menuItem);
                 }
             }
 
@@ -574,7 +574,7 @@ namespace ReportOrganizer.WinFrm
             // text is the full file path.
             foreach (var file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + "Style", "*.xml"))
             {
-                ToolStripItem customMenuItem = XOKamW2nSy.Items.Add(file.ToString());
+                ToolStripItem customMenuItem = contextMenuStrip1.Items.Add(file.ToString());
                 customMenuItem.Click += this.StyleLaden_mnu_Click;
             }
 

@@ -65,9 +65,9 @@ namespace ReportOrganizer.WinFrm
 
                 MethodInvoker mi = () =>
                 {
-                    // Clearing r4qa94BqcG ends the loop in AnimateStatusPicture. That loop then
-                    // applies KkWaZqTiOe, so the colour set below is the one left showing.
-                    r4qa94BqcG = false;
+                    // Clearing _statusBlinkt ends the loop in AnimateStatusPicture. That loop then
+                    // applies _imgStatus, so the colour set below is the one left showing.
+                    _statusBlinkt = false;
                     if (sro32StatusModel != null)
                     {
                         // Only the exact string "running" counts as enabled. Any other value,
@@ -79,7 +79,7 @@ namespace ReportOrganizer.WinFrm
                             this.ultraToolbarsManager1.Tools["cmdSro32Restart"].SharedProps.Enabled = true;
                             this.ultraToolbarsManager1.Tools["cmdSro32Check"].SharedProps.Enabled = true;
 
-                            this.KkWaZqTiOe = Resources.Punkt_Gruen;
+                            this._imgStatus = Resources.Punkt_Gruen;
                             myPanel.Text = $"Service enabled";
 
                             // we need this property to know if we are allowed to send emails
@@ -92,7 +92,7 @@ namespace ReportOrganizer.WinFrm
                             this.ultraToolbarsManager1.Tools["cmdSro32Restart"].SharedProps.Enabled = true;
                             this.ultraToolbarsManager1.Tools["cmdSro32Check"].SharedProps.Enabled = true;
 
-                            this.KkWaZqTiOe = Resources.Punkt_Gelb;
+                            this._imgStatus = Resources.Punkt_Gelb;
                             myPanel.Text = $"Service disabled";
 
                             // we need this property to know if we are allowed to send emails
@@ -101,7 +101,7 @@ namespace ReportOrganizer.WinFrm
                     }
                     else
                     {
-                        this.KkWaZqTiOe = Resources.Punkt_Rot;
+                        this._imgStatus = Resources.Punkt_Rot;
                         myPanel.Text = $"Service unknown";
                         this.ultraToolbarsManager1.Tools["cmdSro32Start"].SharedProps.Enabled = false;
                         this.ultraToolbarsManager1.Tools["cmdSro32Stop"].SharedProps.Enabled = false;
@@ -132,7 +132,7 @@ namespace ReportOrganizer.WinFrm
             if (szText != null)
                 myStatusPanel.Text = szText;
 
-            VBS2jGJqQn();
+            StartmWorkThreadDoWorkAsync();
 
             // StartNew with an async lambda yields a nested task. This await finishes once the
             // inner method reaches its first await, not when the status has been applied.
@@ -189,8 +189,8 @@ namespace ReportOrganizer.WinFrm
             var myPanel = ultraStatusBar1.Panels["panelPicture"];
 
             // The loop alternates grey and yellow every 150 ms, so one blink cycle takes about 300
-            // ms. It runs until r4qa94BqcG is cleared.
-            while (r4qa94BqcG)
+            // ms. It runs until _statusBlinkt is cleared.
+            while (_statusBlinkt)
             {
                 Thread.Sleep(iSleep);
                 try
@@ -211,12 +211,12 @@ namespace ReportOrganizer.WinFrm
                 }
             }
 
-            // A null KkWaZqTiOe leaves the last blink image showing.
-            if (KkWaZqTiOe != null)
+            // A null _imgStatus leaves the last blink image showing.
+            if (_imgStatus != null)
             {
                 try
                 {
-                    this.Invoke((MethodInvoker)(() => myPanel.Appearance.Image = KkWaZqTiOe));
+                    this.Invoke((MethodInvoker)(() => myPanel.Appearance.Image = _imgStatus));
                 }
                 catch
                 {

@@ -13,24 +13,6 @@ namespace ReportOrganizer.WinFrm
         #region Namen der anderen Teile
         // frmMain.3/.4/.5/.6/.bildschirm name the controls and methods of frmMain.cs and the designer
         // under other names; these join them.
-        private UltraToolbarsManager o46awucPV1 => ultraToolbarsManager1;
-        private Infragistics.Win.UltraWinGrid.UltraGrid i4ZaHHPOxR => ultraGrid1;
-        private BindingSource dClaREy1qp => bindingSource2;
-        private System.Collections.Generic.List<Model.ViewModels.JobScheduleViewModel> LcNafKdHIY => _jobSchedule;
-        private Infragistics.Win.UltraWinTabbedMdi.UltraTabbedMdiManager hYsarCHBnP => ultraTabbedMdiManager1;
-        private Infragistics.Win.Misc.UltraPanel KrNaA6ZKex => ultraPanel2;
-        private Infragistics.Win.Misc.UltraLabel M5NaGeZEno => ultraLabel1;
-        private ToolStripMenuItem xPFaVBJGnj => trayMenuItem2;
-        private ToolStripMenuItem n2uayLcCu3 => trayMenuItem3;
-        private Infragistics.Win.UltraWinEditors.UltraTrackBar T3eaDMon1P => ultraTrackBar1;
-        private ContextMenuStrip XOKamW2nSy => contextMenuStrip1;
-        private NotifyIcon ueHaIkO9B0 => notifyIcon1;
-        private IContainer tQXa5nbKm3 => components;
-        private Bitmap KkWaZqTiOe { get => _imgTray; set => _imgTray = value; }
-        private bool r4qa94BqcG { get => _start; set => _start = value; }
-
-        private void mWorkThreadDoWorkAsync() => AnimateStatusPicture();
-        private void VBS2jGJqQn() => StartmWorkThreadDoWorkAsync();
         private void UpdateToolbarState() => AktualisierenRibbonLautAktivemTab();
         private void QueueHunter() => UltraLabelpendingJobs_ActiveJobQueue();
         private void Update00_Jobs() => UltraLabelpendingJobs_ActiveJobQueue();

@@ -29,9 +29,9 @@ namespace ReportOrganizer.WinFrm
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (tQXa5nbKm3 != null))
+            if (disposing && (components != null))
             {
-                tQXa5nbKm3.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

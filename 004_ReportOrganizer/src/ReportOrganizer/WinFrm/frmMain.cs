@@ -48,9 +48,9 @@ namespace ReportOrganizer.WinFrm
             _runningJobSearch = value;
         }
 
-        private bool _start = true;
+        private bool _statusBlinkt = true;
 
-        private Bitmap _imgTray;
+        private Bitmap _imgStatus;
 
         private IContainer components;
         private UltraExplorerBar ultraExplorerBar1;
