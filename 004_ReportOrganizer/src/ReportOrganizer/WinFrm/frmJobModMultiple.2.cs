@@ -21,16 +21,16 @@ namespace ReportOrganizer.WinFrm
             {
                 // Empty editors hold DBNull rather than null, so both are checked before the
                 // unboxing cast; with no value only the binding refresh runs.
-                if (UfpieFRiCC.Value != null && UfpieFRiCC.Value.GetType() != typeof(System.DBNull))
+                if (numIntervalHours.Value != null && numIntervalHours.Value.GetType() != typeof(System.DBNull))
                 {
                     // Hours convert to seconds and minutes, e.g. 2 hours gives 7200 seconds and
                     // 120 minutes; days are cleared since hours need not divide evenly.
-                    a8C7go4Me8.Value = (int)UfpieFRiCC.Value * 60 * 60;
-                    HMhi81Eef4.Value = (int)UfpieFRiCC.Value * 60;
-                    faKiZcdqeS.Value = DBNull.Value;      
+                    numIntervalValue.Value = (int)numIntervalHours.Value * 60 * 60;
+                    numIntervalMinutes.Value = (int)numIntervalHours.Value * 60;
+                    numIntervalDays.Value = DBNull.Value;      
                 }
                 // Pushes the converted values to the bound controls even when no conversion ran.
-                BxGdzb00BM.ResetBindings(false);
+                jobBindingSource.ResetBindings(false);
                 // Marks Enter as consumed so the form does not act on it further.
                 e.Handled = true;
             }
@@ -41,13 +41,13 @@ namespace ReportOrganizer.WinFrm
             {
                 // This handler reads the minutes editor; 90 minutes yields 5400 seconds, and hours
                 // and days are cleared.
-                if (HMhi81Eef4.Value != null && HMhi81Eef4.Value.GetType() != typeof(System.DBNull))
+                if (numIntervalMinutes.Value != null && numIntervalMinutes.Value.GetType() != typeof(System.DBNull))
                 {
-                    a8C7go4Me8.Value = (int)HMhi81Eef4.Value * 60;
-                    UfpieFRiCC.Value = DBNull.Value;
-                    faKiZcdqeS.Value = DBNull.Value;
+                    numIntervalValue.Value = (int)numIntervalMinutes.Value * 60;
+                    numIntervalHours.Value = DBNull.Value;
+                    numIntervalDays.Value = DBNull.Value;
                 }
-                BxGdzb00BM.ResetBindings(false);
+                jobBindingSource.ResetBindings(false);
                 e.Handled = true;
             }
         }
@@ -55,28 +55,28 @@ namespace ReportOrganizer.WinFrm
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (faKiZcdqeS.Value != null && faKiZcdqeS.Value.GetType() != typeof(System.DBNull))
+                if (numIntervalDays.Value != null && numIntervalDays.Value.GetType() != typeof(System.DBNull))
                 {
                     // One day gives 86400 seconds, 1440 minutes and 24 hours, so every unit is
                     // filled.
-                    a8C7go4Me8.Value = (int)faKiZcdqeS.Value * 24 * 60 * 60;
-                    HMhi81Eef4.Value = (int)faKiZcdqeS.Value * 24 * 60;
-                    UfpieFRiCC.Value = (int)faKiZcdqeS.Value * 24;
+                    numIntervalValue.Value = (int)numIntervalDays.Value * 24 * 60 * 60;
+                    numIntervalMinutes.Value = (int)numIntervalDays.Value * 24 * 60;
+                    numIntervalHours.Value = (int)numIntervalDays.Value * 24;
                 }
-                BxGdzb00BM.ResetBindings(false);
+                jobBindingSource.ResetBindings(false);
                 e.Handled = true;
             }
         }
         private void chkTimeoutDefault_CheckedChanged(object sender, EventArgs e)
         {
-            kP3ifCMDs5.Enabled = !C5li4w7uVm.Checked;     
+            numIntervalDayOfMonth.Enabled = !checkIntervalLastDayOfMonth.Checked;     
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.vBLdS5ptRs != null))
+            if (disposing && (this.components != null))
             {
-                this.vBLdS5ptRs.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }
