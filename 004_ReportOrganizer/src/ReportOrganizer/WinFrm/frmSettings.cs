@@ -18,7 +18,7 @@ namespace ReportOrganizer.WinFrm
     public partial class frmSettings : frm
     {
         private Bll _bll = new Bll(Singleton.Instance.Einstellung.ConnectionString);
-        // The designer (frmSettings.2.Designer.cs) creates these controls under other names.
+        // The designer (frmSettings.Designer.cs) creates these controls under other names.
         private BindingSource _bindingSource => settingBindingSource2;
         private UltraTabbedMdiManager ultraTabbedMdiManager;
         private OpenFileDialog crpdOpenFileDialog => openFileDialog1;

@@ -12,7 +12,7 @@ namespace ReportOrganizer.WinFrm;
 
 public partial class frmSettings : frm
 {
-	// The test mail reads the bound Setting row and the designer's (frmSettings.2.Designer.cs)
+	// The test mail reads the bound Setting row and the designer's (frmSettings.Designer.cs)
 	// controls under these names.
 	private Model.Models.Setting EmailType => Setting1;
 	private Infragistics.Win.UltraWinEditors.UltraTextEditor txtEmailTo => txtDefaultEmailSubject;

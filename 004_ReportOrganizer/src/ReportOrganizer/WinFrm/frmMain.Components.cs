@@ -11,7 +11,7 @@ namespace ReportOrganizer.WinFrm
     public partial class frmMain : frm, IBenachrichtigbar
     {
         #region Namen der anderen Teile
-        // frmMain.3/.4/.5/.6/.bildschirm name the controls and methods of frmMain.cs and the designer
+        // frmMain.Updates/.Events/.Timers/.ServiceStatus/.bildschirm name the controls and methods of frmMain.cs and the designer
         // under other names; these join them.
         private void UpdateToolbarState() => AktualisierenRibbonLautAktivemTab();
         private void QueueHunter() => UltraLabelpendingJobs_ActiveJobQueue();
