@@ -419,7 +419,7 @@ namespace ReportOrganizer
         {
             // The job is loaded first because each new connection row is attached to this same
             // entity.
-            var existingConnection = sMoX2VX7Zo.GetJobByID(jobId);
+            var existingConnection = bll.GetJobByID(jobId);
 
             // Delete existing Job connectioon.
             if (existingConnection.JobConnection != null)
@@ -427,7 +427,7 @@ namespace ReportOrganizer
                 // ToList takes a snapshot, so deleting rows does not alter the collection being
                 // iterated.
                 foreach (var connection in existingConnection.JobConnection.ToList())
-                    sMoX2VX7Zo.DeleteJobConnection(connection);
+                    bll.DeleteJobConnection(connection);
             }
 
             // Add report main connection.
@@ -440,7 +440,7 @@ namespace ReportOrganizer
                 jc.Password = connection.Password;
                 jc.IntegratedSecurity = connection.IntegratedSecurity;
                 jc.Job = existingConnection;
-                sMoX2VX7Zo.AddJobConnection(jc);
+                bll.AddJobConnection(jc);
             }
 
             // Add report subreport connection.
@@ -455,7 +455,7 @@ namespace ReportOrganizer
                     jc.ServerName = connection.ServerName;
                     jc.UserID = connection.UserID;
                     jc.Job = existingConnection;
-                    sMoX2VX7Zo.AddJobConnection(jc);
+                    bll.AddJobConnection(jc);
                 }
             }
         }
@@ -467,7 +467,7 @@ namespace ReportOrganizer
         /// <param name="jobId">The ID of the job the parameters belong to.</param>
         private void SaveJobParameter(int jobId, ReportDocument report)
         {
-            var existingParameter = sMoX2VX7Zo.GetJobByID(jobId);
+            var existingParameter = bll.GetJobByID(jobId);
 
             // Delete existing Job Parameter.
             if (existingParameter.JobParameter != null)
@@ -477,13 +477,13 @@ namespace ReportOrganizer
                 foreach (var parameter in existingParameter.JobParameter.ToList())
                 {
                     foreach (var value in parameter.JobParameterMultipleValue.ToList())
-                        sMoX2VX7Zo.DeleteJobParameterMultipleValue(value);
+                        bll.DeleteJobParameterMultipleValue(value);
                 }
 
                 // A fresh ToList snapshot is taken because the earlier deletes may have changed
                 // the tracked collection.
                 foreach (var parameter in existingParameter.JobParameter.ToList())
-                    sMoX2VX7Zo.DeleteJobParameter(parameter);
+                    bll.DeleteJobParameter(parameter);
             }
 
             // Add Job Parameter
@@ -503,7 +503,7 @@ namespace ReportOrganizer
                     jp.DiscreteOrRangeKind = it.DiscreteOrRangeKind.ToString();
                     jp.Optional = it.IsOptionalPrompt;
                     jp.Job = existingParameter;
-                    sMoX2VX7Zo.AddJobParameter(jp);
+                    bll.AddJobParameter(jp);
                 }
             }
         }
@@ -558,7 +558,7 @@ namespace ReportOrganizer
                 {
                     // This retry notice is written only when LogRetry is set. It is logged in
                     // Success mode so that a retry is not counted as an error.
-                    if(GdGXZtsAcg.LogRetry) Log("SendEmail_To_", job.Name, job.ID, attachmentFilename, processProgress, processStatus, processMessage, processRunDate, "", "StatusCode:" + se.Message + " InnerException:" + se.InnerException?.Message, 1, LoggerMode.Success);
+                    if(settings.LogRetry) Log("SendEmail_To_", job.Name, job.ID, attachmentFilename, processProgress, processStatus, processMessage, processRunDate, "", "StatusCode:" + se.Message + " InnerException:" + se.InnerException?.Message, 1, LoggerMode.Success);
 
                     var random = new Random();
                     // The wait is a random whole number of milliseconds from 1000 to 9999, since
@@ -617,7 +617,7 @@ namespace ReportOrganizer
         {
             // A separate Bll is opened and saved at once. This makes each countdown step visible
             // to other readers of the job while this thread is still sleeping.
-            using (var bll = new Bll(LGHXNZLUe9))
+            using (var bll = new Bll(connectionString))
             {
                 var job = bll.GetJobByID(jobID);
                 job.Status = v;

@@ -424,7 +424,7 @@ namespace ReportOrganizer
             if (destination.JobDestinationExcelFormatOptionID != null)
             {
                 // The option record is loaded by its ID each time this runs.
-                JobDestinationExcelFormatOption excelDataOnlyFormatOptions = sMoX2VX7Zo.GetJobDestinationExcelFormatOptionByID(destination.JobDestinationExcelFormatOptionID.Value);
+                JobDestinationExcelFormatOption excelDataOnlyFormatOptions = bll.GetJobDestinationExcelFormatOptionByID(destination.JobDestinationExcelFormatOptionID.Value);
                 ExcelDataOnlyFormatOptions formatOptions = new ExcelDataOnlyFormatOptions();
                 formatOptions.ExportObjectFormatting = excelDataOnlyFormatOptions.ExportObjectFormatting;
                 formatOptions.ExcelUseConstantColumnWidth = excelDataOnlyFormatOptions.ExcelUseConstantColumnWidth;
@@ -459,10 +459,10 @@ namespace ReportOrganizer
         public void Dispose()
         {
             // The references are cleared before the held object is disposed.
-            LGHXNZLUe9 = null;
-            PbmXHh8ix6 = null;
+            connectionString = null;
+            licenseConnectionStringPw = null;
 
-            sMoX2VX7Zo.Dispose();
+            bll.Dispose();
         }
         //---------------------------------------------------------------------------
     }

@@ -23,8 +23,8 @@ namespace ReportOrganizer
 		public BindingList<LogViewModel> GetAllLogViewModel(Expression<Func<Log, bool>> predicate = null)
 		{
 			// Each call replaces the shared Bll instance that the other members here also use.
-			dX49b2StKQ = new Bll(wiL9S6JSPi);
-			var list = dX49b2StKQ.GetAllLogQueryable(predicate)
+			bll = new Bll(connectionString);
+			var list = bll.GetAllLogQueryable(predicate)
 			.Where(l => l.Level == 1)
 			.OrderByDescending(l => l.ID)
 			.Take(1000)
@@ -64,7 +64,7 @@ namespace ReportOrganizer
 		public void f01MigrateDatabaseToLatestVersion()
 		{
 			Configuration configuration = new ReportOrganizer.Mig.Migrations.Configuration();
-			configuration.TargetDatabase = new DbConnectionInfo(wiL9S6JSPi, "System.Data.SqlClient");
+			configuration.TargetDatabase = new DbConnectionInfo(connectionString, "System.Data.SqlClient");
 			// This only registers the initializer; the migration runs when a context is first
 			// initialized, so the log entry below is written before it happens.
 			Database.SetInitializer(new MigrateDatabaseToLatestVersion<ReportOrganizerContext, ReportOrganizer.Mig.Migrations.Configuration>(false, configuration));
@@ -76,7 +76,7 @@ namespace ReportOrganizer
 		public List<JobScheduleViewModel> GetPendingJobs(DateTime dt)
 		{
 			// The cutoff is strict, so a job whose next export time equals dt is not pending yet.
-			var queryPending = dX49b2StKQ.GetAllJobQueryable(j => j.Active == true && j.DatumNextExportAfter < dt);
+			var queryPending = bll.GetAllJobQueryable(j => j.Active == true && j.DatumNextExportAfter < dt);
 			var list = queryPending.Select(j => new JobScheduleViewModel()
 			{
 				JobID = j.ID,
@@ -158,16 +158,16 @@ namespace ReportOrganizer
 			log.AssemblyCreationTime = File.GetCreationTime(Assembly.GetExecutingAssembly().Location);
 			log.Level = iLevel;
 			log.LoggerMode = loggerMode.ToString();
-			dX49b2StKQ.AddLog(log);
+			bll.AddLog(log);
 			// Each entry is saved at once, one database round trip per call.
-			dX49b2StKQ._SaveChanges();
+			bll._SaveChanges();
 		}
 
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void LogDeleteAll()
 		{
-			dX49b2StKQ.DeleteAllLog();
+			bll.DeleteAllLog();
 		}
 	}
 }

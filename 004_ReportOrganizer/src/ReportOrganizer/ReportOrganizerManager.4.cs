@@ -262,7 +262,7 @@ namespace ReportOrganizer
     {
       // Logins are applied before Refresh, so any saved data is reloaded using the job's
       // credentials. Parameters are applied after the refresh.
-      Job jobById = this.dX49b2StKQ.GetJobByID(iJobID);
+      Job jobById = this.bll.GetJobByID(iJobID);
       ReportDocument document = new ReportDocument();
       try
       {
@@ -312,7 +312,7 @@ namespace ReportOrganizer
       // Jobs are only counted for limited licences.
       if (lizenzlautLizenz.AnzErlaubt != int.MaxValue)
       {
-        lizenzlautLizenz.AnzVerwendet = Queryable.Count<Job>(this.dX49b2StKQ.GetAllJobQueryable(null));
+        lizenzlautLizenz.AnzVerwendet = Queryable.Count<Job>(this.bll.GetAllJobQueryable(null));
         // Being over the limit makes the licence invalid. Being exactly at the limit only blocks
         // new jobs. Example: 3 allowed and 3 used gives IsErlaubt true and MaxErreicht true.
         if (lizenzlautLizenz.AnzVerwendet > lizenzlautLizenz.AnzErlaubt)
@@ -328,8 +328,8 @@ namespace ReportOrganizer
     {
       // job1 is tracked and is changed by the overwrite calls below. job2 is an untracked snapshot
       // of the stored values, taken before those changes.
-      Job job1 = Queryable.FirstOrDefault<Job>(Queryable.Where<Job>(this.dX49b2StKQ.db.Job, x => x.ID == iJobID));
-      Job job2 = Queryable.FirstOrDefault<Job>(Queryable.Where<Job>(this.dX49b2StKQ.db.Job.AsNoTracking(), x => x.ID == iJobID));
+      Job job1 = Queryable.FirstOrDefault<Job>(Queryable.Where<Job>(this.bll.db.Job, x => x.ID == iJobID));
+      Job job2 = Queryable.FirstOrDefault<Job>(Queryable.Where<Job>(this.bll.db.Job.AsNoTracking(), x => x.ID == iJobID));
       ReportDocument document = new ReportDocument();
       try
       {
@@ -399,32 +399,32 @@ namespace ReportOrganizer
           }
         }
       }
-      this.dX49b2StKQ._SaveChanges();
+      this.bll._SaveChanges();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void Delivery2_SetJobDelivered(int jobID, DateTime dtAusgehendVon)
     {
-      Job jobById = this.dX49b2StKQ.GetJobByID(jobID);
+      Job jobById = this.bll.GetJobByID(jobID);
       // The job may have been deleted while a delivery was running. The caller receives an
       // exception and nothing is saved.
       if (jobById == null)
         throw new Exception("Job wurde gelöscht");
       jobById.DatumLastExport = new DateTime?(dtAusgehendVon);
-      this.dX49b2StKQ._SaveChanges();
+      this.bll._SaveChanges();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void Delivery3_SetJobNext(int jobID, DateTime dtAusgehendVon)
     {
-      Job jobById = this.dX49b2StKQ.GetJobByID(jobID);
+      Job jobById = this.bll.GetJobByID(jobID);
       if (jobById == null)
         throw new Exception("Job wurde gelöscht");
       // The next time is worked out from the stored job, and CalculateNextDelivery also normalises
       // its time fields before the save.
       jobById.DatumNextExportAfter = this.CalculateNextDelivery(jobById, dtAusgehendVon);
       jobById.Modstamp = new DateTime?(DateTime.Now);
-      this.dX49b2StKQ._SaveChanges();
+      this.bll._SaveChanges();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -451,7 +451,7 @@ namespace ReportOrganizer
           string userId2 = jobConnection.UserID;
           // A null, empty or "NULL" password is passed on as an empty string instead of being
           // decrypted.
-          string str = jobConnection.Password != null && !(jobConnection.Password == "") && !(jobConnection.Password == "NULL") ? EncryptDecryptTextService.DecryptText(jobConnection.Password, this.I4r9DREZRm) : "";
+          string str = jobConnection.Password != null && !(jobConnection.Password == "") && !(jobConnection.Password == "NULL") ? EncryptDecryptTextService.DecryptText(jobConnection.Password, this.licenseConnectionStringPw) : "";
           bool? nullable = jobConnection.IntegratedSecurity;
           if (nullable.GetValueOrDefault() && nullable.HasValue)
           {

@@ -203,9 +203,9 @@ namespace ReportOrganizer
 
         public void Dispose()
         {
-            wiL9S6JSPi = null;
-            I4r9DREZRm = null;
-            dX49b2StKQ.Dispose();
+            connectionString = null;
+            licenseConnectionStringPw = null;
+            bll.Dispose();
         }
 
         /// <summary>
@@ -386,7 +386,7 @@ namespace ReportOrganizer
             // earlier export on this document stay in effect.
             if (jobDestination.JobDestinationExcelFormatOptionID.HasValue)
             {
-                JobDestinationExcelFormatOption option = dX49b2StKQ.GetJobDestinationExcelFormatOptionByID(jobDestination.JobDestinationExcelFormatOptionID.Value);
+                JobDestinationExcelFormatOption option = bll.GetJobDestinationExcelFormatOptionByID(jobDestination.JobDestinationExcelFormatOptionID.Value);
                 ExcelDataOnlyFormatOptions dataOnlyOptions = new ExcelDataOnlyFormatOptions();
                 dataOnlyOptions.ExportObjectFormatting = option.ExportObjectFormatting;
                 dataOnlyOptions.ExcelUseConstantColumnWidth = option.ExcelUseConstantColumnWidth;

@@ -350,13 +350,13 @@ namespace ReportOrganizer
         private void SaveConnectionProperties(int jobID, ReportDocument rd)
         {
 
-            Job job = dX49b2StKQ.GetJobByID(jobID);
+            Job job = bll.GetJobByID(jobID);
 
             if (job.JobConnection != null)
             {
                 // ToList copies the collection first, so deleting entries does not change the
                 // collection while it is being enumerated.
-                foreach (var jc in job.JobConnection.ToList()) dX49b2StKQ.DeleteJobConnection(jc);
+                foreach (var jc in job.JobConnection.ToList()) bll.DeleteJobConnection(jc);
             }
 
             foreach (CrystalDecisions.CrystalReports.Engine.InternalConnectionInfo diconinfo in rd.DataSourceConnections)
@@ -369,7 +369,7 @@ namespace ReportOrganizer
                 jobConnection.Password = diconinfo.Password;
                 jobConnection.IntegratedSecurity = diconinfo.IntegratedSecurity;
                 jobConnection.Job = job;
-                dX49b2StKQ.AddJobConnection(jobConnection);
+                bll.AddJobConnection(jobConnection);
             }
 
             // Subreport connections are stored alongside the main report's connections in one flat
@@ -387,7 +387,7 @@ namespace ReportOrganizer
                     jobConnection.ServerName = diconinfo.ServerName;
                     jobConnection.UserID = diconinfo.UserID;
                     jobConnection.Job = job;
-                    dX49b2StKQ.AddJobConnection(jobConnection);
+                    bll.AddJobConnection(jobConnection);
                 }
             }
         }
@@ -399,19 +399,19 @@ namespace ReportOrganizer
         private void SaveParameters(int jobID, ReportDocument rd)
         {
 
-            Job job = dX49b2StKQ.GetJobByID(jobID);
+            Job job = bll.GetJobByID(jobID);
 
             if (job.JobParameter != null)
             {
                 foreach (var jp in job.JobParameter.ToList())
                 {
-                    foreach (var jpmv in jp.JobParameterMultipleValue.ToList()) dX49b2StKQ.DeleteJobParameterMultipleValue(jpmv);
+                    foreach (var jpmv in jp.JobParameterMultipleValue.ToList()) bll.DeleteJobParameterMultipleValue(jpmv);
                 }
             }
 
             if (job.JobParameter != null)
             {
-                foreach (var jp in job.JobParameter.ToList()) dX49b2StKQ.DeleteJobParameter(jp);
+                foreach (var jp in job.JobParameter.ToList()) bll.DeleteJobParameter(jp);
             }
 
             foreach (ParameterFieldDefinition jobParameterElement in rd.DataDefinition.ParameterFields)
@@ -432,7 +432,7 @@ namespace ReportOrganizer
                     jp.Optional = jobParameterElement.IsOptionalPrompt;
                     jp.Job = job;
 
-                    dX49b2StKQ.AddJobParameter(jp);
+                    bll.AddJobParameter(jp);
 
                 }
             }
@@ -479,7 +479,7 @@ namespace ReportOrganizer
                 {
                     // This retry notice is logged with success status because a busy mailbox is
                     // treated as recoverable. It is written only when LogRetry is set.
-                    if (RM69UO6e1K.LogRetry) Log("ReportOrganizerManager.Send", job.Name, job.ID, Recipient, CC, BCC, Subject, XRID, "", "SmtpStatusCode.MailboxBusy: " + exception.Message + " " + (exception.InnerException != null ? exception.InnerException.Message : ""), 1, LoggerMode.Success);
+                    if (settings.LogRetry) Log("ReportOrganizerManager.Send", job.Name, job.ID, Recipient, CC, BCC, Subject, XRID, "", "SmtpStatusCode.MailboxBusy: " + exception.Message + " " + (exception.InnerException != null ? exception.InnerException.Message : ""), 1, LoggerMode.Success);
 
                     // The wait is a random 1000 to 9999 ms, so jobs that hit a busy mailbox
                     // together do not all retry at the same moment.
@@ -528,7 +528,7 @@ namespace ReportOrganizer
         private void UpdateJobStatus(int jobID, string status)
         {
 
-            using (Bll blll = new Bll(wiL9S6JSPi))
+            using (Bll blll = new Bll(connectionString))
             {
                 Job job = blll.GetJobByID(jobID);
                 job.Status = status;

@@ -40,33 +40,33 @@ namespace ReportOrganizer
         }
 
         public async Task Job1_ExportJobAsync(int jobID) {
-            var job = dX49b2StKQ.GetJobByID(jobID); if (job == null) throw new Exception("Fehlerhafte Job-ID");
+            var job = bll.GetJobByID(jobID); if (job == null) throw new Exception("Fehlerhafte Job-ID");
             if (job.JobDestination.Count() == 0) Log("Job1-Start", job.Name, job.ID, "", "", "", "", "", "", "Es wurden keine Zielverzeichnisse für den Job angelegt.", 1, LoggerMode.Error);
             var sw = (JobStatisticsDetail) null;
             var jobStats = (JobStatistics) null;
             // Statistics are saved with only a start time first; end time and duration are
             // added when the run finishes, whether or not it fails.
             if (this.AppSetting().IsJobStats) {
-                jobStats = dX49b2StKQ.db.JobStatistics.Where(x => x.JobID == job.ID).FirstOrDefault();
+                jobStats = bll.db.JobStatistics.Where(x => x.JobID == job.ID).FirstOrDefault();
                 if (jobStats == null) {
                     jobStats = new JobStatistics();
                     jobStats.JobID = jobID;
-                    dX49b2StKQ.db.JobStatistics.Add(jobStats);
+                    bll.db.JobStatistics.Add(jobStats);
                 }
                 sw = new JobStatisticsDetail();
                 sw.DateStart = DateTime.Now;
                 if (jobStats.JobStatisticsDetail == null) jobStats.JobStatisticsDetail = new List<JobStatisticsDetail>();
                 jobStats.JobStatisticsDetail.Add(sw);
-                dX49b2StKQ._SaveChanges();
+                bll._SaveChanges();
             }
             job.Status = "wird gestartet"; if (job.IsSync == true) job.Status = "wird synchronisiert"; if (job.IsBursting) job.Status = "wird ausgeführt - Bursting"; job.Modstamp = DateTime.Now;
-            dX49b2StKQ._SaveChanges();
+            bll._SaveChanges();
             var rd = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
             try {
                 // If loading fails the status is cleared before rethrowing, so the job is not left
                 // showing a running state.
                 try { rd.Load(job.SourceFile); Log("Job1-LoadReport", job.Name, job.ID, "", "", "", "", "", "", "Bericht wird erfolgreich geladen", 2, LoggerMode.Debug); }
-                catch (Exception c) { job.Status = string.Empty; job.Modstamp = DateTime.Now; dX49b2StKQ._SaveChanges(); Log("Job1-LoadReport", job.Name, job.ID, "", "", "", "", "", "", "Error: " + c.Message, 1, LoggerMode.Error); throw; }
+                catch (Exception c) { job.Status = string.Empty; job.Modstamp = DateTime.Now; bll._SaveChanges(); Log("Job1-LoadReport", job.Name, job.ID, "", "", "", "", "", "", "Error: " + c.Message, 1, LoggerMode.Error); throw; }
                 // Logon and parameter override failures are only logged, not rethrown, so the
                 // export still runs with whatever values the report already holds.
                 try { this.AnmeldeinformationenÜberschreiben(job, rd); Log("Job1-OverwriteLogin", job.Name, job.ID, "", "", "", "", "", "", "Bericht wird erfolgreich geladen", 2, LoggerMode.Debug); }
@@ -116,9 +116,9 @@ namespace ReportOrganizer
                 }
                 // The last-export date is only updated when the whole export completes; on an
                 // exception the status is cleared before rethrowing.
-                job.DatumLastExport = DateTime.Now; job.Status = string.Empty; job.Modstamp = DateTime.Now; dX49b2StKQ._SaveChanges();
+                job.DatumLastExport = DateTime.Now; job.Status = string.Empty; job.Modstamp = DateTime.Now; bll._SaveChanges();
             }
-            catch { job.Status = string.Empty; job.Modstamp = DateTime.Now; dX49b2StKQ._SaveChanges(); throw; }
+            catch { job.Status = string.Empty; job.Modstamp = DateTime.Now; bll._SaveChanges(); throw; }
             finally {
             if (rd != null) rd.Dispose();
             rd = null;
@@ -128,7 +128,7 @@ namespace ReportOrganizer
                 // Duration is in seconds rounded to two places, e.g. a run of 12.3456 s is stored
                 // as 12.35.
                 sw.Duration = Math.Round(Convert.ToDecimal((sw.DateEnd.Value - sw.DateStart).TotalSeconds), 2);
-                dX49b2StKQ._SaveChanges();
+                bll._SaveChanges();
             }
             }
         }
