@@ -1,4 +1,4 @@
-// Stand-in for SQL Server / LocalDB (PLAN §3): EF6 code-based configuration that runs the project's own EF6 code
+// Stand-in for SQL Server / LocalDB: EF6 code-based configuration that runs the project's own EF6 code
 // on SQLite (System.Data.SQLite.EF6 1.0.115.5). A program chooses it in App.config:
 //   <entityFramework codeConfigurationType="SqlServer.SqliteDbConfiguration, SqlServer" />
 // A connection named with "System.Data.SqlClient" (ReportOrganizerManager.f01MigrateDatabaseToLatestVersion names it)

@@ -1,4 +1,4 @@
-// Stand-in for SQL Server (PLAN §3): EF6 MigrationSqlGenerator that turns the migration operations the
+// Stand-in for SQL Server: EF6 MigrationSqlGenerator that turns the migration operations the
 // ReportOrganizer migrations use, and their given T-SQL, into SQLite. Changes SQLite can't ALTER (foreign keys
 // on an existing table, AlterColumn) go out as a rebuild statement that SqliteRebuildInterceptor carries out.
 using System;

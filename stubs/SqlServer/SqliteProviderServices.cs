@@ -1,4 +1,4 @@
-// Stand-in for SQL Server / LocalDB (PLAN §3): the provider services of System.Data.SQLite.EF6, except that a
+// Stand-in for SQL Server / LocalDB: the provider services of System.Data.SQLite.EF6, except that a
 // database file that is missing or empty does not exist, and creating a database creates the file, as SQL Server
 // does for a new database. So EF's default initializer builds a new database through the migrations, as it does on
 // SQL Server (System.Data.SQLite.EF6 opens, and so creates, the file to answer "exists", and can't create one).

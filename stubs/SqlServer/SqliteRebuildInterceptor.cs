@@ -1,4 +1,4 @@
-// Stand-in for SQL Server (PLAN §3): carries out the table rebuilds that SqliteMigrationSqlGenerator asks for
+// Stand-in for SQL Server: carries out the table rebuilds that SqliteMigrationSqlGenerator asks for
 // (SQLite's documented 12-step procedure: new table, copy rows, drop, rename, indexes back, foreign key check).
 // The generator sees no schema; this interceptor reads it from the open migration connection.
 using System;
