@@ -87,13 +87,12 @@ namespace ReportOrganizer
                 }
                 catch (Exception ex)
                 {
-                    Exception exception = ex;
                     job.Status = string.Empty;
                     job.Modstamp = DateTime.Now;
                     bll._SaveChanges();
 
-                    Log("Quelldatei geladen", job.Name, job.ID, "", "", "", "", "", "", $"Fehler: {exception.Message}", 1, LoggerMode.Error);
-                    throw exception;
+                    Log("Quelldatei geladen", job.Name, job.ID, "", "", "", "", "", "", $"Fehler: {ex.Message}", 1, LoggerMode.Error);
+                    throw ex;
                 }
 
                 try
@@ -105,8 +104,7 @@ namespace ReportOrganizer
                 }
                 catch (Exception ex)
                 {
-                    Exception exception = ex;
-                    Log("Anmeldeinformationen überschrieben", job.Name, job.ID, "", "", "", "", "", "", $"Fehler: {exception.Message}", 1, LoggerMode.Error);
+                    Log("Anmeldeinformationen überschrieben", job.Name, job.ID, "", "", "", "", "", "", $"Fehler: {ex.Message}", 1, LoggerMode.Error);
                 }
 
                 // A report with saved data is refreshed after the logins are set, so the export
@@ -121,8 +119,7 @@ namespace ReportOrganizer
                 }
                 catch (Exception ex)
                 {
-                    Exception exception = ex;
-                    Log("Parameter überschrieben", job.Name, job.ID, "", "", "", "", "", "", $"Fehler: {exception.Message}", 1, LoggerMode.Error);
+                    Log("Parameter überschrieben", job.Name, job.ID, "", "", "", "", "", "", $"Fehler: {ex.Message}", 1, LoggerMode.Error);
                 }
 
                 // Optional prompts with no current value are marked as having no value, so the
