@@ -327,7 +327,7 @@ namespace ReportOrganizer.Tests
 
         private static void Reiter(frmJobMod f, string key)
         {
-            var reiter = C<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "Bqdx8Bd7M9");
+            var reiter = C<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "tabSteuerung");
             reiter.SelectedTab = reiter.Tabs[key];
             Pumpen();
         }

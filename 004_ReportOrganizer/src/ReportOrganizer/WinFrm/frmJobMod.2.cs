@@ -25,7 +25,7 @@ namespace ReportOrganizer.WinFrm
             // AsNoTracking reads the stored job apart from the tracked Job, so its values can be
             // copied over the parameters and connections that get rebuilt from the template.
             var JobVorlageInDb =
-                PY9k2ZkfkQ.db.Job.AsNoTracking()
+                JobBll.db.Job.AsNoTracking()
                     .FirstOrDefault(r => r.ID == Job.ID);
 
             ReportDocument crystalReportJob = new ReportDocument();
@@ -110,11 +110,11 @@ namespace ReportOrganizer.WinFrm
                 // again in the template.
                 if (JobVorlageInDb.JobParameter.Count > 0 || JobVorlageInDb.JobConnection.Count > 0)
                 {
-                    Bqdx8Bd7M9.Tabs[0].Appearance.ForeColor = System.Drawing.Color.Red;
-                    Bqdx8Bd7M9.Tabs[1].Appearance.ForeColor = System.Drawing.Color.Red;
+                    tabSteuerung.Tabs[0].Appearance.ForeColor = System.Drawing.Color.Red;
+                    tabSteuerung.Tabs[1].Appearance.ForeColor = System.Drawing.Color.Red;
 
-                    SBlNl6viq5.Text = "rot dargestellte Parameter/Connectionen wurden in der Vorlage (.rpt) gefunden!";
-                    SBlNl6viq5.Visible = true;
+                    lblVorlageHinweis.Text = "rot dargestellte Parameter/Connectionen wurden in der Vorlage (.rpt) gefunden!";
+                    lblVorlageHinweis.Visible = true;
                 }
             }
 
@@ -227,8 +227,8 @@ namespace ReportOrganizer.WinFrm
 
             // The Period and Timerange tabs follow the license feature list, not the flag passed
             // in; a null feature list hides both.
-            Bqdx8Bd7M9.Tabs["Period"].Visible = Singleton.Instance.SroLicenseManager.License.Feature != null && Singleton.Instance.SroLicenseManager.License.Feature.Contains("DateBetween");
-            Bqdx8Bd7M9.Tabs["Timerange"].Visible = Singleton.Instance.SroLicenseManager.License.Feature != null && Singleton.Instance.SroLicenseManager.License.Feature.Contains("Timerange");
+            tabSteuerung.Tabs["Period"].Visible = Singleton.Instance.SroLicenseManager.License.Feature != null && Singleton.Instance.SroLicenseManager.License.Feature.Contains("DateBetween");
+            tabSteuerung.Tabs["Timerange"].Visible = Singleton.Instance.SroLicenseManager.License.Feature != null && Singleton.Instance.SroLicenseManager.License.Feature.Contains("Timerange");
         }
 
         private void SroLizenzFeatureDetailSeitePressemitteilungAnzeigen(bool selb)
@@ -256,8 +256,8 @@ namespace ReportOrganizer.WinFrm
             Job.JobParameter = new List<JobParameter>();
             Job.JobDestination = new List<JobDestination>();
             Job.JobConnection = new List<JobConnection>();
-            IeJk0O68gT.Add(Job);
-            PY9k2ZkfkQ.AddJob(Job);
+            jobBindingSource.Add(Job);
+            JobBll.AddJob(Job);
 
             Job.Active = true;
 
@@ -333,7 +333,7 @@ namespace ReportOrganizer.WinFrm
 
             Job.ExcludeDays = string.Empty;
 
-            var itsetting = PY9k2ZkfkQ.GetSetting();
+            var itsetting = JobBll.GetSetting();
             // The last used sender and recipient are only filled in when the job has none yet.
             if (itsetting.LastFromEmail != null)
                 if (Job.MailFrom == null)
@@ -347,29 +347,29 @@ namespace ReportOrganizer.WinFrm
             Job.EmptyReportNotifyBody = itsetting.EmptyReportNotifyBody;
             Job.EmptyReportNotifySubject = itsetting.EmptyReportNotifySubject;
 
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.ResetBindings(false);
 
             // The file dialog opens in the last report folder, or the application directory if
             // none was stored.
-            if (PY9k2ZkfkQ.GetSetting().LastReportFolder != null)
+            if (JobBll.GetSetting().LastReportFolder != null)
             {
-                tlEk5BZ69P.InitialDirectory = PY9k2ZkfkQ.GetSetting().LastReportFolder;
+                ofdBericht.InitialDirectory = JobBll.GetSetting().LastReportFolder;
             }
             else
             {
-                tlEk5BZ69P.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                ofdBericht.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory;
             }
         }
 
         public void Bearbeiten(int ID)
         {
-            Job = PY9k2ZkfkQ.GetJobByID(ID);
+            Job = JobBll.GetJobByID(ID);
 
             foreach (var item in Job.JobParameter)
             {
                 // Loads the multiple values of each parameter explicitly, so JobParameterValue and
                 // the grid see their real count.
-                PY9k2ZkfkQ.db.Entry(item).Collection(curr => curr.JobParameterMultipleValue).Load();
+                JobBll.db.Entry(item).Collection(curr => curr.JobParameterMultipleValue).Load();
             }
 
             foreach (var item in Job.JobConnection)
@@ -379,8 +379,8 @@ namespace ReportOrganizer.WinFrm
                 item.Password = "******";
             }
 
-            IeJk0O68gT.Add(Job);
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.Add(Job);
+            jobBindingSource.ResetBindings(false);
 
             CalculateNextRun();
         }
@@ -411,7 +411,7 @@ namespace ReportOrganizer.WinFrm
             // The modification stamp is set last, after all other fields have been changed.
             Job.Modstamp = DateTime.Now;
 
-            SaveChanges(PY9k2ZkfkQ);
+            SaveChanges(JobBll);
         }
 
         private void CalculateNextRun()
@@ -429,7 +429,7 @@ namespace ReportOrganizer.WinFrm
                 nextrun = myReportOrganizerManager.CalculateNextDelivery(Job, today);
             }
 
-            ewuxmDFIUx.Value = nextrun;
+            dateNextRun.Value = nextrun;
 
             if (nextrun != null)
             {
@@ -437,22 +437,22 @@ namespace ReportOrganizer.WinFrm
                 // Minuten / 4 Sekunden".
                 TimeSpan ts = (TimeSpan)(nextrun - today);
 
-                WBpNqTglAc.Text = String.Format("{0} Tage / {1} Stunden / {2} Minuten / {3} Sekunden", ts.Days, ts.Hours, ts.Minutes, ts.Seconds);
+                lblCountdown.Text = String.Format("{0} Tage / {1} Stunden / {2} Minuten / {3} Sekunden", ts.Days, ts.Hours, ts.Minutes, ts.Seconds);
             }
             else
             {
-                WBpNqTglAc.Text = "";
+                lblCountdown.Text = "";
             }
         }
 
         public frmJobMod()
         {
-            PY9k2ZkfkQ = new Bll(Singleton.Instance.Einstellung.ConnectionString);
+            JobBll = new Bll(Singleton.Instance.Einstellung.ConnectionString);
             InitializeComponent();
 
             milelix.StyleService.StyleService.Standards(Controls);
 
-            PY9k2ZkfkQ = new Bll(Singleton.Instance.Einstellung.ConnectionString);
+            JobBll = new Bll(Singleton.Instance.Einstellung.ConnectionString);
 
             X4gNQlIAt5.DisplayLayout.Override.RowSelectorStyle = HeaderStyle.Default;
             X4gNQlIAt5.DisplayLayout.Override.RowSelectors = DefaultableBoolean.False;

@@ -183,7 +183,7 @@ namespace ReportOrganizer.WinFrm
 
         void StandardVerzeichnisseUebernehmen()
         {
-            Setting Setting = PY9k2ZkfkQ.GetSetting();
+            Setting Setting = JobBll.GetSetting();
 
             if (Job.SourceFile != null)
                 Setting.LastReportFolder = Path.GetDirectoryName(Job.SourceFile);
@@ -205,7 +205,7 @@ namespace ReportOrganizer.WinFrm
             Speichern();
             // Refreshes the bound controls after saving without rebuilding the schema (false),
             // while the dialog stays open.
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.ResetBindings(false);
         }
 
         void btnWeitere_Click(Object s, EventArgs e)
@@ -217,7 +217,7 @@ namespace ReportOrganizer.WinFrm
         {
             // The destination is created up front but added to Job.JobDestination only when the
             // edit dialog returns OK, so a cancelled edit never lands in the list.
-            var JobDestination = PY9k2ZkfkQ.NewDefaultJobDestination(Job);
+            var JobDestination = JobBll.NewDefaultJobDestination(Job);
 
             var f = new frmJobModDestMod();
             f.Neu(JobDestination);
@@ -225,7 +225,7 @@ namespace ReportOrganizer.WinFrm
             if (f.ShowDialog() == DialogResult.OK)
             {
                 Job.JobDestination.Add(JobDestination);
-                IeJk0O68gT.ResetBindings(false);
+                jobBindingSource.ResetBindings(false);
             }
 
             // The sub-dialog is shown modally, so it is disposed explicitly after use.
@@ -247,12 +247,12 @@ namespace ReportOrganizer.WinFrm
                 // The file-name context menu is attached only when the bursting manager has
                 // parameters to offer.
                 if (BurstingManagerV3 != null && BurstingManagerV3.Parameters.Count > 0)
-                    f.szFileNameUltraTextEditor.ContextMenuStrip = this.CrmKJMWXs7;
+                    f.szFileNameUltraTextEditor.ContextMenuStrip = this.cmsBursting;
 
                 f.Bearbeiten(JobDestination);
 
                 if (f.ShowDialog() == DialogResult.OK)
-                    IeJk0O68gT.ResetBindings(false);
+                    jobBindingSource.ResetBindings(false);
 
                 f.Dispose();
             }
@@ -268,10 +268,10 @@ namespace ReportOrganizer.WinFrm
             {
                 var JobDestination = (JobDestination)Drw.ListObject;
 
-                PY9k2ZkfkQ.DeleteJobDestination(JobDestination);
+                JobBll.DeleteJobDestination(JobDestination);
             }
 
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.ResetBindings(false);
             return;
         }
 
@@ -285,7 +285,7 @@ namespace ReportOrganizer.WinFrm
             Job.Monthly_Month_Feb = NeuerWert;
             Job.Monthly_Month_Mar = NeuerWert;
 
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.ResetBindings(false);
         }
 
         void btnApril_Click(Object s, EventArgs e)
@@ -296,7 +296,7 @@ namespace ReportOrganizer.WinFrm
             Job.Monthly_Month_May = NeuerWert;
             Job.Monthly_Month_Jun = NeuerWert;
 
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.ResetBindings(false);
         }
 
         void btnJuli_Click(Object s, EventArgs e)
@@ -307,7 +307,7 @@ namespace ReportOrganizer.WinFrm
             Job.Monthly_Month_Aug = NeuerWert;
             Job.Monthly_Month_Sep = NeuerWert;
 
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.ResetBindings(false);
         }
 
         void btnOktober_Click(Object s, EventArgs e)
@@ -318,7 +318,7 @@ namespace ReportOrganizer.WinFrm
             Job.Monthly_Month_Nov = NeuerWert;
             Job.Monthly_Month_Dec = NeuerWert;
 
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.ResetBindings(false);
         }
 
         void btnAllesMonate_Click(Object s, EventArgs e)
@@ -339,7 +339,7 @@ namespace ReportOrganizer.WinFrm
             Job.Monthly_Month_Nov = NeuerWert;
             Job.Monthly_Month_Dec = NeuerWert;
 
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.ResetBindings(false);
         }
 
         void btnBearbeitenConOver_Click(Object s, EventArgs e)
@@ -413,7 +413,7 @@ namespace ReportOrganizer.WinFrm
             Job.Daily_Weekday_Saturday = NeuerWert;
             Job.Daily_Weekday_Sunday = NeuerWert;
 
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.ResetBindings(false);
         }
 
         void btnBlaättern_Click(Object s, EventArgs e)

@@ -35,7 +35,7 @@ namespace ReportOrganizer.WinFrm
 
             // Reads the current item of the binding source, not the grid's ActiveRow, so the two
             // are expected to point at the same parameter.
-            var recordOut = (JobParameter) DQaxDCYVuv.Current;
+            var recordOut = (JobParameter) jobParameterBindingSource.Current;
 
             uvkxzkdQ8C.Visible = false;
             chQNFmXlBl.Visible = false;
@@ -167,15 +167,15 @@ namespace ReportOrganizer.WinFrm
                     fPAkHed6IX.Selected.Rows.Clear();
                     fPAkHed6IX.Rows[0].Selected = true;
 
-                    DQaxDCYVuv.ResetBindings(false);
+                    jobParameterBindingSource.ResetBindings(false);
                 }
 
-                Bqdx8Bd7M9.Tabs["Execution"].Appearance.ResetForeColor();           
+                tabSteuerung.Tabs["Execution"].Appearance.ResetForeColor();           
             }
 
             if(e.Tab.Key == "ExportFormat")
             {
-                Bqdx8Bd7M9.Tabs["ExportFormat"].Appearance.ResetForeColor();   
+                tabSteuerung.Tabs["ExportFormat"].Appearance.ResetForeColor();   
             }
         }
 
@@ -186,23 +186,23 @@ namespace ReportOrganizer.WinFrm
         /// </summary>
         private void btnNach_Click(object sender, EventArgs e)
         {
-            tlEk5BZ69P.FileName = "";
-            if (tlEk5BZ69P.ShowDialog() == DialogResult.OK)
+            ofdBericht.FileName = "";
+            if (ofdBericht.ShowDialog() == DialogResult.OK)
             {
-                if (File.Exists(tlEk5BZ69P.FileName))
+                if (File.Exists(ofdBericht.FileName))
                 {
 
-                    Job.SourceFile = tlEk5BZ69P.FileName;
+                    Job.SourceFile = ofdBericht.FileName;
 
 
                     if(Job.Name == null)
-                        Job.Name = Path.GetFileNameWithoutExtension(tlEk5BZ69P.FileName);
+                        Job.Name = Path.GetFileNameWithoutExtension(ofdBericht.FileName);
 
                     if(Job.MailSubject == null)
-                        Job.MailSubject = Path.GetFileNameWithoutExtension(tlEk5BZ69P.FileName);
+                        Job.MailSubject = Path.GetFileNameWithoutExtension(ofdBericht.FileName);
 
                     if(Job.MailTextHml == null)
-                        Job.MailTextHml = Path.GetFileNameWithoutExtension(tlEk5BZ69P.FileName);
+                        Job.MailTextHml = Path.GetFileNameWithoutExtension(ofdBericht.FileName);
                     
                     JobAktualisieren();
                 }
@@ -210,7 +210,7 @@ namespace ReportOrganizer.WinFrm
         }
 
         /// <summary>
-        /// Deletes every selected row of the multiple-value grid through PY9k2ZkfkQ. It returns
+        /// Deletes every selected row of the multiple-value grid through JobBll. It returns
         /// early when that grid has no active row. The parameter's ActiveRow is read on each pass
         /// but not used.
         /// </summary>
@@ -224,10 +224,10 @@ namespace ReportOrganizer.WinFrm
                 var recordOut = (JobParameter)fPAkHed6IX.ActiveRow.ListObject;
                 var selectObj = (JobParameterMultipleValue)row.ListObject;
 
-                PY9k2ZkfkQ.DeleteJobParameterMultipleValue(selectObj);
+                JobBll.DeleteJobParameterMultipleValue(selectObj);
             }
 
-            DQaxDCYVuv.ResetBindings(false);
+            jobParameterBindingSource.ResetBindings(false);
 
             SpeicherBtn_NF_ermitteln();
 
@@ -247,7 +247,7 @@ namespace ReportOrganizer.WinFrm
             recordInn.Value = value;
 
             recordOut.JobParameterMultipleValue.Add(recordInn);
-            DQaxDCYVuv.ResetBindings(false);
+            jobParameterBindingSource.ResetBindings(false);
 
         }
 
@@ -370,7 +370,7 @@ namespace ReportOrganizer.WinFrm
                     b27NTHWSx1.Value = DBNull.Value;
                 }
 
-                IeJk0O68gT.ResetBindings(false);
+                jobBindingSource.ResetBindings(false);
                 e.Handled = true;
             }
         }
@@ -391,7 +391,7 @@ namespace ReportOrganizer.WinFrm
                     b27NTHWSx1.Value = DBNull.Value;
                 }
 
-                IeJk0O68gT.ResetBindings(false);
+                jobBindingSource.ResetBindings(false);
                 e.Handled = true;
             }
         }
@@ -412,7 +412,7 @@ namespace ReportOrganizer.WinFrm
                     VBnNbEUR2Z.Value = (int)b27NTHWSx1.Value * 24;
                 }
 
-                IeJk0O68gT.ResetBindings(false);
+                jobBindingSource.ResetBindings(false);
                 e.Handled = true;
             }
         }
@@ -433,7 +433,7 @@ namespace ReportOrganizer.WinFrm
             Job.Sec_Sa = x;
             Job.Sec_Su = x;
 
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.ResetBindings(false);
         }
 
         private void FirstQuarter_CheckedChanged(object sender, EventArgs e)
@@ -443,7 +443,7 @@ namespace ReportOrganizer.WinFrm
             Job.Sec_Feb = x;
             Job.Sec_Mar = x;
 
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.ResetBindings(false);
         }
 
         private void SecondQuarter_CheckedChanged(object sender, EventArgs e)
@@ -453,7 +453,7 @@ namespace ReportOrganizer.WinFrm
             Job.Sec_May = x;
             Job.Sec_Jun = x;
 
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.ResetBindings(false);
         }
 
         private void ThirdQuarter_CheckedChanged(object sender, EventArgs e)
@@ -463,7 +463,7 @@ namespace ReportOrganizer.WinFrm
             Job.Sec_Aug = x;
             Job.Sec_Sep = x;
 
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.ResetBindings(false);
         }
 
         private void FourthQuarter_CheckedChanged(object sender, EventArgs e)
@@ -473,7 +473,7 @@ namespace ReportOrganizer.WinFrm
             Job.Sec_Nov = x;
             Job.Sec_Dec = x;
 
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.ResetBindings(false);
         }
 
         /// <summary>
@@ -496,7 +496,7 @@ namespace ReportOrganizer.WinFrm
             Job.Sec_Nov = x;
             Job.Sec_Dec = x;
 
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.ResetBindings(false);
         }
 
         /// <summary>
@@ -554,17 +554,17 @@ namespace ReportOrganizer.WinFrm
 
                     if (BurstingManagerV3.Parameters.Count > 0)
                     {
-                        CrmKJMWXs7.Items.Clear();
+                        cmsBursting.Items.Clear();
 
                         foreach (string paramName in BurstingManagerV3.Parameters)
-                            CrmKJMWXs7.Items.Add(paramName, Properties.Resources.Bursting, cmsBurstingClick);
+                            cmsBursting.Items.Add(paramName, Properties.Resources.Bursting, cmsBurstingClick);
 
-                        SS2kYP5EBi.ContextMenuStrip = CrmKJMWXs7;
-                        t3tkrejD4r.ContextMenuStrip = CrmKJMWXs7;
-                        kVnks9YAoL.ContextMenuStrip = CrmKJMWXs7;
-                        ainkAS8pJf.ContextMenuStrip = CrmKJMWXs7;
-                        gGCkmSBtyJ.ContextMenuStrip = CrmKJMWXs7;
-                        uIrkRdjVc9.ContextMenuStrip = CrmKJMWXs7;
+                        SS2kYP5EBi.ContextMenuStrip = cmsBursting;
+                        t3tkrejD4r.ContextMenuStrip = cmsBursting;
+                        kVnks9YAoL.ContextMenuStrip = cmsBursting;
+                        ainkAS8pJf.ContextMenuStrip = cmsBursting;
+                        gGCkmSBtyJ.ContextMenuStrip = cmsBursting;
+                        uIrkRdjVc9.ContextMenuStrip = cmsBursting;
                     }
 
 

@@ -168,7 +168,7 @@ namespace ReportOrganizer.WinFrm
 				this.Job.ExcludeDays = frmJobModAddExcludeDates.ultraTextEditor1.Text;
 				// ResetBindings(false) refreshes bound controls with the changed Job values
 				// without rebuilding the bound structure.
-				this.IeJk0O68gT.ResetBindings(false);
+				this.jobBindingSource.ResetBindings(false);
 			}
 		}
 
@@ -196,7 +196,7 @@ namespace ReportOrganizer.WinFrm
 			{
 				';'
 			});
-			this.IeJk0O68gT.ResetBindings(false);
+			this.jobBindingSource.ResetBindings(false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -218,7 +218,7 @@ namespace ReportOrganizer.WinFrm
 			{
 				';'
 			});
-			this.IeJk0O68gT.ResetBindings(false);
+			this.jobBindingSource.ResetBindings(false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -240,17 +240,17 @@ namespace ReportOrganizer.WinFrm
 			{
 				';'
 			});
-			this.IeJk0O68gT.ResetBindings(false);
+			this.jobBindingSource.ResetBindings(false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
-			// Epik6lZuRQ is disposed before the base Dispose, and only on the managed disposing
+			// designerComponents is disposed before the base Dispose, and only on the managed disposing
 			// path.
-			if (disposing && this.Epik6lZuRQ != null)
+			if (disposing && this.designerComponents != null)
 			{
-				this.Epik6lZuRQ.Dispose();
+				this.designerComponents.Dispose();
 			}
 			base.Dispose(disposing);
 		}

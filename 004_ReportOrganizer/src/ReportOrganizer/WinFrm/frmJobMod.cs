@@ -23,7 +23,7 @@ namespace ReportOrganizer.WinFrm
     public partial class frmJobMod : ReportOrganizer.WinFrm.frm, ReportOrganizer.WinFrm.IBenachrichtigbar
     {
         private Bll bl;
-        private Bll PY9k2ZkfkQ { get => bl; set => bl = value; }
+        private Bll JobBll { get => bl; set => bl = value; }
         private Job Job { get; set; }
 
         /// <summary>
@@ -396,7 +396,7 @@ namespace ReportOrganizer.WinFrm
         private void PresetSow(ReportDocument reportDocument)
         {
             ReadJobConnections(reportDocument);
-            IeJk0O68gT.ResetBindings(false);
+            jobBindingSource.ResetBindings(false);
         }
 
         /// <summary>
@@ -405,11 +405,11 @@ namespace ReportOrganizer.WinFrm
         private void EmptyTabsAusgrauen()
         {
             if (Job.JobParameter.Count == 0)
-                Bqdx8Bd7M9.Tabs["Execution"].Appearance.ForeColor = System.Drawing.Color.Gray;
+                tabSteuerung.Tabs["Execution"].Appearance.ForeColor = System.Drawing.Color.Gray;
             if (Job.JobConnection.Count == 0)
-                Bqdx8Bd7M9.Tabs["ExportFormat"].Appearance.ForeColor = System.Drawing.Color.Gray;
+                tabSteuerung.Tabs["ExportFormat"].Appearance.ForeColor = System.Drawing.Color.Gray;
             if (Job.JobDestination.Count == 0)
-                Bqdx8Bd7M9.Tabs["Destination"].Appearance.ForeColor = System.Drawing.Color.Gray;
+                tabSteuerung.Tabs["Destination"].Appearance.ForeColor = System.Drawing.Color.Gray;
         }
 
         /// <summary>
@@ -442,28 +442,28 @@ namespace ReportOrganizer.WinFrm
         }
 
         /// <summary>
-        /// The parameter, connection and destination grids show the lists of the job in IeJk0O68gT;
-        /// a reset of IeJk0O68gT shows their current content.
+        /// The parameter, connection and destination grids show the lists of the job in jobBindingSource;
+        /// a reset of jobBindingSource shows their current content.
         /// </summary>
-        private void IeJk0O68gT_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        private void jobBindingSource_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
-            var job = Aktuell(IeJk0O68gT) as Job;
-            ListeZeigen(DQaxDCYVuv, job?.JobParameter, typeof(JobParameter));
+            var job = Aktuell(jobBindingSource) as Job;
+            ListeZeigen(jobParameterBindingSource, job?.JobParameter, typeof(JobParameter));
             ListeZeigen(jobConnectionBindingSource, job?.JobConnection, typeof(JobConnection));
             ListeZeigen(jobDestinationBindingSource, job?.JobDestination, typeof(JobDestination));
         }
 
-        private void DQaxDCYVuv_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        private void jobParameterBindingSource_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
-            DQaxDCYVuv_CurrentChanged(sender, e);
+            jobParameterBindingSource_CurrentChanged(sender, e);
         }
 
         /// <summary>
         /// The multiple-value grid shows the values of the active parameter.
         /// </summary>
-        private void DQaxDCYVuv_CurrentChanged(object sender, EventArgs e)
+        private void jobParameterBindingSource_CurrentChanged(object sender, EventArgs e)
         {
-            ListeZeigen(jobParameterMultipleValueBindingSource, (Aktuell(DQaxDCYVuv) as JobParameter)?.JobParameterMultipleValue, typeof(JobParameterMultipleValue));
+            ListeZeigen(jobParameterMultipleValueBindingSource, (Aktuell(jobParameterBindingSource) as JobParameter)?.JobParameterMultipleValue, typeof(JobParameterMultipleValue));
         }
 
         /// <summary>
