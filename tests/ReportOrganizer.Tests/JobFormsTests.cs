@@ -40,11 +40,11 @@ namespace ReportOrganizer.Tests
                 Eingeben(C<UltraTextEditor>(f, "txtName"), "Umsatz");
                 Klick(f, "btnWeitere");
 
-                var parameter = C<UltraGrid>(f, "fPAkHed6IX");
+                var parameter = C<UltraGrid>(f, "dtgParam");
                 Assert.Equal(1, parameter.Rows.Count);
                 parameter.ActiveRow = parameter.Rows[0];
                 Klick(f, "btnBlaettern");
-                Eingeben(C<UltraTextEditor>(f, "XYJNgWWHYU"), "Müller");
+                Eingeben(C<UltraTextEditor>(f, "txtWertString"), "Müller");
 
                 Reiter(f, "Schedule");
                 var taeglich = C<UltraCheckEditor>(f, "z6XxsPBh4k");

@@ -105,7 +105,7 @@ namespace ReportOrganizer.WinFrm
                     }
                 }
 
-                fPAkHed6IX.Refresh();
+                dtgParam.Refresh();
                 // Red tabs and the label mark that stored parameters or connections were found
                 // again in the template.
                 if (JobVorlageInDb.JobParameter.Count > 0 || JobVorlageInDb.JobConnection.Count > 0)
@@ -241,8 +241,8 @@ namespace ReportOrganizer.WinFrm
             FNHxZdHKln.DisplayLayout.ColumnChooserEnabled = selb ? DefaultableBoolean.True : DefaultableBoolean.False;
             FNHxZdHKln.DisplayLayout.Override.RowSelectorHeaderStyle = selb ? RowSelectorHeaderStyle.ColumnChooserButton : RowSelectorHeaderStyle.None;
 
-            ti8xnbXwNU.DisplayLayout.Override.RowSelectorHeaderStyle = selb ? RowSelectorHeaderStyle.ColumnChooserButton : RowSelectorHeaderStyle.None;
-            fPAkHed6IX.DisplayLayout.Override.RowSelectorHeaderStyle = selb ? RowSelectorHeaderStyle.ColumnChooserButton : RowSelectorHeaderStyle.None;
+            dtgConnection.DisplayLayout.Override.RowSelectorHeaderStyle = selb ? RowSelectorHeaderStyle.ColumnChooserButton : RowSelectorHeaderStyle.None;
+            dtgParam.DisplayLayout.Override.RowSelectorHeaderStyle = selb ? RowSelectorHeaderStyle.ColumnChooserButton : RowSelectorHeaderStyle.None;
 
             QPrkeixUAe.Visible = selb;
             HjbKZM6obh.Visible = selb;
@@ -454,28 +454,28 @@ namespace ReportOrganizer.WinFrm
 
             JobBll = new Bll(Singleton.Instance.Einstellung.ConnectionString);
 
-            X4gNQlIAt5.DisplayLayout.Override.RowSelectorStyle = HeaderStyle.Default;
-            X4gNQlIAt5.DisplayLayout.Override.RowSelectors = DefaultableBoolean.False;
-            X4gNQlIAt5.DisplayLayout.Bands[0].ColHeadersVisible = false;
+            dtgMultipleValues.DisplayLayout.Override.RowSelectorStyle = HeaderStyle.Default;
+            dtgMultipleValues.DisplayLayout.Override.RowSelectors = DefaultableBoolean.False;
+            dtgMultipleValues.DisplayLayout.Bands[0].ColHeadersVisible = false;
 
             // Places the date editors and left-aligned controls at fixed positions, overriding the
             // designer layout.
             var vdate = new System.Drawing.Point(48, 19);
-            sgaNabuFVd.Location = vdate;
-            BC5NuJXKaQ.Location = new System.Drawing.Point(49, 19);
+            dateWertDateVon.Location = vdate;
+            dateWertDateTimeVon.Location = new System.Drawing.Point(49, 19);
 
             var vleft = new System.Drawing.Point(12, 22);
-            chQNFmXlBl.Location = vleft;
-            PaaNdsNnvw.Location = vleft;
-            PnuNCdhXxh.Location = vleft;
-            XYJNgWWHYU.Location = vleft;
-            bIgNWIUUro.Location = vleft;
-            ExXNL8nQBw.Location = vleft;
-            uvkxzkdQ8C.Location = vleft;
+            curWertCurrency.Location = vleft;
+            timeWertTime.Location = vleft;
+            dateWertDateTime.Location = vleft;
+            txtWertString.Location = vleft;
+            dateWertDate.Location = vleft;
+            numWertNumber.Location = vleft;
+            chkWertBool.Location = vleft;
 
             var vdate2 = new System.Drawing.Point(49, 41);
-            rDYNthHISF.Location = vdate2;
-            ksjN27PA97.Location = new System.Drawing.Point(48, 41);
+            dateWertDateTimeBis.Location = vdate2;
+            dateWertDateBis.Location = new System.Drawing.Point(48, 41);
         }
 
     }

@@ -16,29 +16,29 @@ namespace ReportOrganizer.WinFrm
         {
             frmJobMod_Init();
 
-            this.XY5NEkSmnZ.Items.Add(null, "");
-            this.XY5NEkSmnZ.Items.Add(((int)1).ToString(), ((int)1).ToString());
-            this.XY5NEkSmnZ.Items.Add(((int)2).ToString(), ((int)2).ToString());
-            this.XY5NEkSmnZ.Items.Add(((int)3).ToString(), ((int)3).ToString());
-            this.XY5NEkSmnZ.Items.Add(((int)4).ToString(), ((int)4).ToString());
-            this.XY5NEkSmnZ.Items.Add(((int)5).ToString(), ((int)5).ToString());
-            this.XY5NEkSmnZ.Items.Add(((int)6).ToString(), ((int)6).ToString());
-            this.XY5NEkSmnZ.Items.Add(((int)7).ToString(), ((int)7).ToString());
-            this.XY5NEkSmnZ.Items.Add(((int)8).ToString(), ((int)8).ToString());
-            this.XY5NEkSmnZ.Items.Add(((int)9).ToString(), ((int)9).ToString());
-            this.XY5NEkSmnZ.Items.Add(((int)10).ToString(), ((int)10).ToString());
-            this.XY5NEkSmnZ.Items.Add(((int)11).ToString(), ((int)11).ToString());
-            this.XY5NEkSmnZ.Items.Add(((int)12).ToString(), ((int)12).ToString());
-            this.XY5NEkSmnZ.Items.Add(((int)13).ToString(), ((int)13).ToString());
-            this.XY5NEkSmnZ.Items.Add(((int)14).ToString(), ((int)14).ToString());
-            this.XY5NEkSmnZ.Items.Add(((int)15).ToString(), ((int)15).ToString());
-            this.XY5NEkSmnZ.Items.Add(((int)16).ToString(), ((int)16).ToString());
+            this.cboDynamicParameterValue.Items.Add(null, "");
+            this.cboDynamicParameterValue.Items.Add(((int)1).ToString(), ((int)1).ToString());
+            this.cboDynamicParameterValue.Items.Add(((int)2).ToString(), ((int)2).ToString());
+            this.cboDynamicParameterValue.Items.Add(((int)3).ToString(), ((int)3).ToString());
+            this.cboDynamicParameterValue.Items.Add(((int)4).ToString(), ((int)4).ToString());
+            this.cboDynamicParameterValue.Items.Add(((int)5).ToString(), ((int)5).ToString());
+            this.cboDynamicParameterValue.Items.Add(((int)6).ToString(), ((int)6).ToString());
+            this.cboDynamicParameterValue.Items.Add(((int)7).ToString(), ((int)7).ToString());
+            this.cboDynamicParameterValue.Items.Add(((int)8).ToString(), ((int)8).ToString());
+            this.cboDynamicParameterValue.Items.Add(((int)9).ToString(), ((int)9).ToString());
+            this.cboDynamicParameterValue.Items.Add(((int)10).ToString(), ((int)10).ToString());
+            this.cboDynamicParameterValue.Items.Add(((int)11).ToString(), ((int)11).ToString());
+            this.cboDynamicParameterValue.Items.Add(((int)12).ToString(), ((int)12).ToString());
+            this.cboDynamicParameterValue.Items.Add(((int)13).ToString(), ((int)13).ToString());
+            this.cboDynamicParameterValue.Items.Add(((int)14).ToString(), ((int)14).ToString());
+            this.cboDynamicParameterValue.Items.Add(((int)15).ToString(), ((int)15).ToString());
+            this.cboDynamicParameterValue.Items.Add(((int)16).ToString(), ((int)16).ToString());
 
             this.FNHxZdHKln.DataBind();
             this.FNHxZdHKln.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
 
-            this.ti8xnbXwNU.DataBind();
-            this.ti8xnbXwNU.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
+            this.dtgConnection.DataBind();
+            this.dtgConnection.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
 
             ((UltraGridBase)this.cQLK8nM2sa).DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
             ((UltraGridBase)this.cQLK8nM2sa).DisplayLayout.Override.RowSelectorHeaderStyle = RowSelectorHeaderStyle.None;
@@ -345,10 +345,10 @@ namespace ReportOrganizer.WinFrm
         void btnBearbeitenConOver_Click(Object s, EventArgs e)
         {
             // Nothing happens without an active row, which also covers the double-click path.
-            if (this.ti8xnbXwNU.ActiveRow == null)
+            if (this.dtgConnection.ActiveRow == null)
                 return;
 
-            var JobConnection = (JobConnection)this.ti8xnbXwNU.ActiveRow.ListObject;
+            var JobConnection = (JobConnection)this.dtgConnection.ActiveRow.ListObject;
 
             var f = new frmJobModConMod();
             f.JobConnectionOverride = JobConnection;

@@ -30,108 +30,108 @@ namespace ReportOrganizer.WinFrm
         /// </summary>
         private void JobParameterFilter()
         {
-            if (fPAkHed6IX.ActiveRow == null)
+            if (dtgParam.ActiveRow == null)
                 return;
 
             // Reads the current item of the binding source, not the grid's ActiveRow, so the two
             // are expected to point at the same parameter.
             var recordOut = (JobParameter) jobParameterBindingSource.Current;
 
-            uvkxzkdQ8C.Visible = false;
-            chQNFmXlBl.Visible = false;
-            PnuNCdhXxh.Visible = false;
-            bIgNWIUUro.Visible = false;
-            ExXNL8nQBw.Visible = false;
-            XYJNgWWHYU.Visible = false;
-            PaaNdsNnvw.Visible = false;
-            sgaNabuFVd.Visible = false;
-            ksjN27PA97.Visible = false;
-            BC5NuJXKaQ.Visible = false;
-            rDYNthHISF.Visible = false;
-            EWuNBRQXjl.Visible = false;
-            Jl9NcsCqJA.Visible = false;
-            VSPNPnfft1.Visible = false;
-            mlFN6Wkkq0.Visible = false;
+            chkWertBool.Visible = false;
+            curWertCurrency.Visible = false;
+            dateWertDateTime.Visible = false;
+            dateWertDate.Visible = false;
+            numWertNumber.Visible = false;
+            txtWertString.Visible = false;
+            timeWertTime.Visible = false;
+            dateWertDateVon.Visible = false;
+            dateWertDateBis.Visible = false;
+            dateWertDateTimeVon.Visible = false;
+            dateWertDateTimeBis.Visible = false;
+            lblWertDateVon.Visible = false;
+            lblWertDateBis.Visible = false;
+            lblWertDateTimeVon.Visible = false;
+            lblWertDateTimeBis.Visible = false;
 
-            mAjx1L5d1q.Enabled = false;
-            uE7x3HhMey.Enabled = false;
-            xNlNhYCXYo.Enabled = false;
+            grpWert.Enabled = false;
+            grpDynamischesDatum.Enabled = false;
+            grpMehrfachwerte.Enabled = false;
 
-            rctNKvyus8.Visible = false;
-            iHuNOgs8Ne.Visible = false;
+            txtMultipleValue.Visible = false;
+            numMultipleValue.Visible = false;
 
             // The type names are compared as exact, case-sensitive strings.
             switch (recordOut.Type)
             {
                 case "Bool":
-                    uvkxzkdQ8C.Visible = true;
-                    mAjx1L5d1q.Enabled = true;
+                    chkWertBool.Visible = true;
+                    grpWert.Enabled = true;
                     break;
                 case "Currency":
-                    chQNFmXlBl.Visible = true;
-                    mAjx1L5d1q.Enabled = true;
+                    curWertCurrency.Visible = true;
+                    grpWert.Enabled = true;
                     break;
                 case "DateTime":
-                    mAjx1L5d1q.Enabled = true;
+                    grpWert.Enabled = true;
                     // Range parameters get two pairs of from/to editors. Discrete ones get a
-                    // single editor, and uE7x3HhMey is enabled only then.
+                    // single editor, and grpDynamischesDatum is enabled only then.
                     if (recordOut.DiscreteOrRangeKind == "Range")
                     {
-                        BC5NuJXKaQ.Visible = true;
-                        rDYNthHISF.Visible = true;
-                        VSPNPnfft1.Visible = true;
-                        mlFN6Wkkq0.Visible = true;
+                        dateWertDateTimeVon.Visible = true;
+                        dateWertDateTimeBis.Visible = true;
+                        lblWertDateTimeVon.Visible = true;
+                        lblWertDateTimeBis.Visible = true;
                     }
                     else
                     {
-                        uE7x3HhMey.Enabled = true;
-                        PnuNCdhXxh.Visible = true;
+                        grpDynamischesDatum.Enabled = true;
+                        dateWertDateTime.Visible = true;
                     }
                     break;
                 case "Date":
-                    mAjx1L5d1q.Enabled = true;
+                    grpWert.Enabled = true;
                     if (recordOut.DiscreteOrRangeKind == "Range")
                     {
-                        sgaNabuFVd.Visible = true;
-                        ksjN27PA97.Visible = true;
-                        EWuNBRQXjl.Visible = true;
-                        Jl9NcsCqJA.Visible = true;
+                        dateWertDateVon.Visible = true;
+                        dateWertDateBis.Visible = true;
+                        lblWertDateVon.Visible = true;
+                        lblWertDateBis.Visible = true;
                     }
                     else
                     {
-                        bIgNWIUUro.Visible = true;
-                        uE7x3HhMey.Enabled = true;
+                        dateWertDate.Visible = true;
+                        grpDynamischesDatum.Enabled = true;
                     }
                     break;
                 case "Number":
-                    ExXNL8nQBw.Visible = true;
-                    // Multi-value parameters enable the list controls (xNlNhYCXYo and the input
-                    // box) in place of mAjx1L5d1q.
+                    numWertNumber.Visible = true;
+                    // Multi-value parameters enable the list controls (grpMehrfachwerte and the input
+                    // box) in place of grpWert.
                     if(recordOut.EnableAllowMultipleValue)
                     {
-                        xNlNhYCXYo.Enabled = true;
-                        iHuNOgs8Ne.Visible = true;
+                        grpMehrfachwerte.Enabled = true;
+                        numMultipleValue.Visible = true;
                     }
                     else
                     {
-                        mAjx1L5d1q.Enabled = true;
+                        grpWert.Enabled = true;
                     }
                     break;
                 case "String":
-                    XYJNgWWHYU.Visible = true;
+                    txtWertString.Visible = true;
                     if(recordOut.EnableAllowMultipleValue)
                     {
-                        rctNKvyus8.Visible = true;
-                        xNlNhYCXYo.Enabled = true;
+                        txtMultipleValue.Visible = true;
+                        grpMehrfachwerte.Enabled = true;
                     }
                     else
                     {
-                        mAjx1L5d1q.Enabled = true;
+                        grpWert.Enabled = true;
                     }
                     break;
                 case "Time":
-                    PaaNdsNnvw.Visible = true;
-                    mAjx1L5d1q.Enabled = true;
+                    timeWertTime.Visible = true;
+                    grpWert.Enabled = true;
                     break;
             }
 
@@ -141,10 +141,10 @@ namespace ReportOrganizer.WinFrm
             if (recordOut.Optional == true)
             {
 
-                uvkxzkdQ8C.ThreeState = true;
+                chkWertBool.ThreeState = true;
 
-                ExXNL8nQBw.Nullable = true;
-                PaaNdsNnvw.Nullable = true;
+                numWertNumber.Nullable = true;
+                timeWertTime.Nullable = true;
             }
         }
 
@@ -162,10 +162,10 @@ namespace ReportOrganizer.WinFrm
         {
             if(e.Tab.Key == "Execution")
             {
-                if (fPAkHed6IX.Rows.Count > 0)
+                if (dtgParam.Rows.Count > 0)
                 {
-                    fPAkHed6IX.Selected.Rows.Clear();
-                    fPAkHed6IX.Rows[0].Selected = true;
+                    dtgParam.Selected.Rows.Clear();
+                    dtgParam.Rows[0].Selected = true;
 
                     jobParameterBindingSource.ResetBindings(false);
                 }
@@ -216,12 +216,12 @@ namespace ReportOrganizer.WinFrm
         /// </summary>
         private void fugeParameterHinzu_Click(object sender, EventArgs e)
         {
-            if (X4gNQlIAt5.ActiveRow == null)
+            if (dtgMultipleValues.ActiveRow == null)
                 return;
 
-            foreach(UltraGridRow row in X4gNQlIAt5.Selected.Rows)
+            foreach(UltraGridRow row in dtgMultipleValues.Selected.Rows)
             {
-                var recordOut = (JobParameter)fPAkHed6IX.ActiveRow.ListObject;
+                var recordOut = (JobParameter)dtgParam.ActiveRow.ListObject;
                 var selectObj = (JobParameterMultipleValue)row.ListObject;
 
                 JobBll.DeleteJobParameterMultipleValue(selectObj);
@@ -234,13 +234,13 @@ namespace ReportOrganizer.WinFrm
         }
 
         /// <summary>
-        /// Appends one value to the active parameter's list. It assumes fPAkHed6IX.ActiveRow is not
+        /// Appends one value to the active parameter's list. It assumes dtgParam.ActiveRow is not
         /// null. Duplicate values are not checked and are added again.
         /// </summary>
         private void AddSoloValue(string value)
         {
 
-            var recordOut = (JobParameter)fPAkHed6IX.ActiveRow.ListObject;
+            var recordOut = (JobParameter)dtgParam.ActiveRow.ListObject;
 
             JobParameterMultipleValue recordInn = new JobParameterMultipleValue();
 
@@ -259,26 +259,26 @@ namespace ReportOrganizer.WinFrm
         /// </summary>
         private void MultipleValuesGrid_DoubleClick(object sender, EventArgs e)
         {
-            if (fPAkHed6IX.ActiveRow == null)
+            if (dtgParam.ActiveRow == null)
                 return;
 
-            var recordOut = (JobParameter)fPAkHed6IX.ActiveRow.ListObject;
+            var recordOut = (JobParameter)dtgParam.ActiveRow.ListObject;
 
             if (recordOut.Type == "String")
             {
-                AddSoloValue(rctNKvyus8.Text);
-                rctNKvyus8.Select();
-                rctNKvyus8.SelectAll();
+                AddSoloValue(txtMultipleValue.Text);
+                txtMultipleValue.Select();
+                txtMultipleValue.SelectAll();
             }
 
 
             if (recordOut.Type == "Number")
             {
                 // If the number editor holds no value, nothing is added.
-                if (iHuNOgs8Ne.Value != null)
-                    AddSoloValue(iHuNOgs8Ne.Value.ToString());
-                iHuNOgs8Ne.Select();
-                iHuNOgs8Ne.SelectAll();
+                if (numMultipleValue.Value != null)
+                    AddSoloValue(numMultipleValue.Value.ToString());
+                numMultipleValue.Select();
+                numMultipleValue.SelectAll();
             }
  
             SpeicherBtn_NF_ermitteln();
