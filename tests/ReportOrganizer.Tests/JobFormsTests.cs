@@ -47,7 +47,7 @@ namespace ReportOrganizer.Tests
                 Eingeben(C<UltraTextEditor>(f, "txtWertString"), "Müller");
 
                 Reiter(f, "Schedule");
-                var taeglich = C<UltraCheckEditor>(f, "z6XxsPBh4k");
+                var taeglich = C<UltraCheckEditor>(f, "chkDaily");
                 taeglich.Checked = true;
                 Schreiben(taeglich);
 
@@ -94,7 +94,7 @@ namespace ReportOrganizer.Tests
                 f.Bearbeiten(id);
                 Zeigen(f);
                 Reiter(f, "Schedule");
-                var monatlich = C<UltraCheckEditor>(f, "vHGxYiEK6b");
+                var monatlich = C<UltraCheckEditor>(f, "chkMonthly");
                 monatlich.Checked = true;
                 Schreiben(monatlich);
                 Eingeben(C<UltraNumericEditor>(f, "numMonthly"), 15);

@@ -220,10 +220,10 @@ namespace ReportOrganizer.WinFrm
 
         private void SroLizenzFeatureErstDetailSeiteAnzeigen(bool selb)
         {
-            FUoNAF2qtL.Enabled = selb;
+            chkSec.Enabled = selb;
             
-            zZuKfWk4ZK.Visible = !selb;
-            daUK08r8NS.Visible = !selb;
+            lblSecNurMitLizenz.Visible = !selb;
+            lblExecutionTimesNurMitLizenz.Visible = !selb;
 
             // The Period and Timerange tabs follow the license feature list, not the flag passed
             // in; a null feature list hides both.

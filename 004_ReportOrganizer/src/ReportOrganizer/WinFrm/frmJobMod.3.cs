@@ -385,19 +385,19 @@ namespace ReportOrganizer.WinFrm
         /// </summary>
         void anyMonth_CheckedChanged(Object s, EventArgs e)
         {
-            if (s != Pl0xIdbIhx) Job.EveryMinute_IsEveryMinute = false;
-            if (s != gKExGPdIrD) Job.Hourly_IsHourly = false;
-            if (s != y3pxAAP96h) Job.Day_IsDay = false;
-            if (s != z6XxsPBh4k) Job.Daily_IsDaily = false;
-            if (s != vHGxYiEK6b) Job.Monthly_IsMonthly = false;
-            if (s != FUoNAF2qtL) Job.Sec_IsSec = false;
+            if (s != chkEveryMinute) Job.EveryMinute_IsEveryMinute = false;
+            if (s != chkHourly) Job.Hourly_IsHourly = false;
+            if (s != chkDay) Job.Day_IsDay = false;
+            if (s != chkDaily) Job.Daily_IsDaily = false;
+            if (s != chkMonthly) Job.Monthly_IsMonthly = false;
+            if (s != chkSec) Job.Sec_IsSec = false;
 
-            HUUx0WGwIA.Enabled = Pl0xIdbIhx.Checked;
-            JvSxtL82N5.Enabled = gKExGPdIrD.Checked;
-            UU7xhj04RU.Enabled = y3pxAAP96h.Checked;
-            BG6kIFPlTP.Enabled = z6XxsPBh4k.Checked;
-            oQokGTtclC.Enabled = vHGxYiEK6b.Checked;
-            ig4NG1rbSE.Enabled = FUoNAF2qtL.Checked;
+            grpEveryMinute.Enabled = chkEveryMinute.Checked;
+            grpHourly.Enabled = chkHourly.Checked;
+            grpDay.Enabled = chkDay.Checked;
+            grpDaily.Enabled = chkDaily.Checked;
+            grpMonthly.Enabled = chkMonthly.Checked;
+            grpSec.Enabled = chkSec.Checked;
         }
 
         void btnWD_Click(Object s, EventArgs e)

@@ -341,11 +341,11 @@ namespace ReportOrganizer.WinFrm
         {
             if (e.KeyCode == Keys.Return)
             {
-                if(ShqNjigq56.Value != null && ShqNjigq56.Value.GetType() != typeof(DBNull))
+                if(numSecMinutes.Value != null && numSecMinutes.Value.GetType() != typeof(DBNull))
                 {
-                    ShqNjigq56.Value = DBNull.Value;
-                    VBnNbEUR2Z.Value = DBNull.Value;
-                    b27NTHWSx1.Value = DBNull.Value;
+                    numSecMinutes.Value = DBNull.Value;
+                    numSecHours.Value = DBNull.Value;
+                    numSecDays.Value = DBNull.Value;
                 }
 
                 e.Handled = true;
@@ -360,14 +360,14 @@ namespace ReportOrganizer.WinFrm
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (ShqNjigq56.Value != null && ShqNjigq56.Value.GetType() != typeof(DBNull))
+                if (numSecMinutes.Value != null && numSecMinutes.Value.GetType() != typeof(DBNull))
                 {
                     // The cast expects the editor to hold a boxed int. Any other boxed numeric
                     // type throws.
-                    Job.Sec_Sec = (int)ShqNjigq56.Value * 60;
+                    Job.Sec_Sec = (int)numSecMinutes.Value * 60;
 
-                    VBnNbEUR2Z.Value = DBNull.Value;
-                    b27NTHWSx1.Value = DBNull.Value;
+                    numSecHours.Value = DBNull.Value;
+                    numSecDays.Value = DBNull.Value;
                 }
 
                 jobBindingSource.ResetBindings(false);
@@ -383,12 +383,12 @@ namespace ReportOrganizer.WinFrm
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (VBnNbEUR2Z.Value != null && VBnNbEUR2Z.Value.GetType() != typeof(DBNull))
+                if (numSecHours.Value != null && numSecHours.Value.GetType() != typeof(DBNull))
                 {
-                    Job.Sec_Sec = ((int)VBnNbEUR2Z.Value * 60) * 60;
+                    Job.Sec_Sec = ((int)numSecHours.Value * 60) * 60;
 
-                    ShqNjigq56.Value = (int)VBnNbEUR2Z.Value * 60;
-                    b27NTHWSx1.Value = DBNull.Value;
+                    numSecMinutes.Value = (int)numSecHours.Value * 60;
+                    numSecDays.Value = DBNull.Value;
                 }
 
                 jobBindingSource.ResetBindings(false);
@@ -404,12 +404,12 @@ namespace ReportOrganizer.WinFrm
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (b27NTHWSx1.Value != null && b27NTHWSx1.Value.GetType() != typeof(DBNull))
+                if (numSecDays.Value != null && numSecDays.Value.GetType() != typeof(DBNull))
                 {
-                    Job.Sec_Sec = ((((int)b27NTHWSx1.Value * 24) * 60) * 60);
+                    Job.Sec_Sec = ((((int)numSecDays.Value * 24) * 60) * 60);
 
-                    ShqNjigq56.Value = (int)b27NTHWSx1.Value * 24 * 60;
-                    VBnNbEUR2Z.Value = (int)b27NTHWSx1.Value * 24;
+                    numSecMinutes.Value = (int)numSecDays.Value * 24 * 60;
+                    numSecHours.Value = (int)numSecDays.Value * 24;
                 }
 
                 jobBindingSource.ResetBindings(false);
@@ -424,7 +424,7 @@ namespace ReportOrganizer.WinFrm
         /// </summary>
         private void Weekdays_CheckedChanged(object sender, EventArgs e)
         {
-            bool x = !XXoKa0UPJF.Checked;
+            bool x = !chkSecAlleTage.Checked;
             Job.Sec_Mo = x;
             Job.Sec_Tu = x;
             Job.Sec_We = x;
@@ -438,7 +438,7 @@ namespace ReportOrganizer.WinFrm
 
         private void FirstQuarter_CheckedChanged(object sender, EventArgs e)
         {
-            bool x = !s9PKOXDUu9.Checked;
+            bool x = !chkSecQ1.Checked;
             Job.Sec_Jan = x;
             Job.Sec_Feb = x;
             Job.Sec_Mar = x;
@@ -448,7 +448,7 @@ namespace ReportOrganizer.WinFrm
 
         private void SecondQuarter_CheckedChanged(object sender, EventArgs e)
         {
-            bool x = !YYcKhNNgUg.Checked;
+            bool x = !chkSecQ2.Checked;
             Job.Sec_Apr = x;
             Job.Sec_May = x;
             Job.Sec_Jun = x;
@@ -458,7 +458,7 @@ namespace ReportOrganizer.WinFrm
 
         private void ThirdQuarter_CheckedChanged(object sender, EventArgs e)
         {
-            bool x = !AC7KExtljR.Checked;
+            bool x = !chkSecQ3.Checked;
             Job.Sec_Jul = x;
             Job.Sec_Aug = x;
             Job.Sec_Sep = x;
@@ -468,7 +468,7 @@ namespace ReportOrganizer.WinFrm
 
         private void FourthQuarter_CheckedChanged(object sender, EventArgs e)
         {
-            bool x = !C5sKLVXFYF.Checked;
+            bool x = !chkSecQ4.Checked;
             Job.Sec_Oct = x;
             Job.Sec_Nov = x;
             Job.Sec_Dec = x;
@@ -477,12 +477,12 @@ namespace ReportOrganizer.WinFrm
         }
 
         /// <summary>
-        /// The state of every month is taken from the first-quarter checkbox s9PKOXDUu9, not from a
+        /// The state of every month is taken from the first-quarter checkbox chkSecQ1, not from a
         /// checkbox of its own.
         /// </summary>
         private void Months_CheckedChanged(object sender, EventArgs e)
         {
-            bool x = !s9PKOXDUu9.Checked;
+            bool x = !chkSecQ1.Checked;
             Job.Sec_Jan = x;
             Job.Sec_Feb = x;
             Job.Sec_Mar = x;
@@ -505,12 +505,12 @@ namespace ReportOrganizer.WinFrm
         /// </summary>
         private void ExcludeDayOfMonth_CheckedChanged(object sender, EventArgs e)
         {
-            if (kqINVFxFrj.Checked)
+            if (chkSecKeinEXDOM.Checked)
             {
                 Job.Sec_EXDOM = null;
             }
                 
-            euRNpTZg3v.Enabled = !kqINVFxFrj.Checked;
+            numSecEXDOM.Enabled = !chkSecKeinEXDOM.Checked;
 
         }
 

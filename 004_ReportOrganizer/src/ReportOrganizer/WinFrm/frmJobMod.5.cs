@@ -53,7 +53,7 @@ namespace ReportOrganizer.WinFrm
 			auswertungszeitpunktSekunde.Dezember = (this.Job.Sec_Dec == true);
 			// Exclusions are taken from the editor text, one date per line; blank lines are
 			// removed by the split, so "" or "\r\n\r\n" give no exceptions.
-			string[] array = this.cl8Kbj5LHO.Text.Split(new string[]
+			string[] array = this.txtExcludeDays.Text.Split(new string[]
 			{
 				Environment.NewLine
 			}, StringSplitOptions.RemoveEmptyEntries);

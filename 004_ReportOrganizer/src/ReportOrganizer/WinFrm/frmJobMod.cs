@@ -424,7 +424,7 @@ namespace ReportOrganizer.WinFrm
         {
             FeaturesFreigabe();
             // Enables the group of the schedule type that is switched on (all stay off when none is).
-            anyMonth_CheckedChanged(new Control[] { Pl0xIdbIhx, gKExGPdIrD, y3pxAAP96h, z6XxsPBh4k, vHGxYiEK6b, FUoNAF2qtL }.FirstOrDefault(c => ((UltraCheckEditor)c).Checked), null);
+            anyMonth_CheckedChanged(new Control[] { chkEveryMinute, chkHourly, chkDay, chkDaily, chkMonthly, chkSec }.FirstOrDefault(c => ((UltraCheckEditor)c).Checked), null);
             SpeicherBtn_NF_ermitteln();
         }
 
