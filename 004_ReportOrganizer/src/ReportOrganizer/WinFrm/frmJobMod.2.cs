@@ -238,14 +238,14 @@ namespace ReportOrganizer.WinFrm
         private void DetailSeiteNachEntfernenSecAktivierenButtonResultLabelAnzeigen(bool selb)
         {
             // Column chooser access on all grids follows the same license flag.
-            FNHxZdHKln.DisplayLayout.ColumnChooserEnabled = selb ? DefaultableBoolean.True : DefaultableBoolean.False;
-            FNHxZdHKln.DisplayLayout.Override.RowSelectorHeaderStyle = selb ? RowSelectorHeaderStyle.ColumnChooserButton : RowSelectorHeaderStyle.None;
+            dtgRecipient.DisplayLayout.ColumnChooserEnabled = selb ? DefaultableBoolean.True : DefaultableBoolean.False;
+            dtgRecipient.DisplayLayout.Override.RowSelectorHeaderStyle = selb ? RowSelectorHeaderStyle.ColumnChooserButton : RowSelectorHeaderStyle.None;
 
             dtgConnection.DisplayLayout.Override.RowSelectorHeaderStyle = selb ? RowSelectorHeaderStyle.ColumnChooserButton : RowSelectorHeaderStyle.None;
             dtgParam.DisplayLayout.Override.RowSelectorHeaderStyle = selb ? RowSelectorHeaderStyle.ColumnChooserButton : RowSelectorHeaderStyle.None;
 
-            QPrkeixUAe.Visible = selb;
-            HjbKZM6obh.Visible = selb;
+            pnlBurstingSuchen.Visible = selb;
+            pnlDataDrivenLaden.Visible = selb;
         }
 
         public void Neu()

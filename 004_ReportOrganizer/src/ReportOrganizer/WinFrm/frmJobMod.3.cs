@@ -34,21 +34,21 @@ namespace ReportOrganizer.WinFrm
             this.cboDynamicParameterValue.Items.Add(((int)15).ToString(), ((int)15).ToString());
             this.cboDynamicParameterValue.Items.Add(((int)16).ToString(), ((int)16).ToString());
 
-            this.FNHxZdHKln.DataBind();
-            this.FNHxZdHKln.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
+            this.dtgRecipient.DataBind();
+            this.dtgRecipient.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
 
             this.dtgConnection.DataBind();
             this.dtgConnection.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
 
-            ((UltraGridBase)this.cQLK8nM2sa).DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
-            ((UltraGridBase)this.cQLK8nM2sa).DisplayLayout.Override.RowSelectorHeaderStyle = RowSelectorHeaderStyle.None;
+            ((UltraGridBase)this.dtgBurstingParameter).DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
+            ((UltraGridBase)this.dtgBurstingParameter).DisplayLayout.Override.RowSelectorHeaderStyle = RowSelectorHeaderStyle.None;
 
-            ((UltraGridBase)this.l8rKeUJvIK).DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
-            ((UltraGridBase)this.l8rKeUJvIK).DisplayLayout.Override.RowSelectorHeaderStyle = RowSelectorHeaderStyle.None;
+            ((UltraGridBase)this.dtgBurstingDaten).DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
+            ((UltraGridBase)this.dtgBurstingDaten).DisplayLayout.Override.RowSelectorHeaderStyle = RowSelectorHeaderStyle.None;
 
-            bkwKrGZD4a.Visible = Job.IsBursting;          // Just Visible for Bursting
+            pnlBursting.Visible = Job.IsBursting;          // Just Visible for Bursting
 
-            SKCKVl3QZV.Visible = Job.IsDataDriven;    // Just Visible for DataDriven
+            pnlDataDriven.Visible = Job.IsDataDriven;    // Just Visible for DataDriven
         }
 
         void btnOK_Click(object sender, EventArgs e)
@@ -238,7 +238,7 @@ namespace ReportOrganizer.WinFrm
         {
             // Opens one edit dialog per selected row, one after another; changes are made directly
             // on the bound object.
-            foreach (UltraGridRow Drw in this.FNHxZdHKln.Selected.Rows)
+            foreach (UltraGridRow Drw in this.dtgRecipient.Selected.Rows)
             {
                 var JobDestination = (JobDestination)Drw.ListObject;
 
@@ -264,7 +264,7 @@ namespace ReportOrganizer.WinFrm
         {
             // Deletes every selected destination; the bindings are refreshed once after the loop,
             // not per row.
-            foreach (UltraGridRow Drw in this.FNHxZdHKln.Selected.Rows)
+            foreach (UltraGridRow Drw in this.dtgRecipient.Selected.Rows)
             {
                 var JobDestination = (JobDestination)Drw.ListObject;
 

@@ -330,7 +330,7 @@ namespace ReportOrganizer.WinFrm
 
         private void chkAnAus_CheckedChanged(object sender, EventArgs e)
         {
-            YTRkyiKyrW.Enabled = !gPCNwvZ45o.Checked;
+            dateZeitraum.Enabled = !chkAnAus.Checked;
         }
 
         /// <summary>
@@ -544,13 +544,13 @@ namespace ReportOrganizer.WinFrm
                     BurstingManagerV3.LadeParameter();
                     BurstingManagerV3.LadeDataTable();
 
-                    l8rKeUJvIK.DataSource = BurstingManagerV3.DataTable;
-                    l8rKeUJvIK.DataBind();
+                    dtgBurstingDaten.DataSource = BurstingManagerV3.DataTable;
+                    dtgBurstingDaten.DataBind();
 
-                    cQLK8nM2sa.DataSource = BurstingManagerV3.Parameters;
-                    cQLK8nM2sa.DataBind();
+                    dtgBurstingParameter.DataSource = BurstingManagerV3.Parameters;
+                    dtgBurstingParameter.DataBind();
 
-                    cQLK8nM2sa.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
+                    dtgBurstingParameter.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
 
                     if (BurstingManagerV3.Parameters.Count > 0)
                     {
@@ -559,23 +559,23 @@ namespace ReportOrganizer.WinFrm
                         foreach (string paramName in BurstingManagerV3.Parameters)
                             cmsBursting.Items.Add(paramName, Properties.Resources.Bursting, cmsBurstingClick);
 
-                        SS2kYP5EBi.ContextMenuStrip = cmsBursting;
-                        t3tkrejD4r.ContextMenuStrip = cmsBursting;
-                        kVnks9YAoL.ContextMenuStrip = cmsBursting;
-                        ainkAS8pJf.ContextMenuStrip = cmsBursting;
-                        gGCkmSBtyJ.ContextMenuStrip = cmsBursting;
-                        uIrkRdjVc9.ContextMenuStrip = cmsBursting;
+                        txtMailFrom.ContextMenuStrip = cmsBursting;
+                        txtMailTo.ContextMenuStrip = cmsBursting;
+                        txtMailCc.ContextMenuStrip = cmsBursting;
+                        txtMailBcc.ContextMenuStrip = cmsBursting;
+                        txtMailSubject.ContextMenuStrip = cmsBursting;
+                        txtMailText.ContextMenuStrip = cmsBursting;
                     }
 
 
-                    bkwKrGZD4a.Visible = true;
-                    l8rKeUJvIK.Visible = true;
-                    cQLK8nM2sa.Visible = true;
-                    RT5KHJsFmu.Text = "Update";
+                    pnlBursting.Visible = true;
+                    dtgBurstingDaten.Visible = true;
+                    dtgBurstingParameter.Visible = true;
+                    btnAuswaehlen.Text = "Update";
                 }
                 else
                 {
-                    RT5KHJsFmu.Text = "Suchen";
+                    btnAuswaehlen.Text = "Suchen";
                 }
 
             }

@@ -138,18 +138,18 @@ namespace ReportOrganizer.WinFrm
 			CrystalReportsDataDrivenV3 crystalReportsDataDrivenV = new CrystalReportsDataDrivenV3();
 			crystalReportsDataDrivenV.ReportDocument = reportDocument;
 			crystalReportsDataDrivenV.LoadParamater();
-			this.KXJKA9oOyJ.DataSource = crystalReportsDataDrivenV.DataDrivenParameters;
-			this.KXJKA9oOyJ.DataBind();
-			this.KXJKA9oOyJ.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
-			this.KXJKA9oOyJ.Visible = true;
-			this.SKCKVl3QZV.Visible = true;
+			this.dtgDataDrivenParameter.DataSource = crystalReportsDataDrivenV.DataDrivenParameters;
+			this.dtgDataDrivenParameter.DataBind();
+			this.dtgDataDrivenParameter.DisplayLayout.PerformAutoResizeColumns(false, PerformAutoSizeType.None, true);
+			this.dtgDataDrivenParameter.Visible = true;
+			this.pnlDataDriven.Visible = true;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CopyParameter_Click(object sender, EventArgs e)
 		{
 			// This throws if no row is active, for example before parameters have been loaded.
-			DataDrivenParameter dataDrivenParameter = (DataDrivenParameter)this.KXJKA9oOyJ.ActiveRow.ListObject;
+			DataDrivenParameter dataDrivenParameter = (DataDrivenParameter)this.dtgDataDrivenParameter.ActiveRow.ListObject;
 			Clipboard.SetText(dataDrivenParameter.Parameter);
 		}
 
