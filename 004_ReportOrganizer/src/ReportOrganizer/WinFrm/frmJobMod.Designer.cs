@@ -1,8 +1,8 @@
 namespace ReportOrganizer.WinFrm
 {
     /// <summary>
-    /// Rebuilt designer part of the job dialog (the first commit has none): the controls frmJobMod.cs, .2, .3, .4
-    /// and .5 use, under the names they use, wired to the handlers they have.
+    /// Rebuilt designer part of the job dialog (the first commit has none): the controls frmJobMod.cs, .NeuBearbeitenSpeichern,
+    /// .Schaltflaechen, .ParameterSekundenBursting and .DialogeDataDriven use, under the names they use, wired to the handlers they have.
     /// </summary>
     public partial class frmJobMod
     {
