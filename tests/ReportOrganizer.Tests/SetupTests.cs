@@ -2,7 +2,7 @@ using System.Collections;
 using Xunit;
 
 // Setup custom actions, run through their Installer1 classes as installutil does.
-// Under mono the PelbeBex uninstaller (001) and PelbeBex's own installer (003) stop in their constructors at
+// Under mono the PelbeBex uninstaller and PelbeBex's own installer stop in their constructors at
 // ServiceController.GetServices (NotImplementedException), and the SetupCustomAction Commit stops at
 // Directory.GetAccessControl (PlatformNotSupportedException): those steps have no test here.
 public class SetupTests

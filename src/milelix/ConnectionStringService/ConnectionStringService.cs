@@ -25,7 +25,7 @@ namespace milelix.ConnectionStringService
         {
             string szConnectionString = "";
             szConnectionString = @"Data Source = (Localdb)\MSSQLLocalDB;Integrated Security = true;";
-            // As 003's milelix.ConnectionStringService.GetConnectionString: App.config's
+            // As milelix.ConnectionStringService.GetConnectionString (src/milelix/ConnectionStringService.cs): App.config's
             // ConnectionString takes the place of the default.
             string tmp = System.Configuration.ConfigurationManager.AppSettings["ConnectionString"];
             if (!string.IsNullOrEmpty(tmp))
