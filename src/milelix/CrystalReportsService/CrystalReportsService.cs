@@ -215,7 +215,11 @@ string szDatabaseName)
             {
                 throw new ArgumentException("Parameter '" + parameterName + "' not found in the report", "reportName");
             }
-            document.SetParameterValue(parameterName, (object)parameterRangeValue);
+            // The value is set in the same report that was used for the check above.
+            if (string.IsNullOrEmpty(reportName))
+                document.SetParameterValue(parameterName, (object)parameterRangeValue);
+            else
+                document.SetParameterValue(parameterName, (object)parameterRangeValue, reportName);
         }
         public static string ExportPdf(
  ReportDocument document,
