@@ -789,7 +789,7 @@ namespace ReportOrganizer
                     break;
 
                 case "AreaDetail":
-                    excelFormatOptions.ExcelAreaType = AreaSectionKind.PageHeader;
+                    excelFormatOptions.ExcelAreaType = AreaSectionKind.Detail;
                     break;
 
                 case "AreaGroupAreaNumber":
@@ -805,11 +805,11 @@ namespace ReportOrganizer
                     break;
 
                 case "AreaReportFooterSection":
-                    excelFormatOptions.ExcelAreaType = AreaSectionKind.PageFooter;
+                    excelFormatOptions.ExcelAreaType = AreaSectionKind.ReportFooter;
                     break;
 
                 case "AreaReportHeaderSection":
-                    excelFormatOptions.ExcelAreaType = AreaSectionKind.ReportFooter;
+                    excelFormatOptions.ExcelAreaType = AreaSectionKind.ReportHeader;
                     break;
             }
 

@@ -16,7 +16,7 @@ namespace CrystalDecisions.Shared
         CharacterSeparatedValues, TabSeperatedText, Xml, ExcelWorkbook
     }
 
-    public enum AreaSectionKind { WholeReport, PageHeader, GroupHeader, Detail, GroupFooter, PageFooter, ReportFooter }
+    public enum AreaSectionKind { WholeReport, ReportHeader, PageHeader, GroupHeader, Detail, GroupFooter, PageFooter, ReportFooter }
     public enum ExportPageAreaKind { None, NoPageArea = None, OncePerReport, OnEachPage }
     public enum CsvExportMode { Standard, Legacy }
     public enum CsvExportSectionsOption { Export, ExportIsolated, DoNotExport }

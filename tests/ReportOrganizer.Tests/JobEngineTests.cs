@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
 using milelix.EncryptDecryptService;
 using ReportOrganizer.Model.Models;
 using Xunit;
@@ -91,6 +94,25 @@ namespace ReportOrganizer.Tests
                 Assert.Equal("", bll.GetJobByID(id).Status);
                 Assert.All(bll.db.JobStatistics.Single(s => s.JobID == id).JobStatisticsDetail, d => Assert.NotNull(d.DateEnd));
             }
+        }
+
+        [DbFact]
+        public void ExportXls_BereichsartNachIhremNamen()
+        {
+            string cs = TestDatabase.Create();
+            string dir = NewFolder();
+            string report = Path.Combine(dir, "Liste.rpt");
+            File.WriteAllText(report, "{ \"title\": \"Liste\" }");
+            MethodInfo exportXls = typeof(ReportOrganizerManager).GetMethod("ExportXls", BindingFlags.Instance | BindingFlags.NonPublic);
+            using (var rom = new ReportOrganizerManager(cs))
+                foreach (var (name, kind) in new[] { ("AreaDetail", AreaSectionKind.Detail), ("AreaReportHeaderSection", AreaSectionKind.ReportHeader), ("AreaReportFooterSection", AreaSectionKind.ReportFooter) })
+                {
+                    var document = new ReportDocument();
+                    document.Load(report);
+                    var jd = new JobDestination { Job = new Job { Name = "Umsatz" }, EfoExcelAreaType = name };
+                    exportXls.Invoke(rom, new object[] { document, jd, dir + Path.DirectorySeparatorChar, name, "", "", "", "", "" });
+                    Assert.Equal(kind, ((ExcelFormatOptions)document.ExportOptions.FormatOptions).ExcelAreaType);
+                }
         }
 
         [Fact]
