@@ -113,6 +113,25 @@ namespace ReportOrganizer.Tests
         }
 
         [DbFact]
+        public void BerichtsansichtZeigtDenGewaehltenZoomfaktor()
+        {
+            string cs = Start();
+            int id = JobAnlegen(cs, "Umsatz", Ordner());
+
+            using (var f = new frmReportViewer())
+            {
+                Zeigen(f);
+                f.ShowReportOverrideAll(id);
+                var text = C<TextBox>(C<Control>(f, "crystalReportViewer1"), "m_Text");
+                Assert.Contains("Müller", text.Text);
+                C<UltraComboEditor>(f, "cboSelectionZoomFactor").Text = "3.00x";
+                Pumpen();
+                // The viewer stand-in shows 100 % in 9 point type.
+                Assert.Equal(27f, text.Font.Size);
+            }
+        }
+
+        [DbFact]
         public void KopierenWirdAbgelehntSolangeDieLizenzKeinenJobErlaubt()
         {
             string cs = Start();

@@ -213,25 +213,25 @@ namespace ReportOrganizer.WinFrm
 					crystalReportViewer1.Zoom(2);
 					break;
 				case "1.50x":
-					crystalReportViewer1.Zoom(400);
+					crystalReportViewer1.Zoom(150);
 					break;
 				case "1.75x":
-					crystalReportViewer1.Zoom(300);
+					crystalReportViewer1.Zoom(175);
 					break;
 				case "2.00x":
 					crystalReportViewer1.Zoom(200);
 					break;
 				case "3.00x":
-					crystalReportViewer1.Zoom(100);
+					crystalReportViewer1.Zoom(300);
 					break;
 				case "4.00x":
-					crystalReportViewer1.Zoom(75);
+					crystalReportViewer1.Zoom(400);
 					break;
 				case "5.00x":
-					crystalReportViewer1.Zoom(50);
+					crystalReportViewer1.Zoom(500);
 					break;
 				case "7.50x":
-					crystalReportViewer1.Zoom(25);
+					crystalReportViewer1.Zoom(750);
 					break;
 			}
 		}
