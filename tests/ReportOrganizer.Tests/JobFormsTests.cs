@@ -94,6 +94,15 @@ namespace ReportOrganizer.Tests
                 f.Bearbeiten(id);
                 Zeigen(f);
                 Reiter(f, "Schedule");
+                // "alle Monate" switches every month of the seconds schedule by its own state.
+                var alleMonate = C<UltraCheckEditor>(f, "chkSecAlleMonate");
+                var monate = new[] { "Jan", "Feb", "Mar", "Apr", "May", "Jun", "Jul", "Aug", "Sep", "Oct", "Nov", "Dec" }.Select(m => C<UltraCheckEditor>(f, "chkSec" + m));
+                alleMonate.Checked = true;
+                Pumpen();
+                Assert.All(monate, m => Assert.False(m.Checked));
+                alleMonate.Checked = false;
+                Pumpen();
+                Assert.All(monate, m => Assert.True(m.Checked));
                 var monatlich = C<UltraCheckEditor>(f, "chkMonthly");
                 monatlich.Checked = true;
                 Schreiben(monatlich);

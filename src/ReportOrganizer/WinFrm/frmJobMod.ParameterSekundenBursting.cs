@@ -477,12 +477,12 @@ namespace ReportOrganizer.WinFrm
         }
 
         /// <summary>
-        /// The state of every month is taken from the first-quarter checkbox chkSecQ1, not from a
-        /// checkbox of its own.
+        /// The state of every month is taken from the all-months checkbox chkSecAlleMonate, as each
+        /// quarter takes it from its own checkbox.
         /// </summary>
         private void Months_CheckedChanged(object sender, EventArgs e)
         {
-            bool x = !chkSecQ1.Checked;
+            bool x = !chkSecAlleMonate.Checked;
             Job.Sec_Jan = x;
             Job.Sec_Feb = x;
             Job.Sec_Mar = x;
