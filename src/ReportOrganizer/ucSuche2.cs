@@ -18,7 +18,7 @@ namespace ReportOrganizer
     public class ucSuche2 : UserControl
     {
         /// <summary>
-        /// Set only by fSet(UltraGrid, string). Enter, Escape, layout and auto-size use this field,
+        /// Set by both fSet overloads. Enter, Escape, layout and auto-size use this field,
         /// not myGrid.
         /// </summary>
         public UltraGrid                        ultragrid;
@@ -142,6 +142,8 @@ namespace ReportOrganizer
             myColumnFilter  = myGrid.DisplayLayout.Bands[0].ColumnFilters;
             szAktuelleSpalte = szHauptSpalte;
 
+            this.ultragrid  = myGrid;
+
             List<string[]> myList = new List<string[]>();
             foreach (UltraGridColumn Column in myGrid.Rows.Band.Columns)
             {
@@ -169,9 +171,8 @@ namespace ReportOrganizer
         }
 
         /// <summary>
-        /// Overload that takes the grid and main column directly. It also sets ultragrid, which the
-        /// Enter key, layout and auto-size handlers rely on. The parameterless overload does not
-        /// set that field.
+        /// Overload that takes the grid and main column directly. Like the parameterless overload, it
+        /// sets ultragrid, which the Enter key, layout and auto-size handlers rely on.
         /// </summary>
         public void fSet(UltraGrid grid, string szMainColumn)
         {
@@ -299,8 +300,8 @@ namespace ReportOrganizer
 
         /// <summary>
         /// Jumps to a value: clears the filters, selects szSpalte and then puts szSuchtext in the
-        /// box, which filters through txtSuchtext_ValueChanged. It needs ultragrid, so only the
-        /// two-argument fSet prepares the bar for it.
+        /// box, which filters through txtSuchtext_ValueChanged. It needs ultragrid, so fSet must
+        /// have prepared the bar for it.
         /// </summary>
         public void fGeheZu(string szSuchtext, string szSpalte, bool bExakt)
         {
@@ -655,7 +656,7 @@ namespace ReportOrganizer
         }
 
         /// <summary>
-        /// Does nothing until fSet(grid, ...) has set ultragrid, so it can be called at any time.
+        /// Does nothing until fSet has set ultragrid, so it can be called at any time.
         /// Double-clicking the header and the Aktualisieren button both lead here.
         /// </summary>
         private void tsmiAutoGroesse_Click(object sender, EventArgs e)

@@ -245,6 +245,24 @@ namespace ReportOrganizer.Tests
             f.Close();
         }
 
+        [Fact]
+        public void SuchleisteUeberDieGridEigenschaftSpringtMitEnterZurErstenTrefferzeile()
+        {
+            using (var f = new Form())
+            {
+                var grid = new UltraGrid { DataSource = new[] { new Contact { Email = "anna@example.org" }, new Contact { Email = "bernd@example.org" } }.ToList() };
+                var suche = new ReportOrganizer.ucSuche2 { Grid = grid, HauptSpalte = "Email" };
+                f.Controls.Add(grid);
+                f.Controls.Add(suche);
+                f.Show();
+                suche.fSet();
+                var suchtext = C<UltraTextEditor>(suche, "txtSuchtext");
+                Eingeben(suchtext, "bernd");
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(suchtext, new object[] { new KeyEventArgs(Keys.Return) });
+                Assert.Equal("bernd@example.org", ((Contact)grid.ActiveRow.ListObject).Email);
+            }
+        }
+
         [DbFact]
         public void EinPlanerdurchlaufLiefertDenFaelligenJob()
         {
