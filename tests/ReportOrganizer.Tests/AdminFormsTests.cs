@@ -293,6 +293,14 @@ namespace ReportOrganizer.Tests
                 Assert.True(job.DatumNextExportAfter > DateTime.Now);
                 Assert.Null(bll.GetJobByID(spaeter).DatumLastExport);
             }
+
+            // The one-after-another worker frees the slot of a job whose start log fails (the database is gone).
+            JobAnlegen(cs, "Lager2", DateTime.Now.AddMinutes(-1), ziel);
+            Assert.Equal(1, manager._1NeueAufgabenErstellenSofernEsNichtBereitsNeueGibt());
+            Assert.Equal(1, manager._2AufgabenUnterBerücksichtigungVonMaxTaskFreigeben());
+            manager.ConnectionString = TestDatabase.ConnectionString(Path.Combine(Ordner(), "fehlt", "weg.db"));
+            manager.xxx_3FreigegebenAufgabenMitSro32KonsoleAbarbeiten();
+            Warten(() => manager.Aufgaben.All(a => a.Status == eStatus.Abgeschlossen));
         }
 
         // ---- behind the licence check, as frmMain_Load leaves things before it opens a window

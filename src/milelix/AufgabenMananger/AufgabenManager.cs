@@ -206,11 +206,19 @@ namespace milelix.AufgabenMananger
 
 				DateTime von = DateTime.Now;
 
-				using (ReportOrganizerManager rom = new ReportOrganizerManager(ConnectionString))
-				using (ReportOrganizer.Bll bll = new ReportOrganizer.Bll(ConnectionString))
+				try
 				{
-					var job = bll.GetJobByID(id);
-					rom.Log("START", job.Name, id, "", "", "", "", "", "", $"Aufgabe { id } gestartet.", 2, LoggerMode.Debug);
+					using (ReportOrganizerManager rom = new ReportOrganizerManager(ConnectionString))
+					using (ReportOrganizer.Bll bll = new ReportOrganizer.Bll(ConnectionString))
+					{
+						var job = bll.GetJobByID(id);
+						rom.Log("START", job.Name, id, "", "", "", "", "", "", $"Aufgabe { id } gestartet.", 2, LoggerMode.Debug);
+					}
+				}
+				catch
+				{
+					aufgabe.Status = eStatus.Abgeschlossen;
+					throw;
 				}
 
 				// sro32delivery.exe is expected in the same folder as this assembly.
